@@ -1,0 +1,62 @@
+using System.Windows.Forms;
+using QuataVik.FlexibleTreeView.Samples.Controls;
+using QuataVik.FlexibleTreeView.Designer;
+using QuataVik.FlexibleTreeView.Util.Controls;
+using QuataVik.FlexibleTreeView.Binding;
+using System.ComponentModel;
+using System.Drawing.Design;
+using QuataVik.FlexibleTreeView.UI;
+using QuataVik.FlexibleTreeView.Samples.UseCases.MultimediaFilesExplorer;
+using QuataVik.FlexibleTreeView.Design;
+using QuataVik.FlexibleTreeView.Drawing;
+using QuataVik.FlexibleTreeView.Samples.Util;
+using System.Windows.Forms.VisualStyles;
+using QuataVik.FlexibleTreeView.Util;
+
+namespace QuataVik.FlexibleTreeView.Samples.Metadata
+{
+    /// <summary>
+    /// Catalog entry for the multimedia files explorer demo, which is listed under both column and
+    /// load-on-demand groups.
+    /// </summary>
+    internal class MultimediaExplorer : TreeSampleBase
+    {
+        public override string Name
+        {
+            get { return "Multimedia files explorer"; }
+        }
+
+        /// <summary>
+        /// The same entry appears in every group listed here, so removing a group hides it from
+        /// that category only; a new array is built on each get.
+        /// </summary>
+        public override SampleGroup[] Groups
+        {
+            get
+            {
+                return new SampleGroup[] {                   
+                    SampleGroupManager.ColumnUseCases,
+                    SampleGroupManager.LoadOnDemand,
+                    SampleGroupManager.ExpandableTextBox,
+                    SampleGroupManager.CustomNodeContent,
+                    SampleGroupManager.UseCases,
+                    SampleGroupManager.SoftSelect
+                };
+            }
+        }
+
+        public override string Description
+        {
+            // The backtick in "image`s" is part of the displayed text as it stands.
+            get { return "Previews graphics files and displays the image`s EXIF information"; }
+        }
+
+        /// <summary>
+        /// Returns a new sample each time, so nothing is shared between callers.
+        /// </summary>
+        public override VisualSample CreateSample()
+        {
+            return new SampleMultimediaExplorer();
+        }
+    }
+}
