@@ -4,7 +4,7 @@ using System.Drawing.Drawing2D;
 using System.Windows.Forms;
 
 using QuataVik.FlexibleTreeView.Nodes;
-using QuataVik.FlexibleTreeView.Collections;
+using QuataVik.FlexibleTreeView.Samples.Metadata;
 
 namespace QuataVik.FlexibleTreeView.Samples
 {

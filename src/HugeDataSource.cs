@@ -1,5 +1,4 @@
 using System.Windows.Forms;
-using QuataVik.FlexibleTreeView.Data;
 
 //BEGIN_DESCENDANT
 namespace QuataVik.FlexibleTreeView.Samples

@@ -5,7 +5,7 @@ using System.Windows.Forms;
 using QuataVik.FlexibleTreeView;
 using QuataVik.FlexibleTreeView.Nodes;
 using QuataVik.FlexibleTreeView.NodeControls;
-using QuataVik.FlexibleTreeView.Collections;
+using QuataVik.FlexibleTreeView.Samples.Metadata;
 using QuataVik.FlexibleTreeView.Tooltips;
 using QuataVik.FlexibleTreeView.Column;
 

@@ -1,7 +1,5 @@
 using System.Windows.Forms;
 using System.ComponentModel;
-using QuataVik.FlexibleTreeView.Design;
-using QuataVik.FlexibleTreeView.Samples.Controls;
 using QuataVik.FlexibleTreeView.Samples.UseCases.BookStore;
 using System.Resources;
 using Microsoft.Win32;

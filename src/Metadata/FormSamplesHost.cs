@@ -11,7 +11,6 @@ using QuataVik.FlexibleTreeView.Events;
 using QuataVik.FlexibleTreeView.Events.Treeview;
 using QuataVik.FlexibleTreeView.Events.Nodes;
 using QuataVik.FlexibleTreeView.NodeControls;
-using QuataVik.FlexibleTreeView.Printing;
 using QuataVik.FlexibleTreeView.Themes;
 
 namespace QuataVik.FlexibleTreeView.Samples.Metadata

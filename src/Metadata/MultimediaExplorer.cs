@@ -1,17 +1,7 @@
 using System.Windows.Forms;
-using QuataVik.FlexibleTreeView.Samples.Controls;
-using QuataVik.FlexibleTreeView.Designer;
-using QuataVik.FlexibleTreeView.Util.Controls;
-using QuataVik.FlexibleTreeView.Binding;
 using System.ComponentModel;
 using System.Drawing.Design;
-using QuataVik.FlexibleTreeView.UI;
-using QuataVik.FlexibleTreeView.Samples.UseCases.MultimediaFilesExplorer;
-using QuataVik.FlexibleTreeView.Design;
-using QuataVik.FlexibleTreeView.Drawing;
-using QuataVik.FlexibleTreeView.Samples.Util;
 using System.Windows.Forms.VisualStyles;
-using QuataVik.FlexibleTreeView.Util;
 
 namespace QuataVik.FlexibleTreeView.Samples.Metadata
 {

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using QuataVik.FlexibleTreeView;
 using QuataVik.FlexibleTreeView.Nodes;
 using QuataVik.FlexibleTreeView.Events;
-using QuataVik.FlexibleTreeView.Styles;
 using QuataVik.FlexibleTreeView.NodeControls;
 using QuataVik.FlexibleTreeView.Samples.Properties;
 using QuataVik.FlexibleTreeView.Events.NodeControls;
@@ -57,10 +56,10 @@ namespace QuataVik.FlexibleTreeView.Samples.Metadata
         private void tvSampleContent_MeasureNodeControlCustomArea(FlexibleTreeView pTreeView, QuataVik.FlexibleTreeView.Events.MeasureObjectEventArgs pArgs)
         {
             // The args are cast to NodeControlDrawEventArgs to reach the node, font and context;
-            // this handler only sizes nodes whose Status is not Enabled, and leaves the size
+            // this handler only sizes user nodes (groups keep Status 0), and leaves the size
             // unchanged otherwise.
             UserNode node = (UserNode)((NodeControlDrawEventArgs)pArgs).Node;
-            if (node.Status != eEnabledIconStatus.Enabled)
+            if (node.Status != 0)
             {
                 Size szCaption, szValue, szText;
                 int height;

@@ -6,7 +6,6 @@ using QuataVik.FlexibleTreeView.Column;
 using QuataVik.FlexibleTreeView.Events.Nodes;
 using QuataVik.FlexibleTreeView.NodeControls;
 using QuataVik.FlexibleTreeView.Nodes;
-using QuataVik.FlexibleTreeView.Selection;
 using System.Windows.Forms.VisualStyles;
 using System.Drawing.Imaging;
 using System.Drawing.Drawing2D;

@@ -5,11 +5,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using QuataVik.Controls.XPander;
 using QuataVik.FlexibleTreeView;
-using QuataVik.FlexibleTreeView.Constants;
-using QuataVik.FlexibleTreeView.Customization.DataPresetters;
 using QuataVik.FlexibleTreeView.Nodes;
-using QuataVik.FlexibleTreeView.Rendering;
-using QuataVik.FlexibleTreeView.UserInterface.Nodes;
 
 namespace QuataVik.FlexibleTreeView.Samples.Metadata {
 	public class SampleDataBinding_Validation : VisualSample {

@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using QuataVik.FlexibleTreeView.Column;
-using QuataVik.FlexibleTreeView.Data;
 using QuataVik.FlexibleTreeView.Nodes;
 using QuataVik.FlexibleTreeView.NodeControls;
 using QuataVik.FlexibleTreeView.Themes;

@@ -107,8 +107,8 @@ namespace QuataVik.FlexibleTreeView.Samples.Metadata
         // This cast relies on CreateNode making every node a FileNode.
         FileNode fileNode = (FileNode) pArgs.Node;
 
-        // Disks and other objects show neither size nor date. Folders show a date but no size.
-        if (fileNode.ObjectType == eDiskObjectType.LocalDisk || fileNode.ObjectType == eDiskObjectType.Other ||
+        // The computer and disk nodes show neither size nor date. Folders show a date but no size.
+        if (fileNode.ObjectType == eDiskObjectType.LocalDisk || fileNode.ObjectType == eDiskObjectType.MyComputer ||
             (pArgs.NodeControl == this.ncFileSize && fileNode.ObjectType == eDiskObjectType.Folder))
         {
           pArgs.ControlVisibility = eNodeControlVisibility.Hidden;

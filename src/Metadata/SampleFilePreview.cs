@@ -4,7 +4,6 @@ using System.Drawing;
 using System.IO;
 using QuataVik.FlexibleTreeView;
 using QuataVik.FlexibleTreeView.Column;
-using QuataVik.FlexibleTreeView.Drawing;
 using QuataVik.FlexibleTreeView.Nodes;
 using QuataVik.FlexibleTreeView.NodeControls;
 using QuataVik.FlexibleTreeView.Samples.Properties;
@@ -392,7 +391,7 @@ namespace QuataVik.FlexibleTreeView.Samples.Metadata
 			this.ncPreviewSeparator.ColumnId = 0;
 			this.ncPreviewSeparator.ColumnSpan = -1;
 			this.ncPreviewSeparator.FillFreeSpace = true;
-			this.ncPreviewSeparator.Visibility = QuataVik.FlexibleTreeView.Drawing.eObjectVisibility.TreeExpanded | QuataVik.FlexibleTreeView.Drawing.eObjectVisibility.AsMouseHovered | QuataVik.FlexibleTreeView.Drawing.eObjectVisibility.AsNodeSelected;
+			this.ncPreviewSeparator.Visibility = QuataVik.FlexibleTreeView.eObjectVisibility.TreeExpanded | QuataVik.FlexibleTreeView.eObjectVisibility.AsMouseHovered | QuataVik.FlexibleTreeView.eObjectVisibility.AsNodeSelected;
 			this.ncPreviewSeparator.Wrap = true;
 			// 
 			// ncImagePreview
@@ -400,14 +399,14 @@ namespace QuataVik.FlexibleTreeView.Samples.Metadata
 			this.ncImagePreview.ColumnId = 0;
 			this.ncImagePreview.ColumnSpan = -1;
 			this.ncImagePreview.DataFieldName = "ImagePreview";
-			this.ncImagePreview.Visibility = QuataVik.FlexibleTreeView.Drawing.eObjectVisibility.TreeExpanded | QuataVik.FlexibleTreeView.Drawing.eObjectVisibility.AsMouseHovered | QuataVik.FlexibleTreeView.Drawing.eObjectVisibility.AsNodeSelected;
+			this.ncImagePreview.Visibility = QuataVik.FlexibleTreeView.eObjectVisibility.TreeExpanded | QuataVik.FlexibleTreeView.eObjectVisibility.AsMouseHovered | QuataVik.FlexibleTreeView.eObjectVisibility.AsNodeSelected;
 			this.ncImagePreview.Wrap = true;
 			// 
 			// ncSmallImagePreview
 			// 
 			this.ncSmallImagePreview.ColumnId = 4;
 			this.ncSmallImagePreview.DataFieldName = "SmallImagePreview";
-			this.ncSmallImagePreview.Visibility = QuataVik.FlexibleTreeView.Drawing.eObjectVisibility.AsNodeControlHovered;
+			this.ncSmallImagePreview.Visibility = QuataVik.FlexibleTreeView.eObjectVisibility.AsNodeControlHovered;
 			this.ncSmallImagePreview.FillFreeSpace = true;
 			this.ncSmallImagePreview.ContentAlign = System.Drawing.ContentAlignment.TopCenter;
 			// 
@@ -417,8 +416,8 @@ namespace QuataVik.FlexibleTreeView.Samples.Metadata
 			this.ncTextPreview.ColumnSpan = -1;
 			this.ncTextPreview.DataFieldName = "TextPreview";
 			this.ncTextPreview.SupportHtml = true;
-			this.ncTextPreview.TextWrapMode = QuataVik.FlexibleTreeView.NodeControls.eTextWrapMode.Standard;
-			this.ncTextPreview.Visibility = QuataVik.FlexibleTreeView.Drawing.eObjectVisibility.TreeExpanded | QuataVik.FlexibleTreeView.Drawing.eObjectVisibility.AsMouseHovered | QuataVik.FlexibleTreeView.Drawing.eObjectVisibility.AsNodeSelected;
+			this.ncTextPreview.TextWrapMode = QuataVik.FlexibleTreeView.eTextWrapMode.Standard;
+			this.ncTextPreview.Visibility = QuataVik.FlexibleTreeView.eObjectVisibility.TreeExpanded | QuataVik.FlexibleTreeView.eObjectVisibility.AsMouseHovered | QuataVik.FlexibleTreeView.eObjectVisibility.AsNodeSelected;
 			this.ncTextPreview.Wrap = true;
 			// 
 			// SampleFilePreview

@@ -63,7 +63,7 @@ namespace QuataVik.FlexibleTreeView.Samples.Metadata
             this.tvSampleContent.NodeControls.Add(this.nodeTextBox1);
             this.tvSampleContent.NodeControls.Add(this.nodeImage3);
             this.tvSampleContent.Size = new System.Drawing.Size(619, 203);
-            this.tvSampleContent.SelectionChanged += new QuataVik.FlexibleTreeView.Events.TreeEventHandler<QuataVik.FlexibleTreeView.Events.Treeview.SelectionChangedEventArgs>(this.tvSampleContent_SelectionChanged);
+            this.tvSampleContent.SelectionChanged += new QuataVik.FlexibleTreeView.TreeEventHandler<QuataVik.FlexibleTreeView.Events.Treeview.SelectionChangedEventArgs>(this.tvSampleContent_SelectionChanged);
             // 
             // panOptions
             // 

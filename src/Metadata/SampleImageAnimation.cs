@@ -1,6 +1,5 @@
 using QuataVik.FlexibleTreeView.Events.Treeview;
 using QuataVik.FlexibleTreeView.Nodes;
-using QuataVik.FlexibleTreeView.Samples.Framework;
 using QuataVik.FlexibleTreeView.Samples.Properties;
 using System;
 using System.Windows.Forms;

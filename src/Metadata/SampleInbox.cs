@@ -6,7 +6,6 @@ using QuataVik.FlexibleTreeView.Column;
 using QuataVik.FlexibleTreeView.Nodes;
 using QuataVik.FlexibleTreeView.NodeControls;
 using QuataVik.FlexibleTreeView.Summary;
-using QuataVik.FlexibleTreeView.Samples.UseCases.NodeControls.CommonItem;
 using QuataVik.FlexibleTreeView.Samples.UseCases.NodeControls.ColumnSpan;
 
 namespace QuataVik.FlexibleTreeView.Samples.Metadata

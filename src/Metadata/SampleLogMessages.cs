@@ -6,7 +6,6 @@ namespace QuataVik.FlexibleTreeView.Samples.Metadata
     using QuataVik.FlexibleTreeView.Events.Treeview;
     using QuataVik.FlexibleTreeView.Nodes;
     using QuataVik.FlexibleTreeView.NodeControls;
-    using QuataVik.FlexibleTreeView.Renderers;
     using QuataVik.FlexibleTreeView.Samples.Properties;
     using System;
     using System.ComponentModel;

@@ -30,11 +30,11 @@ namespace QuataVik.FlexibleTreeView.Samples.Metadata
             this.tvSampleContent.Background.Color.Bottom = System.Drawing.Color.FromArgb(((int)(((byte)(235)))), ((int)(((byte)(241)))), ((int)(((byte)(221)))));
             this.tvSampleContent.Background.Color.Top = System.Drawing.Color.White;
             this.tvSampleContent.Background.Wallpaper.Align = System.Drawing.ContentAlignment.MiddleCenter;
-            this.tvSampleContent.Background.Wallpaper.Layout = QuataVik.FlexibleTreeView.Styles.eImageLayout.None;
+            this.tvSampleContent.Background.Wallpaper.Layout = QuataVik.FlexibleTreeView.eImageLayout.None;
             this.tvSampleContent.Background.Watermark.Align = System.Drawing.ContentAlignment.MiddleCenter;
-            this.tvSampleContent.Background.Watermark.Layout = QuataVik.FlexibleTreeView.Styles.eImageLayout.None;
+            this.tvSampleContent.Background.Watermark.Layout = QuataVik.FlexibleTreeView.eImageLayout.None;
             this.tvSampleContent.Background.Watermark.Opacity = 50;
-            this.tvSampleContent.DragDropOptions.AutoExpandMode = QuataVik.FlexibleTreeView.Options.eDragAutoExpandMode.ExpandOnHover;
+            this.tvSampleContent.DragDropOptions.AutoExpandMode = QuataVik.FlexibleTreeView.eDragAutoExpandMode.ExpandOnHover;
             this.tvSampleContent.DragDropOptions.DragContentOpacity = 0.5;
             this.tvSampleContent.NodeControlValueGet += new NodeControlValueGetEventHandler(this.tvSampleContent_NodeControlValueGet);
             this.tvSampleContent.MeasureNodeControlCustomArea += new TreeEventHandler<QuataVik.FlexibleTreeView.Events.MeasureObjectEventArgs>(this.tvSampleContent_MeasureNodeControlCustomArea);
@@ -47,7 +47,7 @@ namespace QuataVik.FlexibleTreeView.Samples.Metadata
             trcName.Style.NodesBackgroundColor.Bottom = System.Drawing.Color.FromArgb(((int)(((byte)(221)))), ((int)(((byte)(217)))), ((int)(((byte)(195)))));
             trcName.Text = "Name";
             trcName.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
-            trcName.TextTrimming = QuataVik.FlexibleTreeView.Styles.eStringTrimming.EllipsisCharacter;
+            trcName.TextTrimming = QuataVik.FlexibleTreeView.eStringTrimming.EllipsisCharacter;
             trcName.Width = 300;
             TreeColumn trcType = new TreeColumn();
             trcType.Id = 1;
@@ -55,7 +55,7 @@ namespace QuataVik.FlexibleTreeView.Samples.Metadata
             trcType.SortOrder = System.Windows.Forms.SortOrder.None;
             trcType.Text = "Type";
             trcType.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
-            trcType.TextTrimming = QuataVik.FlexibleTreeView.Styles.eStringTrimming.EllipsisCharacter;
+            trcType.TextTrimming = QuataVik.FlexibleTreeView.eStringTrimming.EllipsisCharacter;
             trcType.Width = 80;
             TreeColumn trcSize = new TreeColumn();
             trcSize.Id = 2;
@@ -63,7 +63,7 @@ namespace QuataVik.FlexibleTreeView.Samples.Metadata
             trcSize.SortOrder = System.Windows.Forms.SortOrder.None;
             trcSize.Text = "Size";
             trcSize.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
-            trcSize.TextTrimming = QuataVik.FlexibleTreeView.Styles.eStringTrimming.EllipsisCharacter;
+            trcSize.TextTrimming = QuataVik.FlexibleTreeView.eStringTrimming.EllipsisCharacter;
             trcSize.Width = 80;
             TreeColumn trcDateModify = new TreeColumn();
             trcDateModify.Id = 3;
@@ -71,7 +71,7 @@ namespace QuataVik.FlexibleTreeView.Samples.Metadata
             trcDateModify.SortOrder = System.Windows.Forms.SortOrder.None;
             trcDateModify.Text = "Date Modified";
             trcDateModify.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
-            trcDateModify.TextTrimming = QuataVik.FlexibleTreeView.Styles.eStringTrimming.EllipsisCharacter;
+            trcDateModify.TextTrimming = QuataVik.FlexibleTreeView.eStringTrimming.EllipsisCharacter;
             trcDateModify.Width = 120;
             this.tvSampleContent.Columns.Add(trcName);
             this.tvSampleContent.Columns.Add(trcType);
@@ -85,14 +85,14 @@ namespace QuataVik.FlexibleTreeView.Samples.Metadata
             tvSampleContent.NodeControls.Add(ncFileChangeDateTime);
             this.tvSampleContent.Options.Appearance.GrayscaleWhenDisabled = true;
             this.tvSampleContent.Options.Column.ShowVertLines = true;
-            this.tvSampleContent.Options.Node.AutoCollapseMode = QuataVik.FlexibleTreeView.Options.eNodeExpansionMode.Enabled;
-            this.tvSampleContent.Options.Node.AutoExpandMode = QuataVik.FlexibleTreeView.Options.eNodeExpansionMode.Enabled;
+            this.tvSampleContent.Options.Node.AutoCollapseMode = QuataVik.FlexibleTreeView.eNodeExpansionMode.Enabled;
+            this.tvSampleContent.Options.Node.AutoExpandMode = QuataVik.FlexibleTreeView.eNodeExpansionMode.Enabled;
             this.tvSampleContent.Options.Node.AutoNodeHeight = true;
             this.tvSampleContent.Options.Node.LineStyle = System.Drawing.Drawing2D.DashStyle.Dot;
             this.tvSampleContent.Options.NodeControl.NodeControlFilterMode = QuataVik.FlexibleTreeView.NodeControls.eNodeControlFilterMode.FilterByColumn;
-            this.tvSampleContent.Options.Selection.HighlightMode = QuataVik.FlexibleTreeView.Options.eNodeHighlightMode.HighlightColumn;
-            this.tvSampleContent.Options.Selection.HoverStyle = QuataVik.FlexibleTreeView.Options.eHoverStyle.NodeAndCells;
-            this.tvSampleContent.Options.Selection.SelectionMode = QuataVik.FlexibleTreeView.Options.eNodeSelectionMode.Multiple;
+            this.tvSampleContent.Options.Selection.HighlightMode = QuataVik.FlexibleTreeView.eNodeHighlightMode.HighlightColumn;
+            this.tvSampleContent.Options.Selection.HoverStyle = QuataVik.FlexibleTreeView.eHoverStyle.NodeAndCells;
+            this.tvSampleContent.Options.Selection.SelectionMode = QuataVik.FlexibleTreeView.eNodeSelectionMode.Multiple;
             this.tvSampleContent.Options.Sorting.NodePostCompareAudit = true;
             this.tvSampleContent.PreferredNodeHeight = 15;
             this.tvSampleContent.Size = new System.Drawing.Size(373, 309);
@@ -108,8 +108,8 @@ namespace QuataVik.FlexibleTreeView.Samples.Metadata
             this.ncDescription.DisplayFormat.Enabled = true;
             this.ncDescription.EditHotKey = System.Windows.Forms.Keys.None;
             this.ncDescription.EditStartMode = QuataVik.FlexibleTreeView.NodeControls.eEditStartMode.F2Key;
-            this.ncDescription.TextWrapMode = QuataVik.FlexibleTreeView.Styles.eTextWrapMode.None;
-            this.ncDescription.Trimming = QuataVik.FlexibleTreeView.Styles.eStringTrimming.EllipsisCharacter;
+            this.ncDescription.TextWrapMode = QuataVik.FlexibleTreeView.eTextWrapMode.None;
+            this.ncDescription.Trimming = QuataVik.FlexibleTreeView.eStringTrimming.EllipsisCharacter;
 
             this.ncFileIcon.ColumnId = 0;
             this.ncFileIcon.ContentAlign = System.Drawing.ContentAlignment.MiddleLeft;
@@ -121,14 +121,14 @@ namespace QuataVik.FlexibleTreeView.Samples.Metadata
             this.ncFileChangeDateTime.DataFieldName = "ChangeDate";
             this.ncFileChangeDateTime.EditHotKey = System.Windows.Forms.Keys.None;
             this.ncFileChangeDateTime.EditStartMode = QuataVik.FlexibleTreeView.NodeControls.eEditStartMode.F2Key;
-            this.ncFileChangeDateTime.TextWrapMode = QuataVik.FlexibleTreeView.Styles.eTextWrapMode.None;
-            this.ncFileChangeDateTime.Trimming = QuataVik.FlexibleTreeView.Styles.eStringTrimming.EllipsisCharacter;
+            this.ncFileChangeDateTime.TextWrapMode = QuataVik.FlexibleTreeView.eTextWrapMode.None;
+            this.ncFileChangeDateTime.Trimming = QuataVik.FlexibleTreeView.eStringTrimming.EllipsisCharacter;
 
             this.ncFileInfo.ColumnId = 0;
             this.ncFileInfo.ContentAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.ncFileInfo.TitleAlign = System.Drawing.StringAlignment.Near;
-            this.ncFileInfo.TitleTrimming = QuataVik.FlexibleTreeView.Styles.eStringTrimming.EllipsisCharacter;
-            this.ncFileInfo.TitleWrapMode = QuataVik.FlexibleTreeView.Styles.eTextWrapMode.None;
+            this.ncFileInfo.TitleTrimming = QuataVik.FlexibleTreeView.eStringTrimming.EllipsisCharacter;
+            this.ncFileInfo.TitleWrapMode = QuataVik.FlexibleTreeView.eTextWrapMode.None;
 
             this.ncFileSize.ColumnId = 2;
             this.ncFileSize.ContentAlign = System.Drawing.ContentAlignment.MiddleRight;
@@ -137,7 +137,7 @@ namespace QuataVik.FlexibleTreeView.Samples.Metadata
             this.ncFileSize.EditStartMode = QuataVik.FlexibleTreeView.NodeControls.eEditStartMode.F2Key;
             this.ncFileSize.FillFreeSpace = true;
             this.ncFileSize.Style.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
-            this.ncFileSize.Trimming = QuataVik.FlexibleTreeView.Styles.eStringTrimming.EllipsisCharacter;
+            this.ncFileSize.Trimming = QuataVik.FlexibleTreeView.eStringTrimming.EllipsisCharacter;
             //
             // Form config
             //

@@ -59,7 +59,7 @@ namespace QuataVik.FlexibleTreeView.Samples.Metadata
             this.tvSampleContent.NodeControls.Add(this.nodeTextBox1);
             this.tvSampleContent.NodeControls.Add(this.nodeNumeric1);
             this.tvSampleContent.Size = new System.Drawing.Size(348, 228);
-            this.tvSampleContent.FilterNodeControl += new QuataVik.FlexibleTreeView.Events.TreeEventHandler<QuataVik.FlexibleTreeView.Events.NodeControls.FilterNodeControlEventArgs>(this.tvSampleContent_FilterNodeControl);
+            this.tvSampleContent.FilterNodeControl += new QuataVik.FlexibleTreeView.TreeEventHandler<QuataVik.FlexibleTreeView.Events.NodeControls.FilterNodeControlEventArgs>(this.tvSampleContent_FilterNodeControl);
             // 
             // panOptions
             // 

@@ -1,7 +1,6 @@
 using QuataVik.FlexibleTreeView.Events.NodeControls;
 using QuataVik.FlexibleTreeView.NodeControls;
 using QuataVik.FlexibleTreeView.Nodes;
-using QuataVik.FlexibleTreeView.Samples.Framework;
 using QuataVik.FlexibleTreeView.Samples.Properties;
 using System;
 using System.Drawing;

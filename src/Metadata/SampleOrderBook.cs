@@ -201,7 +201,7 @@ namespace QuataVik.FlexibleTreeView.Samples.Metadata
 			this.tvSampleContent.Options.Node.AutoNodeHeight = true;
 			this.tvSampleContent.Options.NodeControl.NodeControlFilterMode = QuataVik.FlexibleTreeView.NodeControls.eNodeControlFilterMode.NodeControlState;
 			this.tvSampleContent.Size = new System.Drawing.Size(440, 228);
-			this.tvSampleContent.SelectionChanged += new QuataVik.FlexibleTreeView.Events.Treeview.TreeEventHandler<QuataVik.FlexibleTreeView.Events.Treeview.SelectionChangedEventArgs>(this.tvSampleContent_SelectionChanged);
+			this.tvSampleContent.SelectionChanged += new QuataVik.FlexibleTreeView.TreeEventHandler<QuataVik.FlexibleTreeView.Events.Treeview.SelectionChangedEventArgs>(this.tvSampleContent_SelectionChanged);
 			// 
 			// panOptions
 			// 

@@ -1,7 +1,6 @@
 namespace QuataVik.FlexibleTreeView.Samples.Metadata
 {
 	using Column;
-	using ControlContainers;
 	using QuataVik.FlexibleTreeView.Events.Treeview;
 	using NodeControls;
 	using System;

@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Drawing.Imaging;
 using QuataVik.FlexibleTreeView.NodeControls;
 using QuataVik.FlexibleTreeView.Nodes;
-using QuataVik.FlexibleTreeView.RenderElements;
 using QuataVik.Controls.XPander;
 
 
@@ -54,6 +53,14 @@ namespace QuataVik.FlexibleTreeView.Samples.Metadata
                 return GetValue<Color>(pNode);
             }
             #endregion Logic Draw & Mouse Vents ...
+        }
+
+        /// <summary>
+        /// Node whose Color is drawn by MyNodeControl.
+        /// </summary>
+        class NodeWithColor : Node
+        {
+            public Color Color { get; set; }
         }
 
         public SampleOwnerDrawing()

@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using QuataVik.FlexibleTreeView.Events.Nodes;
 using QuataVik.FlexibleTreeView.Nodes;
-using QuataVik.FlexibleTreeView.RenderElements;
 
 namespace QuataVik.FlexibleTreeView.Samples.Metadata
 {

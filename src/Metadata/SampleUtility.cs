@@ -1,7 +1,6 @@
 using System.IO;
 using System.Collections.Generic;
 using System;
-using QuataVik.FlexibleTreeView.Options;
 using System.Drawing;
 using QuataVik.FlexibleTreeView.Nodes;
 using System.Drawing.Drawing2D;

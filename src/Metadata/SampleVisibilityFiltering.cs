@@ -5,7 +5,6 @@ using QuataVik.FlexibleTreeView.Themes;
 using QuataVik.FlexibleTreeView.Nodes;
 using QuataVik.FlexibleTreeView.NodeControls;
 using QuataVik.FlexibleTreeView;
-using QuataVik.FlexibleTreeView.Data;
 
 namespace QuataVik.FlexibleTreeView.Samples.Metadata
 {

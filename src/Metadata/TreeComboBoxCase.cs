@@ -1,18 +1,6 @@
 using System.Windows.Forms;
-using QuataVik.FlexibleTreeView.Samples.Controls;
-using QuataVik.FlexibleTreeView.Controls.Supporting;
-using QuataVik.FlexibleTreeView.Layout;
-using QuataVik.FlexibleTreeView.Designer;
-using QuataVik.FlexibleTreeView.Util.Controls;
-using QuataVik.FlexibleTreeView.Visuals;
-using QuataVik.FlexibleTreeView.Samples.Components;
-using QuataVik.FlexibleTreeView.Util;
-using QuataVik.FlexibleTreeView.Controls.Editors;
-using QuataVik.FlexibleTreeView.Binding;
 using System.ComponentModel;
 using System.Drawing.Design;
-using QuataVik.FlexibleTreeView.UI;
-using QuataVik.FlexibleTreeView.UI.Fading;
 
 namespace QuataVik.FlexibleTreeView.Samples.Metadata
 {

@@ -3,8 +3,6 @@ using System.Text;
 using System.Drawing;
 using System.Windows.Forms;
 using QuataVik.FlexibleTreeView;
-using QuataVik.FlexibleTreeView.Styling;
-using QuataVik.FlexibleTreeView.Metadata;
 
 namespace QuataVik.FlexibleTreeView.Samples.Metadata
 {

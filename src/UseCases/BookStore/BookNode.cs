@@ -1,14 +1,7 @@
 using System.Windows.Forms;
-using QuataVik.FlexibleTreeView.Visuals;
 using System.Drawing;
-using QuataVik.FlexibleTreeView.Util;
 using QuataVik.FlexibleTreeView.Samples.Metadata;
-using QuataVik.FlexibleTreeView.Binding;
-using QuataVik.FlexibleTreeView.UI;
 using System.Xml.Serialization;
-using QuataVik.FlexibleTreeView.Layout;
-using QuataVik.FlexibleTreeView.Design;
-using QuataVik.FlexibleTreeView.Samples.Util;
 
 namespace QuataVik.FlexibleTreeView.Samples.UseCases.BookStore
 {

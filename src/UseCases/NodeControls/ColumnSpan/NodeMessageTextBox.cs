@@ -1,4 +1,3 @@
-using QuataVik.FlexibleTreeView.Drawing;
 using QuataVik.FlexibleTreeView.NodeControls;
 using QuataVik.FlexibleTreeView.Nodes;
 

@@ -1,0 +1,11 @@
+namespace QuataVik.FlexibleTreeView.Samples.Metadata
+{
+    public class SampleBookStore : VisualSample
+    {
+        public override string Description
+        {
+            get { return "Flexible TreeView shows the HTML text and text auto-wrapping support in action.
+Hover the mouse over a book to read its description."; }
+        }
+    }
+}

@@ -1,0 +1,94 @@
+// Stand-in for the missing companion control library: a combo box whose drop-down shows a tree, written from its callers.
+using System;
+using System.Drawing;
+using System.Text.RegularExpressions;
+using System.Windows.Forms;
+using QuataVik.FlexibleTreeView;
+using QuataVik.FlexibleTreeView.Nodes;
+
+namespace QuataVik.Controls.TreeComboBox
+{
+    public class TreeComboBox : ComboBox
+    {
+        private FlexibleTreeView.FlexibleTreeView m_Treeview;
+        private Node m_SelectedNode;
+        private ToolStripDropDown m_DropDown;
+
+        public TreeComboBox()
+        {
+            DropDownStyle = ComboBoxStyle.DropDownList;
+        }
+
+        /// <summary>The tree shown in the drop-down; a click on one of its nodes picks it.</summary>
+        public FlexibleTreeView.FlexibleTreeView Treeview
+        {
+            get { return m_Treeview; }
+            set
+            {
+                if (m_Treeview != null)
+                    m_Treeview.MouseUp -= Treeview_MouseUp;
+                m_Treeview = value;
+                if (m_Treeview != null)
+                    m_Treeview.MouseUp += Treeview_MouseUp;
+            }
+        }
+
+        public Node SelectedNode
+        {
+            get { return m_SelectedNode; }
+            set
+            {
+                m_SelectedNode = value;
+                Items.Clear();
+                if (value != null)
+                {
+                    Items.Add(Regex.Replace(value.Text ?? string.Empty, "<[^>]*>", string.Empty));
+                    SelectedIndex = 0;
+                    if (m_Treeview != null && m_Treeview.SelectedNode != value)
+                        m_Treeview.SelectedNode = value;
+                }
+            }
+        }
+
+        protected override void OnDropDown(EventArgs pArgs)
+        {
+            base.OnDropDown(pArgs);
+            BeginInvoke(new MethodInvoker(ShowTree));
+        }
+
+        private void ShowTree()
+        {
+            DroppedDown = false;
+            if (m_Treeview == null)
+                return;
+            if (m_DropDown == null)
+            {
+                m_DropDown = new ToolStripDropDown { AutoSize = false, Padding = Padding.Empty };
+                m_DropDown.Items.Add(new ToolStripControlHost(m_Treeview) { AutoSize = false, Margin = Padding.Empty, Padding = Padding.Empty });
+            }
+            Size size = new Size(Math.Max(Width, 150), 160);
+            m_DropDown.Size = size;
+            m_DropDown.Items[0].Size = size;
+            m_DropDown.Show(this, new Point(0, Height));
+            m_Treeview.Focus();
+        }
+
+        private void Treeview_MouseUp(object pSender, MouseEventArgs pArgs)
+        {
+            Node node = m_Treeview.SelectedNode;
+            if (node == null || pArgs.Button != MouseButtons.Left)
+                return;
+            SelectedNode = node;
+            if (m_DropDown != null)
+                m_DropDown.Close();
+            OnSelectedIndexChanged(EventArgs.Empty);
+        }
+
+        protected override void Dispose(bool pDisposing)
+        {
+            if (pDisposing && m_DropDown != null)
+                m_DropDown.Dispose();
+            base.Dispose(pDisposing);
+        }
+    }
+}

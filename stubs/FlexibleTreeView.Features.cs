@@ -1,0 +1,154 @@
+// Stand-in for the missing tree-view library: image animation, tooltips and popups of the tree.
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Windows.Forms;
+using QuataVik.FlexibleTreeView.Events.NodeControls;
+using QuataVik.FlexibleTreeView.NodeControls;
+using QuataVik.FlexibleTreeView.Nodes;
+using QuataVik.FlexibleTreeView.Tooltips;
+
+namespace QuataVik.FlexibleTreeView
+{
+    public partial class FlexibleTreeView
+    {
+        private readonly Dictionary<ImageAnimationContext, int> m_Animations = new Dictionary<ImageAnimationContext, int>();
+        private Timer m_AnimationTimer;
+        private int m_AnimationTicks;
+        private ToolTip m_ToolTip;
+        private Node m_TooltipNode;
+        private ToolStripDropDown m_Popup;
+
+        /// <summary>Animates a shown image; pDelay is the time between frames in ms.</summary>
+        internal void RegisterAnimation(ImageAnimationContext pAnimation, int pDelay)
+        {
+            m_Animations[pAnimation] = Math.Max(20, pDelay);
+            if (m_AnimationTimer == null)
+            {
+                m_AnimationTimer = new Timer { Interval = 20 };
+                m_AnimationTimer.Tick += AnimationTick;
+            }
+            if (!m_AnimationTimer.Enabled)
+                m_AnimationTimer.Start();
+        }
+
+        private void AnimationTick(object pSender, EventArgs pArgs)
+        {
+            m_AnimationTicks += m_AnimationTimer.Interval;
+            bool stepped = false;
+            foreach (KeyValuePair<ImageAnimationContext, int> animation in new List<KeyValuePair<ImageAnimationContext, int>>(m_Animations))
+            {
+                if (m_AnimationTicks % animation.Value >= m_AnimationTimer.Interval)
+                    continue;
+                animation.Key.Step();
+                stepped = true;
+            }
+            // Animations register again when they are painted, so ones no longer shown stop here.
+            m_Animations.Clear();
+            if (stepped)
+                Invalidate();
+            else if (m_AnimationTicks > 10000)
+                m_AnimationTicks = 0;
+            if (m_Animations.Count == 0 && !stepped)
+                m_AnimationTimer.Stop();
+        }
+
+        private void StopAnimations()
+        {
+            if (m_AnimationTimer != null)
+            {
+                m_AnimationTimer.Stop();
+                m_AnimationTimer.Dispose();
+                m_AnimationTimer = null;
+            }
+            if (m_Popup != null)
+                m_Popup.Dispose();
+        }
+
+        /// <summary>Shows the tooltip of the hot node: its field named by Tooltips.NodeFieldName and/or the TooltipPopup event, by SourceOrder.</summary>
+        private void UpdateTooltip(Node pNode, Point pLocation)
+        {
+            if (pNode == m_TooltipNode)
+                return;
+            m_TooltipNode = pNode;
+            if (m_ToolTip == null)
+            {
+                if (!Tooltips.Enabled && TooltipPopup == null)
+                    return;
+                m_ToolTip = new ToolTip { InitialDelay = 400, ReshowDelay = 100 };
+            }
+            TooltipInfo info = pNode == null ? null : GetTooltip(pNode);
+            if (info == null)
+            {
+                m_ToolTip.Hide(this);
+                return;
+            }
+            m_ToolTip.ToolTipTitle = info.Title ?? string.Empty;
+            Point at = Tooltips.Position == eTooltipPosition.MouseClient ? new Point(pLocation.X + 12, pLocation.Y + 18) : new Point(pLocation.X, RowOrigin(FindRow(pNode)).Y + FindRow(pNode).Height);
+            m_ToolTip.Show(info.Text ?? string.Empty, this, at, 5000);
+        }
+
+        internal TooltipInfo GetTooltip(Node pNode)
+        {
+            TooltipInfo fromField = null;
+            if (Tooltips.Enabled && !string.IsNullOrEmpty(Tooltips.NodeFieldName))
+            {
+                string text = Convert.ToString(NodeControl.ReadField(pNode, Tooltips.NodeFieldName));
+                if (!string.IsNullOrEmpty(text))
+                    fromField = new TooltipInfo(RichTextPlain(pNode.Text), RichTextPlain(text));
+            }
+            if (Tooltips.Enabled && Tooltips.SourceOrder == eTooltipSourceOrder.Description && fromField == null)
+            {
+                string text = Convert.ToString(NodeControl.ReadField(pNode, "Description"));
+                if (!string.IsNullOrEmpty(text))
+                    fromField = new TooltipInfo(RichTextPlain(pNode.Text), RichTextPlain(text));
+            }
+            if (fromField != null && Tooltips.SourceOrder != eTooltipSourceOrder.Data)
+                return fromField;
+            if (TooltipPopup != null)
+            {
+                TooltipEventArgs args = new TooltipEventArgs(pNode);
+                TooltipPopup(this, args);
+                if (args.Data != null)
+                    return args.Data;
+            }
+            return fromField;
+        }
+
+        /// <summary>Opens a popup for the node: its content and size come from NodeControlPopupShowing.</summary>
+        internal void ShowPopup(NodePopupContainer pControl, Node pNode, Point pLocation)
+        {
+            PopupShowingEventArgs args = new PopupShowingEventArgs(pNode, pControl);
+            if (NodeControlPopupShowing != null)
+                NodeControlPopupShowing(this, args);
+            ControlContainer container = args.PopupContent as ControlContainer;
+            Control content = container != null ? container.Control : args.PopupContent as Control;
+            if (content == null)
+                return;
+            if (container != null)
+                container.Node = pNode;
+            if (m_Popup != null)
+                m_Popup.Close();
+            if (!args.PopupSize.IsEmpty)
+                content.Size = args.PopupSize;
+            ToolStripControlHost host = new ToolStripControlHost(content) { AutoSize = false, Size = content.Size, Margin = Padding.Empty, Padding = Padding.Empty };
+            ToolStripDropDown popup = new ToolStripDropDown { AutoSize = true, Padding = pControl.ShowBorder ? new Padding(1) : Padding.Empty, DropShadowEnabled = false };
+            popup.Items.Add(host);
+            popup.Closed += delegate
+            {
+                popup.Items.Remove(host);
+                host.Control.Parent = null;
+                if (NodeControlPopupHide != null)
+                    NodeControlPopupHide(this, new PopupHideEventArgs(pNode, pControl, content));
+            };
+            m_Popup = popup;
+            Point location = pLocation;
+            if (location.IsEmpty)
+            {
+                Row row = FindRow(pNode);
+                location = row == null ? Point.Empty : new Point(RowOrigin(row).X + GetContentLeft(pNode), RowOrigin(row).Y + row.Height);
+            }
+            popup.Show(this, location);
+        }
+    }
+}

@@ -1,0 +1,517 @@
+// Stand-in for the missing tree-view library: rows, columns and the place of each node control in its node.
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Windows.Forms;
+using QuataVik.FlexibleTreeView.Column;
+using QuataVik.FlexibleTreeView.Events.NodeControls;
+using QuataVik.FlexibleTreeView.NodeControls;
+using QuataVik.FlexibleTreeView.Nodes;
+
+namespace QuataVik.FlexibleTreeView
+{
+    /// <summary>One node control placed in a node: its cell relative to the row's top-left corner.</summary>
+    internal class Cell
+    {
+        public NodeControl Control;
+        public Rectangle Bounds;
+        public int ColumnId = -1;
+    }
+
+    /// <summary>A shown row: a node, or a summary row.</summary>
+    internal class Row
+    {
+        public Node Node;
+        public int Top, Height;
+        /// <summary>Null until the row is measured or painted.</summary>
+        public List<Cell> Cells;
+        public SummaryRow Summary;
+        public int Generation;
+    }
+
+    public partial class FlexibleTreeView
+    {
+        internal const int PlusMinusSize = 9;
+        internal const int Indent = 19;
+
+        private readonly List<Row> m_Rows = new List<Row>();
+        private readonly Dictionary<Node, Row> m_RowOfNode = new Dictionary<Node, Row>();
+        private readonly Dictionary<Node, Row> m_CellCache = new Dictionary<Node, Row>();
+        private bool m_StructureDirty = true, m_NeedsSort;
+        private int m_Generation, m_ContentHeight, m_ContentWidth;
+
+        internal void OnStructureChanged()
+        {
+            m_StructureDirty = true;
+            if (Options != null && Options.Sorting.AutoReSort)
+                m_NeedsSort = true;
+            if (!IsUpdating)
+                Invalidate();
+        }
+
+        /// <summary>Options, columns or node controls changed: every node is measured again.</summary>
+        internal void OnOptionsChanged()
+        {
+            m_Generation++;
+            m_CellCache.Clear();
+            m_StructureDirty = true;
+            if (!IsUpdating)
+                Invalidate();
+        }
+
+        internal void OnNodeContentChanged(Node pNode)
+        {
+            InvalidateNodeLayout(pNode);
+            if (!IsUpdating)
+                Invalidate();
+        }
+
+        internal void InvalidateNodeLayout(Node pNode)
+        {
+            if (m_CellCache.Remove(pNode) && Options.Node.AutoNodeHeight)
+                m_StructureDirty = true;
+        }
+
+        /// <summary>Selection, hot node or focus changed: repaint.</summary>
+        internal void OnStateChanged()
+        {
+            if (!IsUpdating)
+                Invalidate();
+        }
+
+        private void OnColumnsWidthChanged()
+        {
+            m_Generation++;
+            m_CellCache.Clear();
+            m_StructureDirty = true;
+            Invalidate();
+        }
+
+        internal void OnColumnWidthChanged(TreeColumn pColumn)
+        {
+            OnColumnsWidthChanged();
+            if (ColumnWidthChanged != null)
+                ColumnWidthChanged(this, pColumn);
+        }
+
+        internal int HeaderHeight
+        {
+            get { return Columns.Count > 0 ? Font.Height + 10 : 0; }
+        }
+
+        /// <summary>Visible rows, laid out.</summary>
+        internal List<Row> Rows
+        {
+            get { EnsureLayout(); return m_Rows; }
+        }
+
+        internal int GetRow(Node pNode)
+        {
+            EnsureLayout();
+            Row row;
+            return m_RowOfNode.TryGetValue(pNode, out row) ? m_Rows.IndexOf(row) : -1;
+        }
+
+        internal Row FindRow(Node pNode)
+        {
+            EnsureLayout();
+            Row row;
+            return m_RowOfNode.TryGetValue(pNode, out row) ? row : null;
+        }
+
+        internal bool IsNodeShown(Node pNode)
+        {
+            return Options.Node.FilterMode != eNodeFilterMode.HideFilteredOut || pNode.IsNodeVisible(this);
+        }
+
+        private void EnsureLayout()
+        {
+            if (m_NeedsSort && !IsUpdating)
+            {
+                m_NeedsSort = false;
+                SortAll();
+            }
+            if (!m_StructureDirty)
+                return;
+            m_StructureDirty = false;
+            if (DataBinding.NeedsBuild)
+                DataBinding.Build();
+            m_Rows.Clear();
+            m_RowOfNode.Clear();
+            AddRows(m_Root);
+            AddTreeviewSummaryRows();
+            LayoutColumns();
+            int top = 0;
+            foreach (Row row in m_Rows)
+            {
+                row.Top = top;
+                row.Height = MeasureRowHeight(row);
+                top += row.Height;
+            }
+            m_ContentHeight = top;
+            UpdateScrollBars();
+        }
+
+        private void AddRows(Node pParent)
+        {
+            foreach (Node node in pParent.Nodes)
+            {
+                if (!IsNodeShown(node))
+                    continue;
+                Row row = new Row { Node = node };
+                m_Rows.Add(row);
+                m_RowOfNode[node] = row;
+                if (node.Expanded && node.HasChildren)
+                {
+                    AddRows(node);
+                    AddNodeSummaryRows(node);
+                }
+            }
+        }
+
+        private int MeasureRowHeight(Row pRow)
+        {
+            if (pRow.Summary != null)
+                return pRow.Summary.Height;
+            Node node = pRow.Node;
+            if (node.Height >= 0)
+                return node.Height;
+            if (!Options.Node.AutoNodeHeight)
+                return PreferredNodeHeight;
+            List<Cell> cells = GetCells(pRow);
+            int bottom = 0;
+            foreach (Cell cell in cells)
+                bottom = Math.Max(bottom, cell.Bounds.Bottom);
+            return Math.Max(bottom, 4);
+        }
+
+        /// <summary>Left edge of a node's content, after the indent and the plus/minus slots.</summary>
+        internal int GetContentLeft(Node pNode)
+        {
+            int slots = pNode.Level + (Options.Appearance.ShowRootPlusMinus ? 1 : 0);
+            return RootIndent + Math.Max(0, slots) * Indent;
+        }
+
+        /// <summary>Whether the node shows a plus/minus button.</summary>
+        internal bool HasPlusMinus(Node pNode)
+        {
+            if (!pNode.HasChildren && !pNode.LoadOnDemand)
+                return false;
+            if (Options.Node.AlwaysExpanded)
+                return false;
+            return pNode.Level > 0 || Options.Appearance.ShowRootPlusMinus;
+        }
+
+        private bool HasPlusMinusControl
+        {
+            get
+            {
+                foreach (NodeControl control in NodeControls)
+                    if (control is NodePlusMinus)
+                        return true;
+                return false;
+            }
+        }
+
+        /// <summary>The tree's own plus/minus button of a node, relative to the row, or empty.</summary>
+        internal Rectangle GetPlusMinusBounds(Row pRow)
+        {
+            if (pRow.Node == null || HasPlusMinusControl || !HasPlusMinus(pRow.Node))
+                return Rectangle.Empty;
+            int left = GetContentLeft(pRow.Node) - Indent;
+            int lineHeight = Math.Min(pRow.Height, FirstLineHeight(pRow));
+            return new Rectangle(left + (Indent - PlusMinusSize) / 2, (lineHeight - PlusMinusSize) / 2, PlusMinusSize, PlusMinusSize);
+        }
+
+        private int FirstLineHeight(Row pRow)
+        {
+            int height = 0;
+            foreach (Cell cell in GetCells(pRow))
+                if (cell.Bounds.Y == 0)
+                    height = Math.Max(height, cell.Bounds.Height);
+            return height > 0 ? height : pRow.Height;
+        }
+
+        private int ClientContentWidth
+        {
+            get { return Math.Max(1, ClientSize.Width - (m_VScroll.Visible ? m_VScroll.Width : 0) - BorderWidth * 2); }
+        }
+
+        private void LayoutColumns()
+        {
+            if (Columns.Count == 0)
+            {
+                m_ContentWidth = ClientContentWidth;
+                return;
+            }
+            int left = 0;
+            int fixedWidth = 0;
+            TreeColumn fill = null;
+            foreach (TreeColumn column in Columns)
+            {
+                if (!column.Visible)
+                    continue;
+                column.ActualWidth = column.AutoSize ? MeasureColumnContent(column) : column.Width;
+                if (column.FillFreeSpace)
+                    fill = column;
+                fixedWidth += column.ActualWidth;
+            }
+            if (fill != null)
+                fill.ActualWidth = Math.Max(Math.Max(fill.MinWidth, fill.ActualWidth), fill.ActualWidth + ClientContentWidth - fixedWidth);
+            foreach (TreeColumn column in Columns)
+            {
+                if (!column.Visible)
+                    continue;
+                column.Left = left;
+                left += column.ActualWidth;
+            }
+            m_ContentWidth = left;
+        }
+
+        private int MeasureColumnContent(TreeColumn pColumn)
+        {
+            int width = Math.Max(pColumn.MinWidth, MeasureHeaderWidth(pColumn));
+            Graphics graphics = DrawContext.MeasureGraphics;
+            foreach (Row row in m_Rows)
+            {
+                if (row.Node == null)
+                    continue;
+                int left = IsFirstColumn(pColumn) ? GetContentLeft(row.Node) : 0;
+                int x = left;
+                foreach (NodeControl control in NodeControls)
+                    if (control.ColumnId == pColumn.Id && !control.Wrap && IsControlShown(row.Node, control))
+                        x += control.Measure(row.Node, graphics, int.MaxValue / 4).Width;
+                width = Math.Max(width, x + 2);
+            }
+            return width;
+        }
+
+        private bool IsFirstColumn(TreeColumn pColumn)
+        {
+            foreach (TreeColumn column in Columns)
+                if (column.Visible)
+                    return column == pColumn;
+            return false;
+        }
+
+        /// <summary>Whether the node control is shown for the node, by every visibility rule.</summary>
+        internal bool IsControlShown(Node pNode, NodeControl pControl)
+        {
+            if (!pControl.Visible)
+                return false;
+            eNodeControlVisibility rule = GetControlRule(pNode, pControl);
+            if (rule == eNodeControlVisibility.Hide)
+                return false;
+            if (rule == eNodeControlVisibility.HideIfEmpty)
+            {
+                object value = pControl.GetValue(pNode);
+                if (value == null || (value is string && ((string)value).Length == 0))
+                    return false;
+            }
+            NodeControl old = m_EvaluatedControl;
+            m_EvaluatedControl = pControl;
+            try
+            {
+                return pControl.IsVisibleFor(pNode);
+            }
+            finally
+            {
+                m_EvaluatedControl = old;
+            }
+        }
+
+        /// <summary>The rule for a node and control from the NodeControlFilter table and the FilterNodeControl event.</summary>
+        internal eNodeControlVisibility GetControlRule(Node pNode, NodeControl pControl)
+        {
+            eNodeControlFilterMode mode = Options.NodeControl.NodeControlFilterMode;
+            eNodeControlVisibility rule = eNodeControlVisibility.UseColumnDefaults;
+            if (((int)mode & (int)eNodeControlFilterMode.Static) != 0)
+                rule = NodeControlFilter[pNode, pControl];
+            if (((int)mode & (int)eNodeControlFilterMode.Dynamic) != 0 && FilterNodeControl != null)
+            {
+                FilterNodeControlEventArgs args = new FilterNodeControlEventArgs(pNode, pControl, rule);
+                FilterNodeControl(this, args);
+                rule = args.ControlVisibility;
+            }
+            return rule;
+        }
+
+        /// <summary>The cells of a node row, laid out line by line (a control with Wrap starts a line).</summary>
+        internal List<Cell> GetCells(Row pRow)
+        {
+            if (pRow.Summary != null)
+                return pRow.Summary.Cells;
+            Row cached;
+            if (m_CellCache.TryGetValue(pRow.Node, out cached) && cached.Generation == m_Generation && cached.Cells != null)
+                return cached.Cells;
+            List<Cell> cells = LayoutNode(pRow.Node);
+            m_CellCache[pRow.Node] = new Row { Node = pRow.Node, Cells = cells, Generation = m_Generation };
+            return cells;
+        }
+
+        private List<Cell> LayoutNode(Node pNode)
+        {
+            Graphics graphics = DrawContext.MeasureGraphics;
+            List<List<NodeControl>> lines = new List<List<NodeControl>>();
+            List<NodeControl> line = new List<NodeControl>();
+            foreach (NodeControl control in NodeControls)
+            {
+                if (Columns.Count > 0 && Columns.Find(control.ColumnId) == null)
+                    continue;
+                if (!IsControlShown(pNode, control))
+                    continue;
+                if (control.Wrap && line.Count > 0)
+                {
+                    lines.Add(line);
+                    line = new List<NodeControl>();
+                }
+                line.Add(control);
+            }
+            if (line.Count > 0)
+                lines.Add(line);
+            List<Cell> cells = new List<Cell>();
+            int top = 0;
+            int contentLeft = GetContentLeft(pNode);
+            foreach (List<NodeControl> controls in lines)
+            {
+                List<Cell> lineCells = new List<Cell>();
+                if (Columns.Count == 0)
+                    PlaceControls(pNode, controls, contentLeft, Math.Max(contentLeft + 1, ClientContentWidth), -1, graphics, lineCells);
+                else
+                    foreach (TreeColumn column in Columns)
+                    {
+                        if (!column.Visible)
+                            continue;
+                        List<NodeControl> inColumn = controls.FindAll(c => c.ColumnId == column.Id);
+                        if (inColumn.Count == 0)
+                            continue;
+                        int left = column.Left + (IsFirstColumn(column) ? contentLeft : 0);
+                        int right = column.Left + column.ActualWidth;
+                        int span = 1;
+                        foreach (NodeControl control in inColumn)
+                            span = control.ColumnSpan < 0 ? int.MaxValue : Math.Max(span, control.ColumnSpan);
+                        right = SpanRight(column, span);
+                        PlaceControls(pNode, inColumn, left, Math.Max(left + 1, right), column.Id, graphics, lineCells);
+                    }
+                int height = 0;
+                foreach (Cell cell in lineCells)
+                    height = Math.Max(height, cell.Bounds.Height);
+                if (!Options.Node.AutoNodeHeight && cells.Count == 0)
+                    height = Math.Max(height, PreferredNodeHeight);
+                foreach (Cell cell in lineCells)
+                    cell.Bounds = new Rectangle(cell.Bounds.X, top, cell.Bounds.Width, height);
+                cells.AddRange(lineCells);
+                top += height;
+            }
+            return cells;
+        }
+
+        private int SpanRight(TreeColumn pColumn, int pSpan)
+        {
+            int right = pColumn.Left + pColumn.ActualWidth;
+            bool started = false;
+            int count = 0;
+            foreach (TreeColumn column in Columns)
+            {
+                if (column == pColumn)
+                    started = true;
+                if (!started || !column.Visible)
+                    continue;
+                if (count++ >= pSpan)
+                    break;
+                right = column.Left + column.ActualWidth;
+            }
+            if (pSpan == int.MaxValue)
+                right = Math.Max(right, ClientContentWidth);
+            return right;
+        }
+
+        /// <summary>Places controls left to right in [pLeft, pRight); FillFreeSpace controls share what is left.</summary>
+        private void PlaceControls(Node pNode, List<NodeControl> pControls, int pLeft, int pRight, int pColumnId, Graphics pGraphics, List<Cell> pCells)
+        {
+            int x = pLeft;
+            int fillCount = 0;
+            List<Cell> placed = new List<Cell>();
+            foreach (NodeControl control in pControls)
+            {
+                Size size = control.Measure(pNode, pGraphics, Math.Max(1, pRight - x));
+                placed.Add(new Cell { Control = control, Bounds = new Rectangle(x, 0, size.Width, size.Height), ColumnId = pColumnId });
+                x += size.Width;
+                if (control.FillFreeSpace)
+                    fillCount++;
+            }
+            int free = pRight - x;
+            if (fillCount > 0 && free > 0)
+            {
+                int shift = 0;
+                foreach (Cell cell in placed)
+                {
+                    cell.Bounds.X += shift;
+                    if (cell.Control.FillFreeSpace)
+                    {
+                        int extra = free / fillCount;
+                        cell.Bounds.Width += extra;
+                        shift += extra;
+                        free -= extra;
+                        fillCount--;
+                        if (cell.Control.StretchContent || cell.Control is TextNodeControl)
+                        {
+                            Size size = cell.Control.Measure(pNode, pGraphics, cell.Bounds.Width);
+                            cell.Bounds.Height = Math.Max(cell.Bounds.Height, size.Height);
+                        }
+                    }
+                }
+            }
+            else if (pColumnId >= 0 && placed.Count > 0)
+            {
+                // In a column the last control ends at the column's edge, so its content aligns in the column.
+                Cell last = placed[placed.Count - 1];
+                last.Bounds.Width = Math.Max(last.Bounds.Width, pRight - last.Bounds.X);
+            }
+            pCells.AddRange(placed);
+        }
+
+        /// <summary>The row under a client point, or null.</summary>
+        internal Row RowAt(Point pClient)
+        {
+            if (pClient.Y < HeaderHeight + BorderWidth)
+                return null;
+            int y = pClient.Y - HeaderHeight - BorderWidth + m_VScroll.Value;
+            foreach (Row row in Rows)
+                if (y >= row.Top && y < row.Top + row.Height)
+                    return row;
+            return null;
+        }
+
+        /// <summary>Client position of a row's top-left corner.</summary>
+        internal Point RowOrigin(Row pRow)
+        {
+            return new Point(BorderWidth - m_HScroll.Value, BorderWidth + HeaderHeight + pRow.Top - m_VScroll.Value);
+        }
+
+        internal Cell CellAt(Row pRow, Point pClient)
+        {
+            Point origin = RowOrigin(pRow);
+            Point local = new Point(pClient.X - origin.X, pClient.Y - origin.Y);
+            foreach (Cell cell in GetCells(pRow))
+                if (cell.Bounds.Contains(local))
+                    return cell;
+            return null;
+        }
+
+        internal void EnsureVisible(Node pNode)
+        {
+            for (Node parent = pNode.Parent; parent != null && parent != m_Root; parent = parent.Parent)
+                if (!parent.Expanded)
+                    parent.Expanded = true;
+            Row row = FindRow(pNode);
+            if (row == null)
+                return;
+            int view = ViewHeight;
+            if (row.Top < m_VScroll.Value)
+                SetScroll(row.Top);
+            else if (row.Top + row.Height > m_VScroll.Value + view)
+                SetScroll(Math.Min(row.Top, row.Top + row.Height - view));
+        }
+    }
+}
