@@ -31,14 +31,14 @@ namespace QuataVik.FlexibleTreeView
             get { return Math.Max(1, ClientSize.Height - HeaderHeight - BorderWidth * 2 - (m_HScroll.Visible ? m_HScroll.Height : 0)); }
         }
 
-        private void UpdateScrollBars()
+        private void UpdateScrollBars(bool pMayHide)
         {
             if (m_InScrollUpdate)
                 return;
             m_InScrollUpdate = true;
             try
             {
-                bool vertical = m_ContentHeight > ClientSize.Height - HeaderHeight - BorderWidth * 2;
+                bool vertical = m_ContentHeight > ClientSize.Height - HeaderHeight - BorderWidth * 2 || (!pMayHide && m_VScroll.Visible);
                 if (m_VScroll.Visible != vertical)
                 {
                     m_VScroll.Visible = vertical;
@@ -69,8 +69,6 @@ namespace QuataVik.FlexibleTreeView
             {
                 m_InScrollUpdate = false;
             }
-            if (m_StructureDirty)
-                EnsureLayout();
         }
 
         internal void SetScroll(int pValue)
@@ -233,6 +231,9 @@ namespace QuataVik.FlexibleTreeView
         protected override void OnMouseLeave(EventArgs pArgs)
         {
             base.OnMouseLeave(pArgs);
+            // Moving onto a control hosted in the hot node keeps that node hot.
+            if (ClientRectangle.Contains(PointToClient(Cursor.Position)))
+                return;
             m_HotCell = null;
             SetHotNode(null);
         }

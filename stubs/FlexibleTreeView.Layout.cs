@@ -133,23 +133,29 @@ namespace QuataVik.FlexibleTreeView
             }
             if (!m_StructureDirty)
                 return;
-            m_StructureDirty = false;
             if (DataBinding.NeedsBuild)
                 DataBinding.Build();
-            m_Rows.Clear();
-            m_RowOfNode.Clear();
-            AddRows(m_Root);
-            AddTreeviewSummaryRows();
-            LayoutColumns();
-            int top = 0;
-            foreach (Row row in m_Rows)
+            // A scroll bar that appears narrows the rows, which may change their heights; the
+            // second pass lays them out for the new width and keeps the bar.
+            for (int pass = 0; pass < 2 && m_StructureDirty; pass++)
             {
-                row.Top = top;
-                row.Height = MeasureRowHeight(row);
-                top += row.Height;
+                m_StructureDirty = false;
+                m_Rows.Clear();
+                m_RowOfNode.Clear();
+                AddRows(m_Root);
+                AddTreeviewSummaryRows();
+                LayoutColumns();
+                int top = 0;
+                foreach (Row row in m_Rows)
+                {
+                    row.Top = top;
+                    row.Height = MeasureRowHeight(row);
+                    top += row.Height;
+                }
+                m_ContentHeight = top;
+                UpdateScrollBars(pass == 0);
             }
-            m_ContentHeight = top;
-            UpdateScrollBars();
+            m_StructureDirty = false;
         }
 
         private void AddRows(Node pParent)
@@ -468,6 +474,9 @@ namespace QuataVik.FlexibleTreeView
                 Cell last = placed[placed.Count - 1];
                 last.Bounds.Width = Math.Max(last.Bounds.Width, pRight - last.Bounds.X);
             }
+            if (pColumnId >= 0)
+                foreach (Cell cell in placed)
+                    cell.Bounds.Width = Math.Max(0, Math.Min(cell.Bounds.Right, pRight) - cell.Bounds.X);
             pCells.AddRange(placed);
         }
 

@@ -4,7 +4,7 @@ namespace QuataVik.FlexibleTreeView.Samples.Metadata
     {
         public override string Name
         {
-            get { return "Fill free space"; }
+            get { return "Fill free space (node control)"; }
         }
 
         public override SampleGroup[] Groups

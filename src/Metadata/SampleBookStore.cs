@@ -4,8 +4,7 @@ namespace QuataVik.FlexibleTreeView.Samples.Metadata
     {
         public override string Description
         {
-            get { return "Flexible TreeView shows the HTML text and text auto-wrapping support in action.
-Hover the mouse over a book to read its description."; }
+            get { return "Flexible TreeView shows the HTML text and text auto-wrapping support in action.\r\nHover the mouse over a book to read its description."; }
         }
     }
 }

@@ -106,6 +106,7 @@ namespace QuataVik.FlexibleTreeView.Samples.Metadata
             // 
             this.panOptions.Dock = DockStyle.Top;
             this.panOptions.Name = "panOptions";
+            this.panOptions.ShowCaptionBar = false;
             this.panOptions.Size = new Size(348, 81);
             this.panOptions.Visible = false;
             // 

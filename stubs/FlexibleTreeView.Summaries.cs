@@ -1,9 +1,8 @@
-// Stand-in for the missing tree-view library: parts written by later issues (summary rows, data binding,
-// editing, drag and drop), for now only what lets the tree run.
+// Stand-in for the missing tree-view library: summary rows and data binding of the tree (written by a later issue;
+// for now only what lets the tree run).
 using System;
 using System.Collections.Generic;
 using System.Drawing;
-using System.Windows.Forms;
 using QuataVik.FlexibleTreeView.Nodes;
 
 namespace QuataVik.FlexibleTreeView
@@ -55,24 +54,6 @@ namespace QuataVik.FlexibleTreeView
         }
 
         private void PaintSummaryRow(Graphics g, Row pRow, Point pOrigin)
-        {
-        }
-
-        private void OnNodeClicked(Node pNode, Cell pCell, bool pWasSelected, MouseEventArgs pArgs)
-        {
-        }
-
-        private bool StartEditOnDoubleClick(Row pRow, Point pLocation)
-        {
-            return false;
-        }
-
-        private bool StartEditByKey(Keys pKey)
-        {
-            return false;
-        }
-
-        private void DragMouseMove(MouseEventArgs pArgs)
         {
         }
     }

@@ -1,0 +1,91 @@
+using System;
+using System.Reflection;
+using System.Windows.Forms;
+using QuataVik.Controls.XPander;
+using QuataVik.FlexibleTreeView;
+using QuataVik.FlexibleTreeView.Nodes;
+using QuataVik.FlexibleTreeView.Samples.Metadata;
+
+namespace Samples.Tests
+{
+    /// <summary>The program's main window, shown as the program shows it, with the ways a user reaches its parts.</summary>
+    internal sealed class Host : IDisposable
+    {
+        public readonly FormSamplesHost Form;
+
+        public Host()
+        {
+            // As the program's Main does before it shows the window.
+            Environment.SetEnvironmentVariable("MONO_MANAGED_WATCHER", "disabled");
+            Form = new FormSamplesHost();
+            Form.Show();
+            Pump();
+        }
+
+        public static void Pump()
+        {
+            for (int i = 0; i < 3; i++)
+                Application.DoEvents();
+        }
+
+        public T Field<T>(string pName)
+        {
+            return (T)typeof(FormSamplesHost).GetField(pName, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(Form);
+        }
+
+        public XPanderPanel Panel(string pText)
+        {
+            foreach (XPanderPanel panel in Field<XPanderPanelList>("panSamplesGroups").Controls)
+                if (panel.Text == pText)
+                    return panel;
+            throw new ArgumentException(pText);
+        }
+
+        public FlexibleTreeView GroupTree(string pPanel)
+        {
+            return (FlexibleTreeView)Panel(pPanel).Controls[0];
+        }
+
+        /// <summary>The shown sample screen, or null.</summary>
+        public VisualSample Shown
+        {
+            get
+            {
+                Panel host = Field<Panel>("panSampleHost");
+                return host.Controls.Count == 1 ? (VisualSample)host.Controls[0] : null;
+            }
+        }
+
+        public string Description
+        {
+            get { return Field<Label>("lDescription").Text; }
+        }
+
+        /// <summary>Opens the sample's group panel and selects its node there, as a click does.</summary>
+        public VisualSample Open(string pName)
+        {
+            foreach (XPanderPanel panel in Field<XPanderPanelList>("panSamplesGroups").Controls)
+            {
+                FlexibleTreeView tree = (FlexibleTreeView)panel.Controls[0];
+                foreach (Node node in tree.Root.AllNodes)
+                {
+                    ITreeSample sample = node.Tag as ITreeSample;
+                    if (sample == null || sample.Name != pName)
+                        continue;
+                    Field<XPanderPanelList>("panSamplesGroups").Expand(panel);
+                    Pump();
+                    node.Focus();
+                    Pump();
+                    return Shown;
+                }
+            }
+            throw new ArgumentException("No sample named " + pName);
+        }
+
+        public void Dispose()
+        {
+            Form.Close();
+            Form.Dispose();
+        }
+    }
+}

@@ -1,0 +1,79 @@
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using QuataVik.FlexibleTreeView;
+using QuataVik.FlexibleTreeView.Nodes;
+using QuataVik.FlexibleTreeView.Samples.Metadata;
+using QuataVik.FlexibleTreeView.Themes;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace Samples.Tests
+{
+    public class HostTests
+    {
+        [Fact]
+        public void EveryCatalogueSampleIsListedUnderEachGroupItNames()
+        {
+            using (Host host = new Host())
+            {
+                foreach (ITreeSample sample in SampleManager.Samples)
+                    foreach (SampleGroup group in sample.Groups)
+                    {
+                        Node parent = host.GroupTree(group[0].Key).Root;
+                        for (int i = 1; i < group.Path.Count; i++)
+                        {
+                            parent = parent.Nodes.FirstOrDefault(n => n.Text == group[i].Key);
+                            Assert.True(parent != null, sample.Name + ": no group node " + group[i].Key);
+                        }
+                        Assert.Contains(parent.Nodes, n => n.Tag == sample);
+                    }
+            }
+        }
+
+        [Fact]
+        public void StartOpensInboxAndListsGroupsFirst()
+        {
+            using (Host host = new Host())
+            {
+                FlexibleTreeView tree = host.GroupTree("Treeview");
+                Assert.Equal("SampleInbox", host.Shown.GetType().Name);
+                List<Node> top = tree.Nodes.ToList();
+                int firstLeaf = top.FindIndex(n => !n.HasChildren);
+                Assert.True(firstLeaf > 0);
+                Assert.True(top.Skip(firstLeaf).All(n => !n.HasChildren), "group nodes stay above the samples");
+            }
+        }
+
+        [Fact]
+        public void OpeningEverySampleShowsItsScreenAndDescription()
+        {
+            using (Host host = new Host())
+            {
+                foreach (ITreeSample sample in SampleManager.Samples)
+                {
+                    VisualSample shown = host.Open(sample.Name);
+                    Assert.NotNull(shown);
+                    Assert.Equal(sample.CreateSample().GetType(), shown.GetType());
+                    Assert.Equal(shown.Description ?? "", host.Description ?? "");
+                }
+            }
+        }
+
+        [Fact]
+        public void ThemeAndAntiAliasOptionsReachTheShownSampleTrees()
+        {
+            using (Host host = new Host())
+            {
+                VisualSample shown = host.Open("Always expanded");
+                host.Field<RadioButton>("rbThemeSystem").Checked = true;
+                host.Field<CheckBox>("cbAntialias").Checked = false;
+                Assert.Equal(eVisualTheme.System, shown.Tree.Theme);
+                Assert.False(shown.Tree.Options.Appearance.AntiAlias);
+                host.Field<RadioButton>("rbThemeOffice2007Blue").Checked = true;
+                Assert.Equal(eVisualTheme.Office2007Blue, shown.Tree.Theme);
+            }
+        }
+    }
+}
