@@ -1,8 +1,11 @@
 using System;
+using System.Collections.Generic;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using QuataVik.Controls.XPander;
 using QuataVik.FlexibleTreeView;
+using QuataVik.FlexibleTreeView.NodeControls;
 using QuataVik.FlexibleTreeView.Nodes;
 using QuataVik.FlexibleTreeView.Samples.Metadata;
 
@@ -80,6 +83,25 @@ namespace Samples.Tests
                 }
             }
             throw new ArgumentException("No sample named " + pName);
+        }
+
+        /// <summary>The nodes of the tree's rows, top to bottom, as the tree shows them.</summary>
+        public static List<Node> Rows(FlexibleTreeView pTree)
+        {
+            return pTree.Rows.Where(r => r.Node != null).Select(r => r.Node).ToList();
+        }
+
+        /// <summary>Whether the row of the node shows the node control.</summary>
+        public static bool Shows(FlexibleTreeView pTree, Node pNode, NodeControl pControl)
+        {
+            Row row = pTree.FindRow(pNode);
+            return row != null && pTree.GetCells(row).Any(c => c.Control == pControl);
+        }
+
+        /// <summary>The text a text node control shows for the node.</summary>
+        public static string Text(NodeControl pControl, Node pNode)
+        {
+            return ((TextNodeControl)pControl).GetText(pNode);
         }
 
         public void Dispose()
