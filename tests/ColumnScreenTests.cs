@@ -1,0 +1,112 @@
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using QuataVik.Controls.TreeComboBox;
+using QuataVik.FlexibleTreeView;
+using QuataVik.FlexibleTreeView.Column.Controls;
+using QuataVik.FlexibleTreeView.NodeControls;
+using QuataVik.FlexibleTreeView.Nodes;
+using QuataVik.FlexibleTreeView.Samples.Metadata;
+using Xunit;
+
+namespace Samples.Tests
+{
+    public class ColumnScreenTests
+    {
+        private static T Get<T>(object pScreen, string pName)
+        {
+            return (T)pScreen.GetType().GetField(pName, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(pScreen);
+        }
+
+        private static string[] Texts(FlexibleTreeView pTree, NodeControl pControl)
+        {
+            return Host.Rows(pTree).Select(n => Host.Text(pControl, n)).ToArray();
+        }
+
+        [Fact]
+        public void ColumnHeaderAndSortSortsByTheChosenColumnAndFollowsHeaderClicks()
+        {
+            using (Host host = new Host())
+            {
+                VisualSample shown = host.Open("Column header and sort");
+                FlexibleTreeView tree = shown.Tree;
+                Assert.Equal(new[] { "Development", "Anna Berg", "Carl Moreau", "Eva Lind", "Sales", "Dan Ortiz", "Liam Novak", "Olga Petrova", "Support", "Ben Adler", "Mia Kovacs" },
+                    Host.Rows(tree).Select(n => n.Text));
+
+                ComboBox sortBy = Get<ComboBox>(shown, "cbSortBy");
+                sortBy.SelectedItem = "Salary, descending";
+                Assert.Equal(new[] { "Development", "Carl Moreau", "Anna Berg", "Eva Lind", "Sales", "Liam Novak", "Olga Petrova", "Dan Ortiz", "Support", "Mia Kovacs", "Ben Adler" },
+                    Host.Rows(tree).Select(n => n.Text));
+
+                // A click on the Position header sorts by it, and the combo box follows.
+                int x = tree.Columns[0].Width + tree.Columns[1].Width / 2;
+                typeof(Control).GetMethod("OnMouseDown", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Invoke(tree, new object[] { new MouseEventArgs(MouseButtons.Left, 1, x, 5, 0) });
+                Assert.Equal("Position, ascending", sortBy.SelectedItem);
+                Assert.Equal(SortOrder.None, tree.Columns[2].SortOrder);
+                Assert.Equal(new[] { "Developer", "Team lead", "Tester" },
+                    Texts(tree, Get<NodeTextBox>(shown, "nodeTextBox2")).Skip(1).Take(3));
+            }
+        }
+
+        [Fact]
+        public void PopupCustomControlSortsAndFiltersTheOrders()
+        {
+            using (Host host = new Host())
+            {
+                VisualSample shown = host.Open("Popup the custom control");
+                FlexibleTreeView tree = shown.Tree;
+                NodeTextBox number = Get<NodeTextBox>(shown, "nodeTextBox1");
+                NodeTextBox status = Get<NodeTextBox>(shown, "nodeTextBox2");
+                Assert.Equal(12, Host.Rows(tree).Count);
+
+                // The custom controls are the content of the column controls' drop-downs.
+                Control sort = ((ToolStripControlHost)Get<DropDownColumnControl>(shown, "orderNumberColumnControl1").DropDownContent.Items[0]).Control;
+                sort.Controls.OfType<RadioButton>().Single(r => r.Text == "Descending").Checked = true;
+                Assert.Equal(Enumerable.Range(1, 12).Reverse().Select(i => "Order #" + i), Texts(tree, number));
+
+                Control filter = ((ToolStripControlHost)Get<DropDownColumnControl>(shown, "orderStatusColumnControl1").DropDownContent.Items[0]).Control;
+                filter.Controls.OfType<CheckBox>().Single(c => c.Text == "Delivering").Checked = false;
+                Assert.Equal(9, Host.Rows(tree).Count);
+                Assert.DoesNotContain("Delivering", Texts(tree, status));
+                Assert.Equal("Order #11", Host.Text(number, Host.Rows(tree)[0]));
+            }
+        }
+
+        [Fact]
+        public void BookStoreShowsTheBooksAndOpensEveryDescription()
+        {
+            using (Host host = new Host())
+            {
+                VisualSample shown = host.Open("Book store");
+                FlexibleTreeView tree = shown.Tree;
+                Assert.Equal(new[] { "Rivers of Quiet Glass", "The Clockmaker's Ledger", "Salt and Cinder", "A Garden for Small Machines", "The Last Timetable" },
+                    Host.Rows(tree).Select(n => n.Text));
+                Node last = Host.Rows(tree)[4];
+                Assert.Equal(string.Format("${0:N2}", 19.99M), Host.Text(Get<NodeNumeric>(shown, "nodeNumeric1"), last));
+
+                // The description of a book that is neither hot nor selected opens with the option.
+                NodeExpandableTextBox text = Get<NodeExpandableTextBox>(shown, "nodeExpandableTextBox1");
+                int closed = text.Measure(last, DrawContext.MeasureGraphics, 280).Height;
+                Get<CheckBox>(shown, "cbShowDescriptions").Checked = true;
+                Assert.True(text.Measure(last, DrawContext.MeasureGraphics, 280).Height > closed, "the description of every book opens");
+            }
+        }
+
+        [Fact]
+        public void BookSelectorShowsTheBookPickedInTheTreeComboBox()
+        {
+            using (Host host = new Host())
+            {
+                VisualSample shown = host.Open("TreeComboBox custom control");
+                TreeComboBox books = Get<TreeComboBox>(shown, "cbBooks");
+                Assert.Equal(5, books.Treeview.Nodes.Count);
+                Assert.Equal(new[] { "Rivers of Quiet Glass" }, Host.Rows(shown.Tree).Select(n => n.Text));
+
+                books.SelectedNode = books.Treeview.Nodes[2];
+                Assert.Equal("Salt and Cinder", books.Text);
+                Assert.Equal(new[] { "Salt and Cinder" }, Host.Rows(shown.Tree).Select(n => n.Text));
+            }
+        }
+    }
+}
