@@ -49,7 +49,7 @@ namespace QuataVik.FlexibleTreeView.Samples.Metadata
             // The custom controls are built here, as InitializeComponent leaves DropDownContent
             // null on both column controls.
             InitializeColumnControlContent();
-            // Twelve orders attached out of order: 7 is prime to 12, so i * 7 % 12 visits every
+            // Twelve orders attached out of order: 7 and 12 share no factor, so i * 7 % 12 visits every
             // number once. The statuses repeat every five orders.
             for (int i = 0; i < 12; i++)
             {
