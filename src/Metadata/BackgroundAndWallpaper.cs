@@ -14,7 +14,7 @@ namespace QuataVik.FlexibleTreeView.Samples.Metadata
 
         public override string Description
         {
-            get { return "Shows how to fill the treeview background with a gradient, a wallpaper or a watermark image"; }
+            get { return "Shows how to fill the treeview background with a color gradient"; }
         }
 
         public override VisualSample CreateSample()
