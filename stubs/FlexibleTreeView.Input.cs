@@ -137,6 +137,8 @@ namespace QuataVik.FlexibleTreeView
                 OnHeaderMouseDown(pArgs);
                 return;
             }
+            if (row != null && row.Summary != null)
+                SummaryMouseDown(row, pArgs);
             if (row == null || row.Node == null)
                 return;
             Node node = row.Node;

@@ -19,6 +19,7 @@ namespace QuataVik.FlexibleTreeView.Nodes
         private ControlContainerCollection m_ControlContainers;
         private List<Node> m_SortUndo;
         private eCheckState m_CheckState;
+        private int m_SummaryLevelsCount;
 
         public Node()
         {
@@ -157,7 +158,11 @@ namespace QuataVik.FlexibleTreeView.Nodes
         }
 
         /// <summary>Levels of the node's own summaries; -1 is none.</summary>
-        public int SummaryLevelsCount { get; set; }
+        public int SummaryLevelsCount
+        {
+            get { return m_SummaryLevelsCount; }
+            set { m_SummaryLevelsCount = value; OnStructureChanged(); }
+        }
 
         public virtual FlexibleTreeView Treeview
         {

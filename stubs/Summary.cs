@@ -36,6 +36,7 @@ namespace QuataVik.FlexibleTreeView.Summary
         public eImageAlign ImageAlign { get; set; }
         /// <summary>The item takes the whole width of its column.</summary>
         public bool Stretch { get; set; }
+        /// <summary>The text wraps to the width of the item.</summary>
         public bool Wrap { get; set; }
         /// <summary>{0} is the operation's title, {1} the separator, {2} the value.</summary>
         public DisplayFormat DisplayFormat
@@ -88,6 +89,12 @@ namespace QuataVik.FlexibleTreeView.Summary
             Changed();
         }
 
+        internal void RemoveItem(T pItem)
+        {
+            m_Items.Remove(pItem);
+            Changed();
+        }
+
         internal void Changed()
         {
             if (m_Tree != null)
@@ -105,7 +112,7 @@ namespace QuataVik.FlexibleTreeView.Summary
         }
     }
 
-    /// <summary>Summaries of the top level, under the last row of the tree.</summary>
+    /// <summary>Summaries of all the nodes of the tree, under its last row.</summary>
     public class TreeviewSummaries : SummaryList<TreeviewSummaryItem>
     {
         public void Add(TreeviewSummaryItem pItem)
@@ -114,7 +121,7 @@ namespace QuataVik.FlexibleTreeView.Summary
         }
     }
 
-    /// <summary>Summaries under the children of every expanded node without its own summaries.</summary>
+    /// <summary>Summaries of the children of every expanded node without its own summaries, under them.</summary>
     public class NodesSummaries : SummaryList<NodesSummaryItem>
     {
         public void Add(NodesSummaryItem pItem)
@@ -146,13 +153,23 @@ namespace QuataVik.FlexibleTreeView.Summary
         }
     }
 
+    /// <summary>The operations a summary may use: the built-in ones and those added by AddProvider.</summary>
     public class SummaryDataProviders
     {
-        internal readonly List<CountableSummaryDataProvider> m_Providers = new List<CountableSummaryDataProvider>();
+        internal readonly List<CountableSummaryDataProvider> m_Providers = new List<CountableSummaryDataProvider>
+        {
+            new TitlesCountDataProvider(), new SumDataProvider(), new AverageDataProvider()
+        };
 
         public void AddProvider(CountableSummaryDataProvider pProvider)
         {
+            m_Providers.RemoveAll(p => p.Operation == pProvider.Operation);
             m_Providers.Add(pProvider);
+        }
+
+        internal CountableSummaryDataProvider Find(eSummaryOperation pOperation)
+        {
+            return m_Providers.Find(p => p.Operation == pOperation);
         }
     }
 
@@ -212,6 +229,116 @@ namespace QuataVik.FlexibleTreeView.Summary.Providers
                 ProcessValue(value);
             FinishCount(pValues.Count);
             return Value;
+        }
+
+        internal static bool IsNumber(object pValue)
+        {
+            if (pValue == null)
+                return false;
+            TypeCode code = Type.GetTypeCode(pValue.GetType());
+            return code >= TypeCode.SByte && code <= TypeCode.Decimal;
+        }
+    }
+
+    /// <summary>Number of the nodes that have a value.</summary>
+    internal class TitlesCountDataProvider : CountableSummaryDataProvider
+    {
+        public TitlesCountDataProvider()
+            : base("Titles count", "Count")
+        {
+        }
+
+        public override eSummaryOperation Operation
+        {
+            get { return eSummaryOperation.TitlesCount; }
+        }
+
+        protected override void StartCount()
+        {
+            Value = 0;
+        }
+
+        protected override void ProcessValue(object pValue)
+        {
+            if (pValue != null && !(pValue is string && ((string)pValue).Length == 0))
+                Value++;
+        }
+
+        protected override void FinishCount(int pValuesCount)
+        {
+        }
+    }
+
+    internal class SumDataProvider : CountableSummaryDataProvider
+    {
+        public SumDataProvider()
+            : base("Sum", "Sum")
+        {
+        }
+
+        public override eSummaryOperation Operation
+        {
+            get { return eSummaryOperation.Sum; }
+        }
+
+        protected override void StartCount()
+        {
+            Value = 0;
+        }
+
+        protected override void ProcessValue(object pValue)
+        {
+            if (IsNumber(pValue))
+                Value += Convert.ToDecimal(pValue);
+        }
+
+        protected override void FinishCount(int pValuesCount)
+        {
+        }
+
+        public override bool IsNodeControlSupported(NodeControl pControl)
+        {
+            return pControl is NodeNumeric;
+        }
+    }
+
+    /// <summary>Mean of the numbers, rounded to two decimals.</summary>
+    internal class AverageDataProvider : CountableSummaryDataProvider
+    {
+        private int m_Count;
+
+        public AverageDataProvider()
+            : base("Average", "Avg")
+        {
+        }
+
+        public override eSummaryOperation Operation
+        {
+            get { return eSummaryOperation.Average; }
+        }
+
+        protected override void StartCount()
+        {
+            Value = 0;
+            m_Count = 0;
+        }
+
+        protected override void ProcessValue(object pValue)
+        {
+            if (!IsNumber(pValue))
+                return;
+            Value += Convert.ToDecimal(pValue);
+            m_Count++;
+        }
+
+        protected override void FinishCount(int pValuesCount)
+        {
+            Value = m_Count == 0 ? 0 : Math.Round(Value / m_Count, 2);
+        }
+
+        public override bool IsNodeControlSupported(NodeControl pControl)
+        {
+            return pControl is NodeNumeric;
         }
     }
 }
