@@ -15,6 +15,7 @@ namespace QuataVik.FlexibleTreeView
         private HScrollBar m_HScroll;
         private Cell m_HotCell;
         private bool m_InScrollUpdate;
+        private Point m_LastMouse = new Point(-1, -1);
 
         private void InitializeScrollBars()
         {
@@ -210,6 +211,11 @@ namespace QuataVik.FlexibleTreeView
         protected override void OnMouseMove(MouseEventArgs pArgs)
         {
             base.OnMouseMove(pArgs);
+            // Moves reported without a change of position (after a repaint) keep the hot node,
+            // so a row that grows when hot does not hand the hot state to its neighbour.
+            if (pArgs.Location == m_LastMouse && pArgs.Button == MouseButtons.None)
+                return;
+            m_LastMouse = pArgs.Location;
             Row row = RowAt(pArgs.Location);
             Node node = row == null ? null : row.Node;
             Cell cell = row == null || node == null ? null : CellAt(row, pArgs.Location);
@@ -234,6 +240,7 @@ namespace QuataVik.FlexibleTreeView
             // Moving onto a control hosted in the hot node keeps that node hot.
             if (ClientRectangle.Contains(PointToClient(Cursor.Position)))
                 return;
+            m_LastMouse = new Point(-1, -1);
             m_HotCell = null;
             SetHotNode(null);
         }

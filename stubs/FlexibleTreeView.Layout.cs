@@ -1,6 +1,7 @@
 // Stand-in for the missing tree-view library: rows, columns and the place of each node control in its node.
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Drawing;
 using System.Windows.Forms;
 using QuataVik.FlexibleTreeView.Column;
@@ -355,129 +356,110 @@ namespace QuataVik.FlexibleTreeView
             return cells;
         }
 
+        /// <summary>A line of cells inside one column (or several, for a spanning control).</summary>
+        private class Line
+        {
+            public int Top, Height, X, Right, First, Last;
+            public List<Cell> Cells = new List<Cell>();
+        }
+
+        /// <summary>
+        /// Places the node's controls. Each column keeps its own lines: a control goes on the
+        /// current line of its column, and one with Wrap starts a new line under everything in the
+        /// columns it spans. FillFreeSpace controls share the free width of their line.
+        /// </summary>
         private List<Cell> LayoutNode(Node pNode)
         {
             Graphics graphics = DrawContext.MeasureGraphics;
-            List<List<NodeControl>> lines = new List<List<NodeControl>>();
-            List<NodeControl> line = new List<NodeControl>();
+            int contentLeft = GetContentLeft(pNode);
+            List<TreeColumn> columns = new List<TreeColumn>();
+            foreach (TreeColumn column in Columns)
+                if (column.Visible)
+                    columns.Add(column);
+            int count = Math.Max(1, columns.Count);
+            Line[] current = new Line[count];
+            List<Line> lines = new List<Line>();
+            List<Cell> cells = new List<Cell>();
             foreach (NodeControl control in NodeControls)
             {
-                if (Columns.Count > 0 && Columns.Find(control.ColumnId) == null)
+                int index = columns.Count == 0 ? 0 : columns.FindIndex(c => c.Id == control.ColumnId);
+                if (index < 0 || !IsControlShown(pNode, control))
                     continue;
-                if (!IsControlShown(pNode, control))
-                    continue;
-                if (control.Wrap && line.Count > 0)
+                int last = control.ColumnSpan < 0 ? count - 1 : Math.Min(count - 1, index + Math.Max(1, control.ColumnSpan) - 1);
+                int left = columns.Count == 0 ? contentLeft : columns[index].Left + (index == 0 ? contentLeft : 0);
+                int right = columns.Count == 0 ? Math.Max(contentLeft + 1, ClientContentWidth)
+                    : (control.ColumnSpan < 0 ? Math.Max(columns[last].Left + columns[last].ActualWidth, ClientContentWidth) : columns[last].Left + columns[last].ActualWidth);
+                Line line = current[index];
+                if (line == null || control.Wrap || last > index)
                 {
+                    // A wrapped or spanning line goes under every line of the columns it covers; a
+                    // column's first own line starts at the top unless a spanning line is there.
+                    int top = 0;
+                    foreach (Line other in lines)
+                        if (other.First <= last && other.Last >= index && (control.Wrap || last > index || other.Top == 0))
+                            top = Math.Max(top, other.Top + other.Height);
+                    line = new Line { Top = top, X = left, Right = right, First = index, Last = last };
                     lines.Add(line);
-                    line = new List<NodeControl>();
+                    current[index] = line;
                 }
-                line.Add(control);
+                Size size = control.Measure(pNode, graphics, Math.Max(1, line.Right - line.X));
+                Cell cell = new Cell { Control = control, Bounds = new Rectangle(line.X, line.Top, size.Width, size.Height), ColumnId = columns.Count == 0 ? -1 : control.ColumnId };
+                line.X += size.Width;
+                line.Height = Math.Max(line.Height, size.Height);
+                line.Cells.Add(cell);
+                cells.Add(cell);
             }
-            if (line.Count > 0)
-                lines.Add(line);
-            List<Cell> cells = new List<Cell>();
-            int top = 0;
-            int contentLeft = GetContentLeft(pNode);
-            foreach (List<NodeControl> controls in lines)
+            foreach (Line line in lines)
+                FinishLine(pNode, line, columns.Count > 0, graphics);
+            if (!Options.Node.AutoNodeHeight && lines.Count > 0)
             {
-                List<Cell> lineCells = new List<Cell>();
-                if (Columns.Count == 0)
-                    PlaceControls(pNode, controls, contentLeft, Math.Max(contentLeft + 1, ClientContentWidth), -1, graphics, lineCells);
-                else
-                    foreach (TreeColumn column in Columns)
-                    {
-                        if (!column.Visible)
-                            continue;
-                        List<NodeControl> inColumn = controls.FindAll(c => c.ColumnId == column.Id);
-                        if (inColumn.Count == 0)
-                            continue;
-                        int left = column.Left + (IsFirstColumn(column) ? contentLeft : 0);
-                        int right = column.Left + column.ActualWidth;
-                        int span = 1;
-                        foreach (NodeControl control in inColumn)
-                            span = control.ColumnSpan < 0 ? int.MaxValue : Math.Max(span, control.ColumnSpan);
-                        right = SpanRight(column, span);
-                        PlaceControls(pNode, inColumn, left, Math.Max(left + 1, right), column.Id, graphics, lineCells);
-                    }
-                int height = 0;
-                foreach (Cell cell in lineCells)
-                    height = Math.Max(height, cell.Bounds.Height);
-                if (!Options.Node.AutoNodeHeight && cells.Count == 0)
-                    height = Math.Max(height, PreferredNodeHeight);
-                foreach (Cell cell in lineCells)
-                    cell.Bounds = new Rectangle(cell.Bounds.X, top, cell.Bounds.Width, height);
-                cells.AddRange(lineCells);
-                top += height;
+                int bottom = 0;
+                foreach (Line line in lines)
+                    bottom = Math.Max(bottom, line.Top + line.Height);
+                if (bottom < PreferredNodeHeight)
+                    foreach (Line line in lines)
+                        if (line.Top + line.Height == bottom)
+                        {
+                            line.Height += PreferredNodeHeight - bottom;
+                            foreach (Cell cell in line.Cells)
+                                cell.Bounds.Height = line.Height;
+                        }
             }
             return cells;
         }
 
-        private int SpanRight(TreeColumn pColumn, int pSpan)
+        /// <summary>Gives the free width of a line to its FillFreeSpace controls and the line's height to every cell.</summary>
+        private void FinishLine(Node pNode, Line pLine, bool pInColumns, Graphics pGraphics)
         {
-            int right = pColumn.Left + pColumn.ActualWidth;
-            bool started = false;
-            int count = 0;
-            foreach (TreeColumn column in Columns)
+            int fillCount = pLine.Cells.Count(c => c.Control.FillFreeSpace);
+            int free = pLine.Right - pLine.X;
+            int shift = 0;
+            foreach (Cell cell in pLine.Cells)
             {
-                if (column == pColumn)
-                    started = true;
-                if (!started || !column.Visible)
-                    continue;
-                if (count++ >= pSpan)
-                    break;
-                right = column.Left + column.ActualWidth;
-            }
-            if (pSpan == int.MaxValue)
-                right = Math.Max(right, ClientContentWidth);
-            return right;
-        }
-
-        /// <summary>Places controls left to right in [pLeft, pRight); FillFreeSpace controls share what is left.</summary>
-        private void PlaceControls(Node pNode, List<NodeControl> pControls, int pLeft, int pRight, int pColumnId, Graphics pGraphics, List<Cell> pCells)
-        {
-            int x = pLeft;
-            int fillCount = 0;
-            List<Cell> placed = new List<Cell>();
-            foreach (NodeControl control in pControls)
-            {
-                Size size = control.Measure(pNode, pGraphics, Math.Max(1, pRight - x));
-                placed.Add(new Cell { Control = control, Bounds = new Rectangle(x, 0, size.Width, size.Height), ColumnId = pColumnId });
-                x += size.Width;
-                if (control.FillFreeSpace)
-                    fillCount++;
-            }
-            int free = pRight - x;
-            if (fillCount > 0 && free > 0)
-            {
-                int shift = 0;
-                foreach (Cell cell in placed)
+                cell.Bounds.X += shift;
+                if (fillCount > 0 && free > 0 && cell.Control.FillFreeSpace)
                 {
-                    cell.Bounds.X += shift;
-                    if (cell.Control.FillFreeSpace)
-                    {
-                        int extra = free / fillCount;
-                        cell.Bounds.Width += extra;
-                        shift += extra;
-                        free -= extra;
-                        fillCount--;
-                        if (cell.Control.StretchContent || cell.Control is TextNodeControl)
-                        {
-                            Size size = cell.Control.Measure(pNode, pGraphics, cell.Bounds.Width);
-                            cell.Bounds.Height = Math.Max(cell.Bounds.Height, size.Height);
-                        }
-                    }
+                    int extra = free / fillCount;
+                    cell.Bounds.Width += extra;
+                    shift += extra;
+                    free -= extra;
+                    fillCount--;
+                    Size size = cell.Control.Measure(pNode, pGraphics, cell.Bounds.Width);
+                    pLine.Height = Math.Max(pLine.Height, size.Height);
                 }
             }
-            else if (pColumnId >= 0 && placed.Count > 0)
+            if (pInColumns && pLine.Cells.Count > 0 && pLine.Cells.All(c => !c.Control.FillFreeSpace))
             {
                 // In a column the last control ends at the column's edge, so its content aligns in the column.
-                Cell last = placed[placed.Count - 1];
-                last.Bounds.Width = Math.Max(last.Bounds.Width, pRight - last.Bounds.X);
+                Cell last = pLine.Cells[pLine.Cells.Count - 1];
+                last.Bounds.Width = Math.Max(last.Bounds.Width, pLine.Right - last.Bounds.X);
             }
-            if (pColumnId >= 0)
-                foreach (Cell cell in placed)
-                    cell.Bounds.Width = Math.Max(0, Math.Min(cell.Bounds.Right, pRight) - cell.Bounds.X);
-            pCells.AddRange(placed);
+            foreach (Cell cell in pLine.Cells)
+            {
+                if (pInColumns)
+                    cell.Bounds.Width = Math.Max(0, Math.Min(cell.Bounds.Right, pLine.Right) - cell.Bounds.X);
+                cell.Bounds.Height = pLine.Height;
+            }
         }
 
         /// <summary>The row under a client point, or null.</summary>

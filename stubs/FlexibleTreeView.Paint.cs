@@ -105,10 +105,16 @@ namespace QuataVik.FlexibleTreeView
                 Rectangle bounds = cell.Bounds;
                 bounds.Offset(pOrigin);
                 Rectangle content = cell.Control.GetContentBounds(node, g, bounds);
-                GraphicsState state = g.Save();
-                g.IntersectClip(bounds);
-                cell.Control.PaintContent(node, new DrawContext(g, content));
-                g.Restore(state);
+                if (cell.Control is TextNodeControl || cell.Control is NodeImage || cell.Control is NodeCheckBox)
+                    cell.Control.PaintContent(node, new DrawContext(g, content));
+                else
+                {
+                    // Content drawn by events or other controls is kept inside its cell.
+                    GraphicsState state = g.Save();
+                    g.IntersectClip(bounds);
+                    cell.Control.PaintContent(node, new DrawContext(g, content));
+                    g.Restore(state);
+                }
             }
         }
 

@@ -205,7 +205,7 @@ namespace QuataVik.FlexibleTreeView.NodeControls
                 try { text = string.Format(pFormat.FormatText, pValue); }
                 catch (FormatException) { }
             }
-            if (pFormat != null && pFormat.Enabled && m_Tree != null)
+            if (m_Tree != null)
             {
                 FormatValueEventArgs args = new FormatValueEventArgs(pNode, this, DataFieldName, pValue, text);
                 m_Tree.RaiseNodeControlFormatValue(args);
@@ -506,9 +506,11 @@ namespace QuataVik.FlexibleTreeView.NodeControls
                 return;
             Rectangle target = new Rectangle(pContext.Bounds.Location, image.Size);
             target.Intersect(pContext.Bounds);
+            if (target.Width <= 0 || target.Height <= 0)
+                return;
             if (opacity >= 1f && (m_Tree == null || m_Tree.Enabled || !m_Tree.Options.Appearance.GrayscaleWhenDisabled))
             {
-                pContext.Graphics.DrawImage(image, new Rectangle(pContext.Bounds.Location, image.Size));
+                pContext.Graphics.DrawImage(image, target, new Rectangle(0, 0, target.Width, target.Height), GraphicsUnit.Pixel);
                 return;
             }
             System.Drawing.Imaging.ColorMatrix matrix = new System.Drawing.Imaging.ColorMatrix();
@@ -521,7 +523,7 @@ namespace QuataVik.FlexibleTreeView.NodeControls
             using (System.Drawing.Imaging.ImageAttributes attributes = new System.Drawing.Imaging.ImageAttributes())
             {
                 attributes.SetColorMatrix(matrix);
-                pContext.Graphics.DrawImage(image, new Rectangle(pContext.Bounds.Location, image.Size), 0, 0, image.Width, image.Height, GraphicsUnit.Pixel, attributes);
+                pContext.Graphics.DrawImage(image, target, 0, 0, target.Width, target.Height, GraphicsUnit.Pixel, attributes);
             }
         }
     }

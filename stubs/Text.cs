@@ -91,6 +91,8 @@ namespace QuataVik.FlexibleTreeView
             public string Link;
             public bool Break;
             public RectangleF Bounds;
+            public Image Image;
+            public System.Drawing.Text.TextRenderingHint Hint;
         }
 
         private static readonly StringFormat s_Format = CreateFormat();
@@ -109,11 +111,27 @@ namespace QuataVik.FlexibleTreeView
         /// <summary>Lays the text out; pWidth limits the lines when pWrap, and trims the text otherwise.</summary>
         public static RichText Layout(string pText, bool pHtml, Font pFont, Color pColor, int pWidth, bool pWrap, Graphics pGraphics)
         {
-            RichText result = new RichText();
+            int width = pWrap ? Math.Max(1, pWidth) : int.MaxValue;
+            string key = string.Concat(pHtml ? "h" : "p", pFont.Name, "|", pFont.Size, "|", (int)pFont.Style, "|", pColor.ToArgb(), "|", width, "|", pText);
+            RichText result;
+            lock (s_Layouts)
+            {
+                if (s_Layouts.TryGetValue(key, out result))
+                    return result;
+            }
+            result = new RichText();
             result.Parse(pText ?? string.Empty, pHtml, pFont, pColor);
-            result.Arrange(pGraphics ?? DrawContext.MeasureGraphics, pWrap ? Math.Max(1, pWidth) : int.MaxValue);
+            result.Arrange(pGraphics ?? DrawContext.MeasureGraphics, width);
+            lock (s_Layouts)
+            {
+                if (s_Layouts.Count > 5000)
+                    s_Layouts.Clear();
+                s_Layouts[key] = result;
+            }
             return result;
         }
+
+        private static readonly Dictionary<string, RichText> s_Layouts = new Dictionary<string, RichText>();
 
         private Font GetFont(Font pBase, FontStyle pStyle)
         {
@@ -267,8 +285,8 @@ namespace QuataVik.FlexibleTreeView
                     lineStart = k + 1;
                     continue;
                 }
-                SizeF size = pGraphics.MeasureString(word.Text, word.Font, PointF.Empty, s_Format);
-                float trimmed = pGraphics.MeasureString(word.Text.TrimEnd(' '), word.Font, PointF.Empty, s_Format).Width;
+                SizeF size = Measure(pGraphics, word.Text, word.Font);
+                float trimmed = Measure(pGraphics, word.Text.TrimEnd(' '), word.Font).Width;
                 if (x > 0 && x + trimmed > pWidth)
                 {
                     y += lineHeight;
@@ -281,23 +299,80 @@ namespace QuataVik.FlexibleTreeView
                 lineHeight = Math.Max(lineHeight, height);
                 maxWidth = Math.Max(maxWidth, x - (size.Width - trimmed));
             }
-            if (lineHeight == 0 && m_Words.Count > 0 && m_Words[m_Words.Count - 1].Break)
-                lineHeight = 0;
             Size = new Size((int)Math.Ceiling(maxWidth), (int)Math.Ceiling(y + lineHeight));
+            // Words of one line and one style are drawn as one string.
+            Word run = null;
+            foreach (Word word in m_Words)
+            {
+                if (word.Break)
+                {
+                    run = null;
+                    continue;
+                }
+                if (run != null && run.Bounds.Y == word.Bounds.Y && run.Font == word.Font && run.Color == word.Color && run.Link == word.Link)
+                {
+                    run.Text += word.Text;
+                    run.Bounds.Width += word.Bounds.Width;
+                    continue;
+                }
+                run = new Word { Text = word.Text, Font = word.Font, Color = word.Color, Link = word.Link, Bounds = word.Bounds };
+                m_Runs.Add(run);
+            }
+        }
+
+        private readonly List<Word> m_Runs = new List<Word>();
+
+        private static readonly Dictionary<string, SizeF> s_Sizes = new Dictionary<string, SizeF>();
+
+        /// <summary>Measures a word; sizes are kept, since the same words are measured on every layout.</summary>
+        private static SizeF Measure(Graphics pGraphics, string pText, Font pFont)
+        {
+            string key = pFont.Name + "|" + pFont.Size + "|" + (int)pFont.Style + "|" + pText;
+            SizeF size;
+            lock (s_Sizes)
+            {
+                if (s_Sizes.TryGetValue(key, out size))
+                    return size;
+                if (s_Sizes.Count > 20000)
+                    s_Sizes.Clear();
+                size = pGraphics.MeasureString(pText, pFont, PointF.Empty, s_Format);
+                s_Sizes[key] = size;
+            }
+            return size;
         }
 
         public void Draw(Graphics pGraphics, Rectangle pBounds)
         {
-            Region old = pGraphics.Clip;
-            pGraphics.SetClip(pBounds, System.Drawing.Drawing2D.CombineMode.Intersect);
-            foreach (Word word in m_Words)
+            Region old = null;
+            if (Size.Width > pBounds.Width || Size.Height > pBounds.Height)
             {
-                if (word.Break || word.Bounds.Y >= pBounds.Height)
-                    continue;
-                using (SolidBrush brush = new SolidBrush(word.Color))
-                    pGraphics.DrawString(word.Text, word.Font, brush, pBounds.X + word.Bounds.X, pBounds.Y + word.Bounds.Y, s_Format);
+                old = pGraphics.Clip;
+                pGraphics.SetClip(pBounds, System.Drawing.Drawing2D.CombineMode.Intersect);
             }
-            pGraphics.Clip = old;
+            foreach (Word word in m_Runs)
+            {
+                if (word.Bounds.Y >= pBounds.Height)
+                    continue;
+                // Drawing text is slow under GDI+ emulations, so each run is drawn once into a
+                // bitmap that later paints copy.
+                if (word.Image == null || word.Hint != pGraphics.TextRenderingHint)
+                {
+                    Size size = new Size(Math.Max(1, (int)Math.Ceiling(word.Bounds.Width) + 2), Math.Max(1, (int)Math.Ceiling(word.Bounds.Height) + 2));
+                    Bitmap image = new Bitmap(size.Width, size.Height, System.Drawing.Imaging.PixelFormat.Format32bppPArgb);
+                    using (Graphics g = Graphics.FromImage(image))
+                    using (SolidBrush brush = new SolidBrush(word.Color))
+                    {
+                        g.TextRenderingHint = pGraphics.TextRenderingHint == System.Drawing.Text.TextRenderingHint.SystemDefault
+                            ? System.Drawing.Text.TextRenderingHint.SingleBitPerPixelGridFit : pGraphics.TextRenderingHint;
+                        g.DrawString(word.Text, word.Font, brush, 0, 0, s_Format);
+                    }
+                    word.Image = image;
+                    word.Hint = pGraphics.TextRenderingHint;
+                }
+                pGraphics.DrawImageUnscaled(word.Image, pBounds.X + (int)word.Bounds.X, pBounds.Y + (int)word.Bounds.Y);
+            }
+            if (old != null)
+                pGraphics.Clip = old;
         }
 
         /// <summary>The href of the link under pPoint (relative to the text's origin), or null.</summary>
