@@ -12,44 +12,56 @@ namespace QuataVik.FlexibleTreeView
 {
     public partial class FlexibleTreeView
     {
-        private readonly Dictionary<ImageAnimationContext, int> m_Animations = new Dictionary<ImageAnimationContext, int>();
+        private readonly Dictionary<ImageAnimationContext, int[]> m_Animations = new Dictionary<ImageAnimationContext, int[]>();
+        private readonly Dictionary<ImageAnimationContext, Node> m_AnimatedNodes = new Dictionary<ImageAnimationContext, Node>();
         private Timer m_AnimationTimer;
-        private int m_AnimationTicks;
         private ToolTip m_ToolTip;
         private Node m_TooltipNode;
         private ToolStripDropDown m_Popup;
 
-        /// <summary>Animates a shown image; pDelay is the time between frames in ms.</summary>
-        internal void RegisterAnimation(ImageAnimationContext pAnimation, int pDelay)
+        /// <summary>Animates an image shown in pNode's row; pDelay is the time between frames in ms.</summary>
+        internal void RegisterAnimation(ImageAnimationContext pAnimation, Node pNode, int pDelay)
         {
-            m_Animations[pAnimation] = Math.Max(20, pDelay);
+            int[] state;
+            if (!m_Animations.TryGetValue(pAnimation, out state))
+                m_Animations[pAnimation] = state = new int[2];
+            state[0] = Math.Max(20, pDelay);
+            m_AnimatedNodes[pAnimation] = pNode;
             if (m_AnimationTimer == null)
             {
-                m_AnimationTimer = new Timer { Interval = 20 };
+                m_AnimationTimer = new Timer();
                 m_AnimationTimer.Tick += AnimationTick;
             }
+            int interval = int.MaxValue;
+            foreach (int[] other in m_Animations.Values)
+                interval = Math.Min(interval, other[0]);
+            if (m_AnimationTimer.Interval != interval)
+                m_AnimationTimer.Interval = interval;
             if (!m_AnimationTimer.Enabled)
                 m_AnimationTimer.Start();
         }
 
+        /// <summary>Steps each animation whose delay has passed and repaints its row; animations not painted since stop.</summary>
         private void AnimationTick(object pSender, EventArgs pArgs)
         {
-            m_AnimationTicks += m_AnimationTimer.Interval;
-            bool stepped = false;
-            foreach (KeyValuePair<ImageAnimationContext, int> animation in new List<KeyValuePair<ImageAnimationContext, int>>(m_Animations))
+            List<ImageAnimationContext> shown = new List<ImageAnimationContext>(m_Animations.Keys);
+            foreach (ImageAnimationContext animation in shown)
             {
-                if (m_AnimationTicks % animation.Value >= m_AnimationTimer.Interval)
+                int[] state = m_Animations[animation];
+                state[1] += m_AnimationTimer.Interval;
+                if (state[1] < state[0])
                     continue;
-                animation.Key.Step();
-                stepped = true;
+                state[1] = 0;
+                animation.Step();
+                Node node;
+                Row row = m_AnimatedNodes.TryGetValue(animation, out node) ? FindRow(node) : null;
+                if (row != null)
+                    Invalidate(new Rectangle(0, RowOrigin(row).Y, ClientSize.Width, row.Height));
+                // It registers again when its row is painted.
+                m_Animations.Remove(animation);
+                m_AnimatedNodes.Remove(animation);
             }
-            // Animations register again when they are painted, so ones no longer shown stop here.
-            m_Animations.Clear();
-            if (stepped)
-                Invalidate();
-            else if (m_AnimationTicks > 10000)
-                m_AnimationTicks = 0;
-            if (m_Animations.Count == 0 && !stepped)
+            if (m_Animations.Count == 0)
                 m_AnimationTimer.Stop();
         }
 

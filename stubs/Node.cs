@@ -19,6 +19,7 @@ namespace QuataVik.FlexibleTreeView.Nodes
         private ControlContainerCollection m_ControlContainers;
         private List<Node> m_SortUndo;
         private eCheckState m_CheckState;
+        private int m_Height;
 
         public Node()
         {
@@ -84,7 +85,11 @@ namespace QuataVik.FlexibleTreeView.Nodes
         }
 
         /// <summary>Fixed height of the node; -1 is automatic.</summary>
-        public int Height { get; set; }
+        public int Height
+        {
+            get { return m_Height; }
+            set { m_Height = value; OnStructureChanged(); }
+        }
 
         /// <summary>0 for the nodes at the top level.</summary>
         public int Level

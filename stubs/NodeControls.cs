@@ -479,7 +479,7 @@ namespace QuataVik.FlexibleTreeView.NodeControls
             if (animation != null)
             {
                 if (m_Tree != null && SupportAnimation)
-                    m_Tree.RegisterAnimation(animation, AnimationDelay);
+                    m_Tree.RegisterAnimation(animation, pNode, AnimationDelay);
                 pOpacity = animation.CurrentOpacity;
                 return animation.CurrentImage;
             }
@@ -838,6 +838,7 @@ namespace QuataVik.FlexibleTreeView.NodeControls
     {
         public NodeProgressBar()
         {
+            Size = new Size(100, 14);
             MinValueDataFieldName = "MinValue";
             MaxValueDataFieldName = "MaxValue";
         }

@@ -85,6 +85,24 @@ namespace Samples.Tests
             throw new ArgumentException("No sample named " + pName);
         }
 
+        /// <summary>A private field of a screen (its node controls, check boxes ...).</summary>
+        public static T Get<T>(object pOwner, string pName)
+        {
+            for (Type type = pOwner.GetType(); type != null; type = type.BaseType)
+            {
+                FieldInfo field = type.GetField(pName, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
+                if (field != null)
+                    return (T)field.GetValue(pOwner);
+            }
+            throw new ArgumentException(pName);
+        }
+
+        /// <summary>The height of the node's row.</summary>
+        public static int RowHeight(FlexibleTreeView pTree, Node pNode)
+        {
+            return pTree.FindRow(pNode).Height;
+        }
+
         /// <summary>The nodes of the tree's rows, top to bottom, as the tree shows them.</summary>
         public static List<Node> Rows(FlexibleTreeView pTree)
         {
