@@ -1,6 +1,5 @@
 using System.Drawing;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using QuataVik.FlexibleTreeView;
 using QuataVik.FlexibleTreeView.Events.NodeControls;
@@ -14,11 +13,6 @@ namespace Samples.Tests
     /// <summary>The Treeview, selection, node and data binding screens, opened from the host.</summary>
     public class TreeviewScreenTests
     {
-        private static T Get<T>(VisualSample pScreen, string pName)
-        {
-            return (T)pScreen.GetType().GetField(pName, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(pScreen);
-        }
-
         private static string[] Texts(FlexibleTreeView pTree)
         {
             return Host.Rows(pTree).Where(n => n.Level == 0).Select(n => n.Text).ToArray();
@@ -33,12 +27,12 @@ namespace Samples.Tests
                 FlexibleTreeView tree = screen.Tree;
                 Assert.Equal(eNodeSelectionMode.Multiple, tree.Options.Selection.SelectionMode);
                 tree.Nodes[1].Nodes[2].Focus();
-                Assert.Equal("Selected nodes: 1", Get<Label>(screen, "lSelected").Text);
-                Get<RadioButton>(screen, "rbSingle").Checked = true;
+                Assert.Equal("Selected nodes: 1", Host.Get<Label>(screen, "lSelected").Text);
+                Host.Get<RadioButton>(screen, "rbSingle").Checked = true;
                 Assert.Equal(eNodeSelectionMode.Single, tree.Options.Selection.SelectionMode);
-                Get<Button>(screen, "btnClearSelection").PerformClick();
+                Host.Get<Button>(screen, "btnClearSelection").PerformClick();
                 Assert.Null(tree.SelectedNode);
-                Assert.Equal("Selected nodes: 0", Get<Label>(screen, "lSelected").Text);
+                Assert.Equal("Selected nodes: 0", Host.Get<Label>(screen, "lSelected").Text);
             }
         }
 
@@ -51,7 +45,7 @@ namespace Samples.Tests
                 tree.Nodes[0].Expanded = true;
                 tree.Nodes[1].Expanded = true;
                 Assert.False(tree.Nodes[0].Expanded);
-                Get<CheckBox>(host.Shown, "cbSingleExpand").Checked = false;
+                Host.Get<CheckBox>(host.Shown, "cbSingleExpand").Checked = false;
                 tree.Nodes[2].Expanded = true;
                 Assert.True(tree.Nodes[1].Expanded);
                 Assert.Equal(15, Host.Rows(tree).Count);
@@ -65,14 +59,14 @@ namespace Samples.Tests
             {
                 VisualSample screen = host.Open("Node styles");
                 FlexibleTreeView tree = screen.Tree;
-                NodeControl text = Get<NodeControl>(screen, "nodeTextBox1");
+                NodeControl text = Host.Get<NodeControl>(screen, "nodeTextBox1");
                 Node group = tree.Nodes[0], item = group.Nodes[0];
                 Assert.True(group.Style.Font.Bold);
                 Assert.Equal(Color.FromArgb(64, 64, 64), text.GetTextColor(item, null));
-                Get<CheckBox>(screen, "cbCustomStyles").Checked = false;
+                Host.Get<CheckBox>(screen, "cbCustomStyles").Checked = false;
                 Assert.Null(group.Style.Font);
                 Assert.Equal(tree.ForeColor, text.GetTextColor(item, null));
-                Get<CheckBox>(screen, "cbEnabled").Checked = false;
+                Host.Get<CheckBox>(screen, "cbEnabled").Checked = false;
                 Assert.Equal(SystemColors.GrayText, text.GetTextColor(item, null));
             }
         }
@@ -84,14 +78,14 @@ namespace Samples.Tests
             {
                 VisualSample screen = host.Open("Custom style");
                 FlexibleTreeView tree = screen.Tree;
-                NodeControl text = Get<NodeControl>(screen, "nodeTextBox1");
-                Assert.Equal(1, Get<ComboBox>(screen, "cbFontStyle").SelectedIndex);
+                NodeControl text = Host.Get<NodeControl>(screen, "nodeTextBox1");
+                Assert.Equal(1, Host.Get<ComboBox>(screen, "cbFontStyle").SelectedIndex);
                 Node node = tree.Nodes[2];
                 node.Focus();
                 Assert.Equal(Color.Red, text.GetTextColor(node, null));
-                Assert.Equal(2, Get<ComboBox>(screen, "cbFontStyle").SelectedIndex);
-                Get<ComboBox>(screen, "cbTextColor").SelectedIndex = 3;
-                Get<ComboBox>(screen, "cbFontStyle").SelectedIndex = 1;
+                Assert.Equal(2, Host.Get<ComboBox>(screen, "cbFontStyle").SelectedIndex);
+                Host.Get<ComboBox>(screen, "cbTextColor").SelectedIndex = 3;
+                Host.Get<ComboBox>(screen, "cbFontStyle").SelectedIndex = 1;
                 Assert.Equal(Color.Blue, text.GetTextColor(node, null));
                 Assert.True(node.Style.Font.Bold && !node.Style.Font.Italic);
             }
@@ -103,13 +97,13 @@ namespace Samples.Tests
             using (Host host = new Host())
             {
                 VisualSample screen = host.Open("Virtual mode");
-                NodeImage status = Get<NodeImage>(screen, "ncStatus");
+                NodeImage status = Host.Get<NodeImage>(screen, "ncStatus");
                 Node project = screen.Tree.Nodes[0];
                 Node late = project.Nodes[2], onTrack = project.Nodes[1];
                 Assert.Equal("Implement pages", late.Text);
                 Assert.NotNull(status.GetValue(late));
                 Assert.NotSame(status.GetValue(onTrack), status.GetValue(late));
-                Get<NumericUpDown>(screen, "edThreshold").Value = 30;
+                Host.Get<NumericUpDown>(screen, "edThreshold").Value = 30;
                 Assert.Same(status.GetValue(onTrack), status.GetValue(late));
             }
         }
@@ -121,12 +115,12 @@ namespace Samples.Tests
             {
                 VisualSample screen = host.Open("Huge data source");
                 FlexibleTreeView tree = screen.Tree;
-                Assert.Equal(1000, tree.Nodes.Count);
+                Assert.Equal(1000, Host.Rows(tree).Count);
                 Assert.Equal(9, tree.Nodes[0].ChildrenCount);
-                Get<ComboBox>(screen, "cbRecords").SelectedIndex = 0;
-                Get<CheckBox>(screen, "cbHierarchy").Checked = false;
-                Get<Button>(screen, "btnBind").PerformClick();
-                Assert.Equal(1000, tree.Nodes.Count);
+                Host.Get<ComboBox>(screen, "cbRecords").SelectedIndex = 0;
+                Host.Get<CheckBox>(screen, "cbHierarchy").Checked = false;
+                Host.Get<Button>(screen, "btnBind").PerformClick();
+                Assert.Equal(1000, Host.Rows(tree).Count);
                 Assert.False(tree.Nodes[0].HasChildren);
             }
         }
@@ -138,10 +132,10 @@ namespace Samples.Tests
             {
                 VisualSample screen = host.Open("Binding modes");
                 FlexibleTreeView tree = screen.Tree;
-                Assert.Equal(10, tree.Nodes.Count);
+                Assert.Equal(10, Host.Rows(tree).Count);
                 Assert.Equal(10, tree.Nodes[0].ChildrenCount);
-                Get<RadioButton>(screen, "rbFlat").Checked = true;
-                Assert.Equal(110, tree.Nodes.Count);
+                Host.Get<RadioButton>(screen, "rbFlat").Checked = true;
+                Assert.Equal(110, Host.Rows(tree).Count);
             }
         }
 
@@ -153,8 +147,8 @@ namespace Samples.Tests
                 VisualSample screen = host.Open("Background and wallpaper");
                 FlexibleTreeView tree = screen.Tree;
                 Assert.Equal(Color.FromArgb(160, 196, 240), tree.Background.Color.Bottom);
-                Get<ComboBox>(screen, "cbBackground").SelectedIndex = 2;
-                Get<NumericUpDown>(screen, "edAngle").Value = 0;
+                Host.Get<ComboBox>(screen, "cbBackground").SelectedIndex = 2;
+                Host.Get<NumericUpDown>(screen, "edAngle").Value = 0;
                 Assert.Equal(Color.FromArgb(245, 160, 110), tree.Background.Color.Bottom);
                 Assert.Equal(0, tree.Background.Color.Angle);
             }
@@ -170,8 +164,8 @@ namespace Samples.Tests
                 Assert.Equal(200, Host.Rows(tree).Count);
                 Assert.True(tree.Controls.OfType<VScrollBar>().Single().Visible);
                 Assert.True(tree.Controls.OfType<HScrollBar>().Single().Visible);
-                Get<CheckBox>(screen, "cbManyRows").Checked = false;
-                Get<CheckBox>(screen, "cbWideColumns").Checked = false;
+                Host.Get<CheckBox>(screen, "cbManyRows").Checked = false;
+                Host.Get<CheckBox>(screen, "cbWideColumns").Checked = false;
                 Assert.Equal(10, Host.Rows(tree).Count);
                 Assert.False(tree.Controls.OfType<VScrollBar>().Single().Visible);
                 Assert.False(tree.Controls.OfType<HScrollBar>().Single().Visible);
@@ -187,9 +181,9 @@ namespace Samples.Tests
                 FlexibleTreeView tree = screen.Tree;
                 Assert.Equal("Task #1.2", tree.SelectedNode.Text);
                 Assert.Equal(eNodeHighlightMode.HighlightCellRow, tree.Options.Selection.HighlightMode);
-                Get<RadioButton>(screen, "rbFullRow").Checked = true;
+                Host.Get<RadioButton>(screen, "rbFullRow").Checked = true;
                 Assert.Equal(eNodeHighlightMode.FullRow, tree.Options.Selection.HighlightMode);
-                Get<RadioButton>(screen, "rbColumn").Checked = true;
+                Host.Get<RadioButton>(screen, "rbColumn").Checked = true;
                 Assert.Equal(eNodeHighlightMode.HighlightColumn, tree.Options.Selection.HighlightMode);
             }
         }
@@ -203,9 +197,9 @@ namespace Samples.Tests
                 FlexibleTreeView tree = screen.Tree;
                 Assert.Equal(16, Host.Rows(tree).Count);
                 Assert.Equal(eHoverStyle.SoftSelect, tree.Options.Selection.HoverStyle);
-                Get<RadioButton>(screen, "rbCell").Checked = true;
+                Host.Get<RadioButton>(screen, "rbCell").Checked = true;
                 Assert.Equal(eHoverStyle.Cell, tree.Options.Selection.HoverStyle);
-                Get<RadioButton>(screen, "rbSelectionOnly").Checked = true;
+                Host.Get<RadioButton>(screen, "rbSelectionOnly").Checked = true;
                 Assert.Equal(eHoverStyle.SelectionOnly, tree.Options.Selection.HoverStyle);
             }
         }
@@ -221,8 +215,8 @@ namespace Samples.Tests
                 employee.Focus();
                 department.Focus();
                 Assert.Same(employee, tree.SelectedNode);
-                Assert.Contains("cannot be selected", Get<Label>(screen, "lMessage").Text);
-                Get<CheckBox>(screen, "cbValidate").Checked = false;
+                Assert.Contains("cannot be selected", Host.Get<Label>(screen, "lMessage").Text);
+                Host.Get<CheckBox>(screen, "cbValidate").Checked = false;
                 department.Focus();
                 Assert.Same(department, tree.SelectedNode);
             }
@@ -236,7 +230,7 @@ namespace Samples.Tests
                 VisualSample screen = host.Open("Post-compare audit");
                 FlexibleTreeView tree = screen.Tree;
                 Assert.Equal(new[] { "Documents", "Music", "Pictures", "Archive.zip", "Budget.xls", "Notes.txt", "Zoo.png" }, Texts(tree));
-                Get<CheckBox>(screen, "cbFoldersOnTop").Checked = false;
+                Host.Get<CheckBox>(screen, "cbFoldersOnTop").Checked = false;
                 Assert.Equal(new[] { "Archive.zip", "Budget.xls", "Documents", "Music", "Notes.txt", "Pictures", "Zoo.png" }, Texts(tree));
             }
         }
@@ -249,13 +243,13 @@ namespace Samples.Tests
                 VisualSample screen = host.Open("Simple link");
                 FlexibleTreeView tree = screen.Tree;
                 Node node = tree.Nodes[1].Nodes[0];
-                Assert.Contains("<a href=\"Columns\">", Host.Text(Get<NodeControl>(screen, "nodeTextBox1"), node));
+                Assert.Contains("<a href=\"Columns\">", Host.Text(Host.Get<NodeControl>(screen, "nodeTextBox1"), node));
                 // As a click on the link's text does.
                 tree.RaiseLinkClicked(new LinkEventArgs(node, "Columns"));
                 Assert.Same(tree.Nodes[1].Nodes[1], tree.SelectedNode);
-                Assert.Equal("Link clicked: Columns", Get<Label>(screen, "lLink").Text);
-                Get<CheckBox>(screen, "cbSupportHtml").Checked = false;
-                Assert.False(Get<NodeTextBox>(screen, "nodeTextBox1").SupportHtml);
+                Assert.Equal("Link clicked: Columns", Host.Get<Label>(screen, "lLink").Text);
+                Host.Get<CheckBox>(screen, "cbSupportHtml").Checked = false;
+                Assert.False(Host.Get<NodeTextBox>(screen, "nodeTextBox1").SupportHtml);
             }
         }
     }
