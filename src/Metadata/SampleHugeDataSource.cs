@@ -54,7 +54,11 @@ namespace QuataVik.FlexibleTreeView.Samples.Metadata
             tvSampleContent.EndUpdate();
             tvSampleContent.Refresh();
             watch.Stop();
-            lResult.Text = string.Format("{0:N0} records bound in {1} ms", count, watch.ElapsedMilliseconds);
+            // Before the screen is shown the nodes are built on the first paint, which is not timed here.
+            if (tvSampleContent.IsHandleCreated)
+                lResult.Text = string.Format("{0:N0} records bound and shown in {1} ms", count, watch.ElapsedMilliseconds);
+            else
+                lResult.Text = string.Format("{0:N0} records bound", count);
         }
 
         private void btnBind_Click(object sender, EventArgs e)
@@ -163,7 +167,7 @@ namespace QuataVik.FlexibleTreeView.Samples.Metadata
             // 
             this.btnBind.Location = new System.Drawing.Point(330, 7);
             this.btnBind.Name = "btnBind";
-            this.btnBind.Size = new System.Drawing.Size(95, 23);
+            this.btnBind.Size = new System.Drawing.Size(110, 23);
             this.btnBind.TabIndex = 2;
             this.btnBind.Text = "Bind data source";
             this.btnBind.UseVisualStyleBackColor = true;
