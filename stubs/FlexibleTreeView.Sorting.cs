@@ -17,6 +17,8 @@ namespace QuataVik.FlexibleTreeView
     {
         private readonly List<TreeColumn> m_SortColumns = new List<TreeColumn>();
         private bool m_SortFrozen, m_InColumnSort;
+        private TreeColumn m_ResizedColumn;
+        private int m_ResizeOffset;
 
         /// <summary>Sorts every level again by the current sort columns (or sortable controls).</summary>
         public void ReSort()
@@ -184,6 +186,14 @@ namespace QuataVik.FlexibleTreeView
             }
             if (column == null || pArgs.Button != MouseButtons.Left)
                 return;
+            TreeColumn border = ColumnBorderAt(pArgs.X);
+            if (border != null)
+            {
+                m_ResizedColumn = border;
+                m_ResizeOffset = border.Width - pArgs.X;
+                Capture = true;
+                return;
+            }
             DropDownColumnControl dropDown = DropDownAt(column, pArgs.Location);
             if (dropDown != null)
             {
@@ -192,6 +202,44 @@ namespace QuataVik.FlexibleTreeView
                 return;
             }
             CycleSortOrder(column, (ModifierKeys & Keys.Control) != 0);
+        }
+
+        /// <summary>The column whose right edge is under the client x (a resize grip), or null.</summary>
+        internal TreeColumn ColumnBorderAt(int pX)
+        {
+            int x = pX - BorderWidth + m_HScroll.Value;
+            foreach (TreeColumn column in Columns)
+                if (column.Visible && Math.Abs(column.Left + column.ActualWidth - x) <= 3)
+                    return column;
+            return null;
+        }
+
+        /// <summary>A drag of a header's right edge sets the column's width; true while one runs.</summary>
+        private bool ResizeColumnMouseMove(MouseEventArgs pArgs)
+        {
+            if (m_ResizedColumn == null)
+            {
+                if (Columns.Count > 0)
+                {
+                    Cursor wanted = pArgs.Y >= BorderWidth && pArgs.Y < BorderWidth + HeaderHeight && ColumnBorderAt(pArgs.X) != null ? Cursors.VSplit : Cursors.Default;
+                    if (Cursor != wanted)
+                        Cursor = wanted;
+                }
+                return false;
+            }
+            if (pArgs.Button != MouseButtons.Left)
+            {
+                m_ResizedColumn = null;
+                return false;
+            }
+            m_ResizedColumn.Width = Math.Max(8, pArgs.X + m_ResizeOffset);
+            return true;
+        }
+
+        protected override void OnMouseUp(MouseEventArgs pArgs)
+        {
+            m_ResizedColumn = null;
+            base.OnMouseUp(pArgs);
         }
 
         /// <summary>None, Ascending, Descending, None ...; without pKeepOthers the other columns stop sorting.</summary>

@@ -355,7 +355,16 @@ namespace QuataVik.FlexibleTreeView.NodeControls
 
         internal override void PaintContent(Node pNode, DrawContext pContext)
         {
-            LayoutText(pNode, pContext.Graphics, pContext.Bounds.Width).Draw(pContext.Graphics, pContext.Bounds);
+            RichText text = LayoutText(pNode, pContext.Graphics, pContext.Bounds.Width);
+            if (Trimming == eStringTrimming.EllipsisCharacter && !WrapText && text.Size.Width > pContext.Bounds.Width)
+            {
+                // Text cut by its cell ends with an ellipsis.
+                using (StringFormat format = new StringFormat(StringFormatFlags.NoWrap) { Trimming = StringTrimming.EllipsisCharacter })
+                using (SolidBrush brush = new SolidBrush(GetTextColor(pNode, pContext)))
+                    pContext.Graphics.DrawString(System.Text.RegularExpressions.Regex.Replace(GetText(pNode), "<[^>]*>", string.Empty), GetFont(pNode, pContext), brush, pContext.Bounds, format);
+                return;
+            }
+            text.Draw(pContext.Graphics, pContext.Bounds);
         }
 
         internal override bool MouseDown(Node pNode, Rectangle pContent, Point pPoint, MouseButtons pButton)

@@ -366,6 +366,8 @@ namespace QuataVik.FlexibleTreeView
                             ? System.Drawing.Text.TextRenderingHint.SingleBitPerPixelGridFit : pGraphics.TextRenderingHint;
                         g.DrawString(word.Text, word.Font, brush, 0, 0, s_Format);
                     }
+                    if (pGraphics.TextRenderingHint == System.Drawing.Text.TextRenderingHint.SingleBitPerPixelGridFit)
+                        ToSingleBit(image, word.Color);
                     word.Image = image;
                     word.Hint = pGraphics.TextRenderingHint;
                 }
@@ -373,6 +375,19 @@ namespace QuataVik.FlexibleTreeView
             }
             if (old != null)
                 pGraphics.Clip = old;
+        }
+
+        /// <summary>Text without anti-aliasing: each pixel is either the text colour or clear.</summary>
+        private static void ToSingleBit(Bitmap pImage, Color pColor)
+        {
+            System.Drawing.Imaging.BitmapData data = pImage.LockBits(new Rectangle(Point.Empty, pImage.Size), System.Drawing.Imaging.ImageLockMode.ReadWrite, System.Drawing.Imaging.PixelFormat.Format32bppArgb);
+            int[] pixels = new int[data.Stride / 4 * data.Height];
+            System.Runtime.InteropServices.Marshal.Copy(data.Scan0, pixels, 0, pixels.Length);
+            int solid = Color.FromArgb(255, pColor).ToArgb();
+            for (int i = 0; i < pixels.Length; i++)
+                pixels[i] = ((pixels[i] >> 24) & 0xFF) >= 128 ? solid : 0;
+            System.Runtime.InteropServices.Marshal.Copy(pixels, 0, data.Scan0, pixels.Length);
+            pImage.UnlockBits(data);
         }
 
         /// <summary>The href of the link under pPoint (relative to the text's origin), or null.</summary>

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Drawing;
 using System.Reflection;
 using System.Windows.Forms;
 using QuataVik.Controls.XPander;
@@ -95,6 +96,23 @@ namespace Samples.Tests
                     return (T)field.GetValue(pOwner);
             }
             throw new ArgumentException(pName);
+        }
+
+        /// <summary>What the control shows, painted into a bitmap.</summary>
+        public static Bitmap Snapshot(Control pControl)
+        {
+            Bitmap bitmap = new Bitmap(pControl.Width, pControl.Height);
+            pControl.DrawToBitmap(bitmap, new Rectangle(Point.Empty, bitmap.Size));
+            return bitmap;
+        }
+
+        /// <summary>The cell of a node control in the node's row, in the tree's client coordinates.</summary>
+        public static Rectangle CellBounds(FlexibleTreeView pTree, Node pNode, NodeControl pControl)
+        {
+            Row row = pTree.FindRow(pNode);
+            Rectangle bounds = pTree.GetCells(row).First(c => c.Control == pControl).Bounds;
+            bounds.Offset(pTree.RowOrigin(row));
+            return bounds;
         }
 
         /// <summary>The height of the node's row.</summary>

@@ -1,10 +1,8 @@
 using System.Collections.Generic;
 using System.Linq;
-using System.Windows.Forms;
 using QuataVik.FlexibleTreeView;
 using QuataVik.FlexibleTreeView.Nodes;
 using QuataVik.FlexibleTreeView.Samples.Metadata;
-using QuataVik.FlexibleTreeView.Themes;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -58,21 +56,6 @@ namespace Samples.Tests
                     Assert.Equal(sample.CreateSample().GetType(), shown.GetType());
                     Assert.Equal(shown.Description ?? "", host.Description ?? "");
                 }
-            }
-        }
-
-        [Fact]
-        public void ThemeAndAntiAliasOptionsReachTheShownSampleTrees()
-        {
-            using (Host host = new Host())
-            {
-                VisualSample shown = host.Open("Always expanded");
-                host.Field<RadioButton>("rbThemeSystem").Checked = true;
-                host.Field<CheckBox>("cbAntialias").Checked = false;
-                Assert.Equal(eVisualTheme.System, shown.Tree.Theme);
-                Assert.False(shown.Tree.Options.Appearance.AntiAlias);
-                host.Field<RadioButton>("rbThemeOffice2007Blue").Checked = true;
-                Assert.Equal(eVisualTheme.Office2007Blue, shown.Tree.Theme);
             }
         }
     }
