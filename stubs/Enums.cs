@@ -13,7 +13,7 @@ namespace QuataVik.FlexibleTreeView
         SoftSelect = 4
     }
 
-    public enum eNodeHighlightMode { FullRow, HighlightCellRow, HighlightColumn }
+    public enum eNodeHighlightMode { HighlightCellRow, FullRow, HighlightColumn }
 
     public enum eNodeSelectionMode { Single, Multiple }
 

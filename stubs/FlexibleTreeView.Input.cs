@@ -141,7 +141,11 @@ namespace QuataVik.FlexibleTreeView
             if (row != null && row.Summary != null)
                 SummaryMouseDown(row, pArgs);
             if (row == null || row.Node == null)
+            {
+                if (pArgs.Button == MouseButtons.Left && Options.Selection.AllowEmptySelection)
+                    ClearSelection();
                 return;
+            }
             Node node = row.Node;
             Point origin = RowOrigin(row);
             Rectangle plusMinus = GetPlusMinusBounds(row);
@@ -166,8 +170,10 @@ namespace QuataVik.FlexibleTreeView
             bool wasSelected = m_Selected.Contains(node) && m_Selected.Count == 1;
             if (Options.Selection.SelectionMode == eNodeSelectionMode.Multiple && (ModifierKeys & Keys.Control) != 0)
             {
-                if (m_Selected.Contains(node))
+                if (m_Selected.Contains(node) && (m_Selected.Count > 1 || Options.Selection.AllowEmptySelection))
                     m_Selected.Remove(node);
+                else if (m_Selected.Contains(node))
+                    return;
                 else
                     m_Selected.Add(node);
                 SetFocusedNode(node);

@@ -120,9 +120,11 @@ namespace QuataVik.FlexibleTreeView
             return m_RowOfNode.TryGetValue(pNode, out row) ? row : null;
         }
 
+        /// <summary>The node's IsNodeVisible is asked in every mode (nodes may use the answer), and hides it only in HideFilteredOut.</summary>
         internal bool IsNodeShown(Node pNode)
         {
-            return Options.Node.FilterMode != eNodeFilterMode.HideFilteredOut || pNode.IsNodeVisible(this);
+            bool visible = pNode.IsNodeVisible(this);
+            return Options.Node.FilterMode != eNodeFilterMode.HideFilteredOut || visible;
         }
 
         private void EnsureLayout()

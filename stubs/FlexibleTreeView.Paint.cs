@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Drawing.Text;
+using System.Linq;
 using System.Windows.Forms;
 using QuataVik.FlexibleTreeView.Column;
 using QuataVik.FlexibleTreeView.Events.Nodes;
@@ -126,7 +127,7 @@ namespace QuataVik.FlexibleTreeView
             bool hot = node == m_Hot && Options.Selection.HoverStyle != eHoverStyle.SelectionOnly;
             if (!selected && !hot)
                 return;
-            Rectangle area = HighlightArea(pRow, pOrigin, pRowBounds, pCells, selected ? eHoverStyle.HighlightPartialRow : Options.Selection.HoverStyle);
+            Rectangle area = HighlightArea(pRow, pOrigin, pRowBounds, pCells, selected);
             if (area.Width <= 0 || area.Height <= 0)
                 return;
             Color begin, end;
@@ -147,26 +148,33 @@ namespace QuataVik.FlexibleTreeView
                 g.DrawRectangle(pen, area.X, area.Y, area.Width - 1, area.Height - 1);
         }
 
-        private Rectangle HighlightArea(Row pRow, Point pOrigin, Rectangle pRowBounds, List<Cell> pCells, eHoverStyle pStyle)
+        /// <summary>The highlighted part of a row: for the selection by HighlightMode, for the hot node by HoverStyle.</summary>
+        private Rectangle HighlightArea(Row pRow, Point pOrigin, Rectangle pRowBounds, List<Cell> pCells, bool pSelected)
         {
-            if (Options.Selection.HighlightMode == eNodeHighlightMode.FullRow || pStyle == eHoverStyle.FullRow)
+            eHoverStyle hover = Options.Selection.HoverStyle;
+            eNodeHighlightMode mode = Options.Selection.HighlightMode;
+            if (pSelected ? mode == eNodeHighlightMode.FullRow : (hover == eHoverStyle.FullRow))
                 return pRowBounds;
+            if (!pSelected && hover == eHoverStyle.Cell && m_HotCell != null)
+                return new Rectangle(pOrigin.X + m_HotCell.Bounds.X, pOrigin.Y + m_HotCell.Bounds.Y, m_HotCell.Bounds.Width, m_HotCell.Bounds.Height);
             int left = int.MaxValue, right = 0;
             foreach (Cell cell in pCells)
             {
                 NodeImage image = cell.Control as NodeImage;
-                if (image != null && image.ExcludeFromSelection)
-                    continue;
-                if (cell.Control is NodeCheckBox || cell.Control is NodePlusMinus)
+                if ((image != null && image.ExcludeFromSelection) || cell.Control is NodeCheckBox || cell.Control is NodePlusMinus)
                     continue;
                 left = Math.Min(left, cell.Bounds.Left);
                 right = Math.Max(right, cell.Bounds.Right);
             }
             if (left == int.MaxValue)
-                left = GetContentLeft(pRow.Node);
-            if (pStyle == eHoverStyle.Cell && m_HotCell != null && !m_Selected.Contains(pRow.Node))
-                return new Rectangle(pOrigin.X + m_HotCell.Bounds.X, pOrigin.Y + m_HotCell.Bounds.Y, m_HotCell.Bounds.Width, m_HotCell.Bounds.Height);
-            if (Columns.Count == 0 || pStyle == eHoverStyle.HighlightPartialRow || pStyle == eHoverStyle.SoftSelect)
+                left = right = GetContentLeft(pRow.Node);
+            if (pSelected && mode == eNodeHighlightMode.HighlightColumn && Columns.Count > 0)
+            {
+                TreeColumn first = Columns.FirstOrDefault(c => c.Visible);
+                if (first != null)
+                    right = first.Left + first.ActualWidth;
+            }
+            else if (!pSelected && (hover == eHoverStyle.HighlightPartialRow || hover == eHoverStyle.SoftSelect))
                 right = Math.Max(right, pRowBounds.Width);
             return new Rectangle(pOrigin.X + left, pOrigin.Y, Math.Max(0, right - left), pRow.Height);
         }

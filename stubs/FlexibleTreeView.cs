@@ -305,8 +305,26 @@ namespace QuataVik.FlexibleTreeView
             SetFocusedNode(pNode);
             InvalidateNodeLayout(pNode);
             OnStateChanged();
+            if (changed)
+                AutoExpandCollapse(pNode);
             if (changed && pRaise)
                 RaiseSelectionChanged();
+        }
+
+        /// <summary>Options.Node.AutoExpandMode opens the selected node; AutoCollapseMode closes the nodes off its path
+        /// (SameLevelPolicy: only its siblings).</summary>
+        private void AutoExpandCollapse(Node pNode)
+        {
+            if (Options.Node.AutoCollapseMode != eNodeExpansionMode.Disabled)
+            {
+                IEnumerable<Node> candidates = Options.Node.AutoCollapseMode == eNodeExpansionMode.SameLevelPolicy && pNode.Parent != null
+                    ? (IEnumerable<Node>)pNode.Parent.Nodes : m_Root.Descendants();
+                foreach (Node other in new List<Node>(candidates))
+                    if (other != pNode && other.Expanded && !pNode.IsDescendantOf(other))
+                        other.Expanded = false;
+            }
+            if (Options.Node.AutoExpandMode != eNodeExpansionMode.Disabled && (pNode.HasChildren || pNode.LoadOnDemand))
+                pNode.Expanded = true;
         }
 
         internal void SetFocusedNode(Node pNode)
@@ -413,11 +431,6 @@ namespace QuataVik.FlexibleTreeView
         {
             DropHiddenState(pNode);
             OnStructureChanged();
-        }
-
-        internal Color GetHotTextColor()
-        {
-            return GetThemeColor(eColor.TextMouseHover);
         }
 
         protected override void Dispose(bool pDisposing)

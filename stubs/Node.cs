@@ -225,10 +225,12 @@ namespace QuataVik.FlexibleTreeView.Nodes
                 tree.SortChildren(this, pOrder, false);
         }
 
-        /// <summary>Remembers the order of the children so that UndoSort can restore it.</summary>
+        /// <summary>Remembers the order of the children so that UndoSort can restore it; an order already
+        /// remembered is kept until UndoSort.</summary>
         public void EnableSortUndo()
         {
-            m_SortUndo = new List<Node>(m_Nodes);
+            if (m_SortUndo == null)
+                m_SortUndo = new List<Node>(m_Nodes);
             foreach (Node child in m_Nodes)
                 child.EnableSortUndo();
         }
@@ -242,6 +244,7 @@ namespace QuataVik.FlexibleTreeView.Nodes
                     if (!kept.Contains(n))
                         kept.Add(n);
                 m_Nodes.SetOrder(kept);
+                m_SortUndo = null;
             }
             foreach (Node child in m_Nodes)
                 child.UndoSortCore();
@@ -274,13 +277,7 @@ namespace QuataVik.FlexibleTreeView.Nodes
         public virtual Color GetColor(NodeControl pControl, eColor pColor)
         {
             FlexibleTreeView tree = Treeview;
-            switch (pColor)
-            {
-                case eColor.TextMouseHover:
-                    return tree != null ? tree.GetHotTextColor() : SystemColors.HotTrack;
-                default:
-                    return tree != null ? tree.ForeColor : SystemColors.WindowText;
-            }
+            return tree != null ? tree.ForeColor : SystemColors.WindowText;
         }
 
         /// <summary>Decides whether the node is shown when the tree filters its nodes.</summary>

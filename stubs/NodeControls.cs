@@ -93,7 +93,9 @@ namespace QuataVik.FlexibleTreeView.NodeControls
                 return SystemColors.GrayText;
             if (m_Tree != null && pNode != null && m_Tree.IsSelectedTextHighlighted(pNode))
                 return SystemColors.HighlightText;
-            return pNode != null ? pNode.GetColor(this, eColor.Text) : SystemColors.WindowText;
+            if (pNode == null)
+                return SystemColors.WindowText;
+            return pNode.GetColor(this, pNode.IsHot && m_Tree.Options.Selection.HoverStyle != eHoverStyle.SelectionOnly ? eColor.TextMouseHover : eColor.Text);
         }
 
         /// <summary>Compares the values the control shows for two nodes.</summary>

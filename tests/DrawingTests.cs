@@ -99,9 +99,9 @@ namespace Samples.Tests
                 own.SelectedNode = node;
                 screen.Tree.SelectedNode = screen.Tree.Nodes[0];
                 Rectangle row = Host.CellBounds(own, node, own.NodeControls.First());
-                Assert.Equal(Color.Blue.ToArgb(), Host.Snapshot(own).GetPixel(own.ClientSize.Width - 30, row.Y + row.Height / 2).ToArgb());
+                Assert.Equal(Color.Blue.ToArgb(), Host.Snapshot(own).GetPixel(row.X + 5, row.Y + 2).ToArgb());
                 Rectangle global = Host.CellBounds(screen.Tree, screen.Tree.Nodes[0], screen.Tree.NodeControls.First());
-                Assert.NotEqual(Color.Blue.ToArgb(), Host.Snapshot(screen.Tree).GetPixel(screen.Tree.ClientSize.Width - 30, global.Y + global.Height / 2).ToArgb());
+                Assert.NotEqual(Color.Blue.ToArgb(), Host.Snapshot(screen.Tree).GetPixel(global.X + 5, global.Y + 2).ToArgb());
             }
         }
 

@@ -115,6 +115,22 @@ namespace Samples.Tests
             return bounds;
         }
 
+        /// <summary>A mouse press on the control at a client point, as a click delivers it.</summary>
+        public static void Press(Control pControl, MouseButtons pButton, Point pAt)
+        {
+            MouseEventArgs args = new MouseEventArgs(pButton, 1, pAt.X, pAt.Y, 0);
+            pControl.GetType().GetMethod("OnMouseDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(pControl, new object[] { args });
+            pControl.GetType().GetMethod("OnMouseUp", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(pControl, new object[] { args });
+        }
+
+        /// <summary>The middle of a column's header, in the tree's client coordinates.</summary>
+        public static Point Header(FlexibleTreeView pTree, string pColumnText)
+        {
+            QuataVik.FlexibleTreeView.Column.TreeColumn column = pTree.Columns.Find(pColumnText);
+            pTree.Rows.Count.ToString();
+            return new Point(pTree.BorderWidth + column.Left + column.ActualWidth / 2, pTree.BorderWidth + pTree.HeaderHeight / 2);
+        }
+
         /// <summary>The height of the node's row.</summary>
         public static int RowHeight(FlexibleTreeView pTree, Node pNode)
         {
