@@ -22,6 +22,10 @@ namespace Samples.Tests
             // As the program's Main does before it shows the window.
             Environment.SetEnvironmentVariable("MONO_MANAGED_WATCHER", "disabled");
             Form = new FormSamplesHost();
+            // The mouse stays off the window, so no node turns hot under it by chance.
+            Form.StartPosition = FormStartPosition.Manual;
+            Form.Location = new Point(40, 40);
+            Cursor.Position = Point.Empty;
             Form.Show();
             Pump();
         }
