@@ -11,15 +11,54 @@ namespace QuataVik.FlexibleTreeView
     /// <summary>Shared visibility rule of several ControlContainers.</summary>
     public class ObjectVisibilityManager
     {
+        internal readonly List<ControlContainer> m_Containers = new List<ControlContainer>();
+        private eObjectVisibility m_Visibility, m_Applied;
+        private bool m_Enabled = true;
+
         public ObjectVisibilityManager(eObjectVisibility pVisibility)
         {
-            Visibility = pVisibility;
-            Enabled = true;
+            m_Visibility = m_Applied = pVisibility;
         }
 
-        public eObjectVisibility Visibility { get; set; }
-        /// <summary>When false, each container's own Visibility applies.</summary>
-        public bool Enabled { get; set; }
+        public eObjectVisibility Visibility
+        {
+            get { return m_Visibility; }
+            set
+            {
+                m_Visibility = value;
+                if (m_Enabled)
+                    m_Applied = value;
+                Refresh();
+            }
+        }
+
+        /// <summary>When false, changes of Visibility reach no container, and a container's own Visibility applies.</summary>
+        public bool Enabled
+        {
+            get { return m_Enabled; }
+            set
+            {
+                m_Enabled = value;
+                if (value)
+                    m_Applied = m_Visibility;
+                Refresh();
+            }
+        }
+
+        /// <summary>The rule the containers following the manager use: Visibility as last set while enabled.</summary>
+        internal eObjectVisibility AppliedVisibility
+        {
+            get { return m_Enabled ? m_Visibility : m_Applied; }
+        }
+
+        /// <summary>Lays out again the trees showing the containers, as the rule changed.</summary>
+        private void Refresh()
+        {
+            HashSet<FlexibleTreeView> trees = new HashSet<FlexibleTreeView>();
+            foreach (ControlContainer container in m_Containers)
+                if (container.Node != null && container.Node.Treeview != null && trees.Add(container.Node.Treeview))
+                    container.Node.Treeview.OnOptionsChanged();
+        }
     }
 
     /// <summary>A WinForms control shown inside a node.</summary>
@@ -42,27 +81,69 @@ namespace QuataVik.FlexibleTreeView
             Name = pName;
             Node = pNode;
             Control = pControl;
-            Visibility = eObjectVisibility.BelongsParent;
+            m_Visibility = eObjectVisibility.BelongsParent;
             if (pControl != null)
                 s_Hosts[pControl] = this;
+            if (pNode != null)
+                AttachTo(pNode);
         }
 
         internal string Name { get; private set; }
-        /// <summary>The node showing the control, known once it is shown.</summary>
+        /// <summary>The node holding the container, known once it is given to a node or shown.</summary>
         internal Node Node { get; set; }
 
         public Control Control { get; private set; }
+        /// <summary>Kept for the callers; the tree always moves a control in one step.</summary>
         public bool SmoothUpdate { get; set; }
-        public ObjectVisibilityManager VisibilityManager { get; set; }
+
+        public ObjectVisibilityManager VisibilityManager
+        {
+            get { return m_VisibilityManager; }
+            set
+            {
+                if (m_VisibilityManager != null)
+                    m_VisibilityManager.m_Containers.Remove(this);
+                m_VisibilityManager = value;
+                if (value != null)
+                    value.m_Containers.Add(this);
+            }
+        }
+
         /// <summary>The container's own rule; BelongsParent follows the VisibilityManager.</summary>
-        public eObjectVisibility Visibility { get; set; }
+        public eObjectVisibility Visibility
+        {
+            get { return m_Visibility; }
+            set
+            {
+                m_Visibility = value;
+                if (Node != null && Node.Treeview != null)
+                    Node.Treeview.OnOptionsChanged();
+            }
+        }
+
+        private ObjectVisibilityManager m_VisibilityManager;
+        private eObjectVisibility m_Visibility;
+
+        internal void AttachTo(Node pNode)
+        {
+            Node = pNode;
+            pNode.ControlContainers.Add(this);
+        }
+
+        /// <summary>Whether the control shows in its node: by its rule, where BelongsParent shows it wherever its
+        /// node control shows it.</summary>
+        internal bool IsShownFor(FlexibleTreeView pTree, Node pNode, NodeControls.NodeControl pControl)
+        {
+            eObjectVisibility visibility = EffectiveVisibility;
+            return (visibility & eObjectVisibility.BelongsParent) != 0 || pTree.IsInState(pNode, visibility, pControl);
+        }
 
         internal eObjectVisibility EffectiveVisibility
         {
             get
             {
                 if (VisibilityManager != null && (VisibilityManager.Enabled || Visibility == eObjectVisibility.BelongsParent))
-                    return VisibilityManager.Visibility;
+                    return VisibilityManager.AppliedVisibility;
                 return Visibility == eObjectVisibility.BelongsParent ? eObjectVisibility.Always : Visibility;
             }
         }
@@ -96,6 +177,9 @@ namespace QuataVik.FlexibleTreeView
 
         internal FlexibleTreeView Source { get; private set; }
         internal List<Node> Nodes { get; private set; }
+        /// <summary>The picture drawn by the mouse over a tree, and its opacity.</summary>
+        internal Image Image { get; set; }
+        internal float Opacity { get; set; }
     }
 }
 

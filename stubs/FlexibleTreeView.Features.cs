@@ -132,7 +132,7 @@ namespace QuataVik.FlexibleTreeView
             if (!args.PopupSize.IsEmpty)
                 content.Size = args.PopupSize;
             ToolStripControlHost host = new ToolStripControlHost(content) { AutoSize = false, Size = content.Size, Margin = Padding.Empty, Padding = Padding.Empty };
-            ToolStripDropDown popup = new ToolStripDropDown { AutoSize = true, Padding = pControl.ShowBorder ? new Padding(1) : Padding.Empty, DropShadowEnabled = false };
+            ToolStripDropDown popup = new ToolStripDropDown { AutoSize = true, Padding = pControl.ShowBorder ? new Padding(1) : Padding.Empty, DropShadowEnabled = false, Font = Font };
             popup.Items.Add(host);
             popup.Closed += delegate
             {
@@ -146,7 +146,10 @@ namespace QuataVik.FlexibleTreeView
             if (location.IsEmpty)
             {
                 Row row = FindRow(pNode);
-                location = row == null ? Point.Empty : new Point(RowOrigin(row).X + GetContentLeft(pNode), RowOrigin(row).Y + row.Height);
+                Cell cell = row == null ? null : GetCells(row).Find(c => c.Control == pControl);
+                if (row != null)
+                    location = cell == null ? new Point(RowOrigin(row).X + GetContentLeft(pNode), RowOrigin(row).Y + row.Height)
+                        : new Point(RowOrigin(row).X + cell.Bounds.Left, RowOrigin(row).Y + cell.Bounds.Bottom);
             }
             popup.Show(this, location);
         }

@@ -41,7 +41,7 @@ namespace QuataVik.FlexibleTreeView
             Rectangle view = new Rectangle(BorderWidth, BorderWidth + HeaderHeight, ClientContentWidth, ViewHeight);
             m_PlacedContainers.Clear();
             GraphicsState state = g.Save();
-            g.SetClip(view);
+            g.IntersectClip(view);
             int index = 0;
             foreach (Row row in m_Rows)
             {
@@ -59,6 +59,7 @@ namespace QuataVik.FlexibleTreeView
                     }
             g.Restore(state);
             HideUnplacedContainers();
+            PaintDragFeedback(g);
             if (Columns.Count > 0)
                 PaintHeader(g);
             if (Border != eBorder.None)
@@ -199,7 +200,7 @@ namespace QuataVik.FlexibleTreeView
             using (LinearGradientBrush brush = new LinearGradientBrush(header, Color.White, Color.FromArgb(222, 226, 234), 90f))
                 g.FillRectangle(brush, header);
             GraphicsState state = g.Save();
-            g.SetClip(header);
+            g.IntersectClip(header);
             foreach (TreeColumn column in Columns)
             {
                 if (!column.Visible)
@@ -277,14 +278,15 @@ namespace QuataVik.FlexibleTreeView
         {
             if (pContainer.Control == null)
                 return;
-            pContainer.Node = pNode;
-            pNode.ControlContainers.Add(pContainer);
-            if (!IsInState(pNode, pContainer.EffectiveVisibility, pControl))
-                return;
+            if (pContainer.Node != pNode)
+                pContainer.AttachTo(pNode);
             Control control = pContainer.Control;
+            Rectangle bounds = new Rectangle(pBounds.Location, control.Size);
+            // Painting does not clip a child control: one that would reach over the header stays hidden.
+            if (!pContainer.IsShownFor(this, pNode, pControl) || bounds.Top < BorderWidth + HeaderHeight)
+                return;
             if (control.Parent != this)
                 Controls.Add(control);
-            Rectangle bounds = new Rectangle(pBounds.Location, control.Size);
             if (control.Bounds != bounds)
                 control.Bounds = bounds;
             if (!control.Visible)

@@ -311,6 +311,19 @@ namespace QuataVik.FlexibleTreeView.Nodes
                     return true;
             return false;
         }
+
+        /// <summary>An unattached copy of the node and its children (drops with eDropAction.Copy).</summary>
+        internal Node CopyTree()
+        {
+            Node copy = (Node)MemberwiseClone();
+            copy.m_Parent = null;
+            copy.m_Nodes = new NodeCollection(copy);
+            copy.m_ControlContainers = null;
+            copy.m_SortUndo = null;
+            foreach (Node child in m_Nodes)
+                copy.m_Nodes.InsertCore(copy.m_Nodes.Count, child.CopyTree());
+            return copy;
+        }
     }
 
     public class RootNode : Node
@@ -491,8 +504,14 @@ namespace QuataVik.FlexibleTreeView.Nodes
         {
         }
 
+        private ControlContainer m_Container;
+
         /// <summary>The hosted control shown by NodeControlContainer.</summary>
-        public ControlContainer Container { get; set; }
+        public ControlContainer Container
+        {
+            get { return m_Container; }
+            set { m_Container = value; if (value != null) value.AttachTo(this); }
+        }
     }
 
     public class NodeStyle

@@ -748,7 +748,8 @@ namespace QuataVik.FlexibleTreeView.NodeControls
         internal override Size MeasureArea(Node pNode, Graphics pGraphics, int pWidth)
         {
             ControlContainer container = GetContainer(pNode);
-            return container == null || container.Control == null ? Size.Empty : container.Control.Size;
+            bool shown = container != null && container.Control != null && m_Tree != null && container.IsShownFor(m_Tree, pNode, this);
+            return shown ? container.Control.Size : Size.Empty;
         }
 
         internal override void PaintArea(Node pNode, DrawContext pContext)
@@ -829,6 +830,16 @@ namespace QuataVik.FlexibleTreeView.NodeControls
         {
             if (m_Tree != null)
                 m_Tree.ShowPopup(this, pNode, pLocation);
+        }
+
+        /// <summary>A click on the content selects the node and opens its popup.</summary>
+        internal override bool MouseDown(Node pNode, Rectangle pContent, Point pPoint, MouseButtons pButton)
+        {
+            if (pButton != MouseButtons.Left || m_Tree == null)
+                return false;
+            m_Tree.SelectOnly(pNode, true);
+            Popup(pNode);
+            return true;
         }
     }
 

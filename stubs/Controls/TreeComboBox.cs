@@ -56,19 +56,29 @@ namespace QuataVik.Controls.TreeComboBox
             BeginInvoke(new MethodInvoker(ShowTree));
         }
 
+        /// <summary>A press opens the tree instead of the list of items (or closes the open tree).</summary>
+        protected override void OnMouseDown(MouseEventArgs pArgs)
+        {
+            if (pArgs.Button != MouseButtons.Left)
+                return;
+            if (m_DropDown != null && m_DropDown.Visible)
+                m_DropDown.Close();
+            else
+                ShowTree();
+        }
+
         private void ShowTree()
         {
-            DroppedDown = false;
+            if (DroppedDown)
+                DroppedDown = false;
             if (m_Treeview == null)
                 return;
             if (m_DropDown == null)
             {
-                m_DropDown = new ToolStripDropDown { AutoSize = false, Padding = Padding.Empty };
-                m_DropDown.Items.Add(new ToolStripControlHost(m_Treeview) { AutoSize = false, Margin = Padding.Empty, Padding = Padding.Empty });
+                Size size = new Size(Math.Max(Width, 150), 160);
+                m_DropDown = new ToolStripDropDown { AutoSize = true, Padding = Padding.Empty, Font = Font };
+                m_DropDown.Items.Add(new ToolStripControlHost(m_Treeview) { AutoSize = false, Size = size, Margin = Padding.Empty, Padding = Padding.Empty, ControlAlign = ContentAlignment.TopLeft });
             }
-            Size size = new Size(Math.Max(Width, 150), 160);
-            m_DropDown.Size = size;
-            m_DropDown.Items[0].Size = size;
             m_DropDown.Show(this, new Point(0, Height));
             m_Treeview.Focus();
         }

@@ -1,0 +1,216 @@
+using System;
+using System.Drawing;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using QuataVik.Controls.TreeComboBox;
+using QuataVik.FlexibleTreeView;
+using QuataVik.FlexibleTreeView.NodeControls;
+using QuataVik.FlexibleTreeView.Nodes;
+using QuataVik.FlexibleTreeView.Samples.Metadata;
+using Xunit;
+
+namespace Samples.Tests
+{
+    /// <summary>Drag and drop, editing, hosted controls, popups and the tree combo box, used as a user would.</summary>
+    public class InteractionTests
+    {
+        [Fact]
+        public void DragDropCopiesToTheOtherTreeMovesWithinATreeAndTakesListText()
+        {
+            using (Host host = new Host())
+            {
+                VisualSample shown = host.Open("Drag and drop");
+                FlexibleTreeView left = shown.Tree, right = Get<FlexibleTreeView>(shown, "tvRight");
+                DragDropEffects effects;
+                Assert.Null(left.CreateDragData(left.Root.AllNodes.First(n => n.Text.Contains("UNDRAGGABLE")), out effects));
+                Node dragged = left.Nodes[0].Nodes[1], target = right.Nodes[0].Nodes[2];
+                Drop(right, left.CreateDragData(dragged, out effects), target);
+                Assert.Equal(dragged.Text, target.Nodes.Last().Text);
+                Assert.Same(left.Nodes[0], dragged.Parent);
+                Drop(left, left.CreateDragData(dragged, out effects), left.Nodes[1]);
+                Assert.Same(left.Nodes[1], dragged.Parent);
+                Assert.DoesNotContain(dragged, left.Nodes[0].Nodes);
+                Drop(left, new DataObject("Listbox user #3"), left.Nodes[2]);
+                Assert.Equal("Listbox user #3", left.Nodes[2].Nodes.Last().Text);
+            }
+        }
+
+        [Fact]
+        public void BookListEditsByHotKeyKeepEnterAndDropEscape()
+        {
+            using (Host host = new Host())
+            {
+                VisualSample shown = host.Open("Book list");
+                FlexibleTreeView tree = shown.Tree;
+                Node book = tree.Nodes[2];
+                book.Focus();
+                Call(tree, "OnKeyDown", new KeyEventArgs(Keys.Control | Keys.W));
+                Assert.Equal("Book author #2", tree.Editor.Text);
+                tree.Editor.Text = "Jane Doe";
+                Call(tree.Editor, "OnKeyDown", new KeyEventArgs(Keys.Enter));
+                Assert.Null(tree.Editor);
+                Assert.Equal("Jane Doe", Host.Text(Get<NodeControl>(shown, "nodeTextBox2"), book));
+                Call(tree, "OnKeyDown", new KeyEventArgs(Keys.Control | Keys.Q));
+                tree.Editor.Text = "Dropped";
+                Call(tree.Editor, "OnKeyDown", new KeyEventArgs(Keys.Escape));
+                Assert.Equal("Book #2", book.Text);
+            }
+        }
+
+        [Fact]
+        public void BookOrderListEditsThePriceOfTheSelectedBookOnClickAndKeepsItOnLeave()
+        {
+            using (Host host = new Host())
+            {
+                VisualSample shown = host.Open("Book order list");
+                FlexibleTreeView tree = shown.Tree;
+                NodeControl price = Get<NodeControl>(shown, "nodeNumeric1");
+                Node book = tree.Nodes[3];
+                Click(tree, At(tree, book, price));
+                Assert.Null(tree.Editor);
+                Click(tree, At(tree, book, price));
+                NumericUpDown editor = (NumericUpDown)tree.Editor;
+                Assert.Equal(2, editor.DecimalPlaces);
+                editor.Text = "24.5";
+                Call(editor, "OnLeave", EventArgs.Empty);
+                Assert.Equal("$24.50", Host.Text(price, book));
+            }
+        }
+
+        [Fact]
+        public void OrderBookShowsTheHotBooksControlsAndTheSelectorsAlwaysShowsThemForAll()
+        {
+            using (Host host = new Host())
+            {
+                VisualSample shown = host.Open("Order book");
+                FlexibleTreeView tree = shown.Tree;
+                Hover(tree, tree.Nodes[1]);
+                Control options = tree.Nodes[1].ControlContainers["OrderOptions"].Control;
+                Assert.True(Shown(options));
+                Row row = tree.FindRow(tree.Nodes[1]);
+                Assert.InRange(options.Top, tree.RowOrigin(row).Y, tree.RowOrigin(row).Y + row.Height - options.Height);
+                Assert.True(Shown(tree.Nodes[1].ControlContainers["BuyNow"].Control));
+                Assert.False(Shown(tree.Nodes[0].ControlContainers["OrderOptions"].Control));
+                Get<CheckBox>(Get<object>(shown, "csmOrderOptions"), "cbAlways").Checked = true;
+                tree.Refresh();
+                Assert.True(Shown(tree.Nodes[0].ControlContainers["OrderOptions"].Control));
+                Assert.False(Shown(tree.Nodes[0].ControlContainers["BuyNow"].Control));
+            }
+        }
+
+        [Fact]
+        public void OrderBookExpandableOpensTheHotBookWithItsControlsUnlessTheSelectorHidesThem()
+        {
+            using (Host host = new Host())
+            {
+                VisualSample shown = host.Open("Order book (expandable)");
+                FlexibleTreeView tree = shown.Tree;
+                Node book = tree.Nodes[2];
+                Hover(tree, book);
+                Control options = book.ControlContainers["BookOptionsContainer"].Control;
+                Assert.True(Shown(options));
+                Assert.True(tree.FindRow(book).Height > options.Height);
+                Assert.False(Shown(tree.Nodes[1].ControlContainers["BookOptionsContainer"].Control));
+                Get<CheckBox>(Get<object>(shown, "csmOrderOptions"), "cbHotNode").Checked = false;
+                tree.Refresh();
+                Assert.False(Shown(options));
+                Assert.True(Shown(book.ControlContainers["PriceContainer"].Control));
+            }
+        }
+
+        [Fact]
+        public void PopupContainerOpensOnAClickAndKeepsTheOptionsPickedInIt()
+        {
+            using (Host host = new Host())
+            {
+                VisualSample shown = host.Open("Popup container");
+                FlexibleTreeView tree = shown.Tree;
+                Node book = tree.Nodes[2];
+                Click(tree, At(tree, book, Get<NodeControl>(shown, "nodePopupContainer1")));
+                ToolStripDropDown popup = Get<ToolStripDropDown>(tree, "m_Popup");
+                Assert.True(popup.Visible);
+                ((OrderOptionsPanel)((ToolStripControlHost)popup.Items[0]).Control).Options = new object[] { "Gift wrap" };
+                popup.Close();
+                Assert.Equal("Gift wrap", book.GetType().GetField("OptionsText").GetValue(book));
+            }
+        }
+
+        [Fact]
+        public void SummaryColumnComboShowsItsTreeAndTakesThePickedNode()
+        {
+            using (Host host = new Host())
+            {
+                VisualSample shown = host.Open("General summaries");
+                TreeComboBox combo = Get<TreeComboBox>(shown, "cbNewSummaryColumn");
+                Call(combo, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
+                FlexibleTreeView list = combo.Treeview;
+                Assert.True(list.Visible);
+                Node reporter = list.Nodes.First(n => n.Text == "Reporter");
+                Click(list, At(list, reporter, null));
+                Assert.Same(reporter, combo.SelectedNode);
+                Assert.Equal("Reporter", combo.Text);
+                Assert.False(list.Visible);
+            }
+        }
+
+        /// <summary>Whether a hosted control shows in its tree.</summary>
+        private static bool Shown(Control pControl)
+        {
+            return pControl.Parent is FlexibleTreeView && pControl.Visible;
+        }
+
+        private static T Get<T>(object pOwner, string pField)
+        {
+            for (Type type = pOwner.GetType(); type != null; type = type.BaseType)
+            {
+                FieldInfo field = type.GetField(pField, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
+                if (field != null)
+                    return (T)field.GetValue(pOwner);
+            }
+            throw new ArgumentException(pField);
+        }
+
+        /// <summary>Calls a control's protected event method, as WinForms does for a user's action.</summary>
+        private static void Call(Control pControl, string pMethod, EventArgs pArgs)
+        {
+            MethodInfo method = typeof(Control).GetMethod(pMethod, BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { pArgs.GetType() }, null);
+            method.Invoke(pControl, new object[] { pArgs });
+        }
+
+        /// <summary>The middle of what the control shows for the node (its first control when null), in tree coordinates.</summary>
+        private static Point At(FlexibleTreeView pTree, Node pNode, NodeControl pControl)
+        {
+            Row row = pTree.FindRow(pNode);
+            Cell cell = pTree.GetCells(row).First(c => pControl == null || c.Control == pControl);
+            Rectangle bounds = cell.Bounds;
+            bounds.Offset(pTree.RowOrigin(row));
+            Rectangle content = cell.Control.GetContentBounds(pNode, DrawContext.MeasureGraphics, bounds);
+            return new Point(content.X + content.Width / 2, content.Y + content.Height / 2);
+        }
+
+        private static void Click(Control pControl, Point pPoint)
+        {
+            Call(pControl, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, pPoint.X, pPoint.Y, 0));
+            Call(pControl, "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, pPoint.X, pPoint.Y, 0));
+        }
+
+        private static void Hover(FlexibleTreeView pTree, Node pNode)
+        {
+            Point point = At(pTree, pNode, null);
+            Call(pTree, "OnMouseMove", new MouseEventArgs(MouseButtons.None, 0, point.X, point.Y, 0));
+            pTree.Refresh();
+        }
+
+        /// <summary>A drag entering the tree, moving over the node and dropped there.</summary>
+        private static void Drop(FlexibleTreeView pTree, IDataObject pData, Node pTarget)
+        {
+            Point point = pTree.PointToScreen(At(pTree, pTarget, null));
+            DragEventArgs args = new DragEventArgs(pData, 0, point.X, point.Y, DragDropEffects.Move | DragDropEffects.Copy, DragDropEffects.None);
+            Call(pTree, "OnDragEnter", args);
+            Call(pTree, "OnDragOver", args);
+            Assert.NotEqual(DragDropEffects.None, args.Effect);
+            Call(pTree, "OnDragDrop", args);
+        }
+    }
+}
