@@ -21,7 +21,7 @@ namespace Samples.Tests
             using (Host host = new Host())
             {
                 VisualSample shown = host.Open("Drag and drop");
-                FlexibleTreeView left = shown.Tree, right = Get<FlexibleTreeView>(shown, "tvRight");
+                FlexibleTreeView left = shown.Tree, right = Host.Get<FlexibleTreeView>(shown, "tvRight");
                 DragDropEffects effects;
                 Assert.Null(left.CreateDragData(left.Root.AllNodes.First(n => n.Text.Contains("UNDRAGGABLE")), out effects));
                 Node dragged = left.Nodes[0].Nodes[1], target = right.Nodes[0].Nodes[2];
@@ -50,7 +50,7 @@ namespace Samples.Tests
                 tree.Editor.Text = "Jane Doe";
                 Call(tree.Editor, "OnKeyDown", new KeyEventArgs(Keys.Enter));
                 Assert.Null(tree.Editor);
-                Assert.Equal("Jane Doe", Host.Text(Get<NodeControl>(shown, "nodeTextBox2"), book));
+                Assert.Equal("Jane Doe", Host.Text(Host.Get<NodeControl>(shown, "nodeTextBox2"), book));
                 Call(tree, "OnKeyDown", new KeyEventArgs(Keys.Control | Keys.Q));
                 tree.Editor.Text = "Dropped";
                 Call(tree.Editor, "OnKeyDown", new KeyEventArgs(Keys.Escape));
@@ -65,7 +65,7 @@ namespace Samples.Tests
             {
                 VisualSample shown = host.Open("Book order list");
                 FlexibleTreeView tree = shown.Tree;
-                NodeControl price = Get<NodeControl>(shown, "nodeNumeric1");
+                NodeControl price = Host.Get<NodeControl>(shown, "nodeNumeric1");
                 Node book = tree.Nodes[3];
                 Click(tree, At(tree, book, price));
                 Assert.Null(tree.Editor);
@@ -92,7 +92,7 @@ namespace Samples.Tests
                 Assert.InRange(options.Top, tree.RowOrigin(row).Y, tree.RowOrigin(row).Y + row.Height - options.Height);
                 Assert.True(Shown(tree.Nodes[1].ControlContainers["BuyNow"].Control));
                 Assert.False(Shown(tree.Nodes[0].ControlContainers["OrderOptions"].Control));
-                Get<CheckBox>(Get<object>(shown, "csmOrderOptions"), "cbAlways").Checked = true;
+                Host.Get<CheckBox>(Host.Get<object>(shown, "csmOrderOptions"), "cbAlways").Checked = true;
                 tree.Refresh();
                 Assert.True(Shown(tree.Nodes[0].ControlContainers["OrderOptions"].Control));
                 Assert.False(Shown(tree.Nodes[0].ControlContainers["BuyNow"].Control));
@@ -112,7 +112,7 @@ namespace Samples.Tests
                 Assert.True(Shown(options));
                 Assert.True(tree.FindRow(book).Height > options.Height);
                 Assert.False(Shown(tree.Nodes[1].ControlContainers["BookOptionsContainer"].Control));
-                Get<CheckBox>(Get<object>(shown, "csmOrderOptions"), "cbHotNode").Checked = false;
+                Host.Get<CheckBox>(Host.Get<object>(shown, "csmOrderOptions"), "cbHotNode").Checked = false;
                 tree.Refresh();
                 Assert.False(Shown(options));
                 Assert.True(Shown(book.ControlContainers["PriceContainer"].Control));
@@ -127,8 +127,8 @@ namespace Samples.Tests
                 VisualSample shown = host.Open("Popup container");
                 FlexibleTreeView tree = shown.Tree;
                 Node book = tree.Nodes[2];
-                Click(tree, At(tree, book, Get<NodeControl>(shown, "nodePopupContainer1")));
-                ToolStripDropDown popup = Get<ToolStripDropDown>(tree, "m_Popup");
+                Click(tree, At(tree, book, Host.Get<NodeControl>(shown, "nodePopupContainer1")));
+                ToolStripDropDown popup = Host.Get<ToolStripDropDown>(tree, "m_Popup");
                 Assert.True(popup.Visible);
                 ((OrderOptionsPanel)((ToolStripControlHost)popup.Items[0]).Control).Options = new object[] { "Gift wrap" };
                 popup.Close();
@@ -142,7 +142,7 @@ namespace Samples.Tests
             using (Host host = new Host())
             {
                 VisualSample shown = host.Open("General summaries");
-                TreeComboBox combo = Get<TreeComboBox>(shown, "cbNewSummaryColumn");
+                TreeComboBox combo = Host.Get<TreeComboBox>(shown, "cbNewSummaryColumn");
                 Call(combo, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
                 FlexibleTreeView list = combo.Treeview;
                 Assert.True(list.Visible);
@@ -158,17 +158,6 @@ namespace Samples.Tests
         private static bool Shown(Control pControl)
         {
             return pControl.Parent is FlexibleTreeView && pControl.Visible;
-        }
-
-        private static T Get<T>(object pOwner, string pField)
-        {
-            for (Type type = pOwner.GetType(); type != null; type = type.BaseType)
-            {
-                FieldInfo field = type.GetField(pField, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
-                if (field != null)
-                    return (T)field.GetValue(pOwner);
-            }
-            throw new ArgumentException(pField);
         }
 
         /// <summary>Calls a control's protected event method, as WinForms does for a user's action.</summary>
