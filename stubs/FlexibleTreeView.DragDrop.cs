@@ -249,11 +249,11 @@ namespace QuataVik.FlexibleTreeView
                 CollapseAutoExpanded(target);
             int top = BorderWidth + HeaderHeight;
             int step = m_DragPoint.Y < top + 12 ? -PreferredNodeHeight : m_DragPoint.Y > top + ViewHeight - 12 ? PreferredNodeHeight : 0;
+            int scroll = VerticalScroll;
             if (step != 0 && m_DragPoint.X >= 0 && m_DragPoint.X < ClientSize.Width)
-            {
-                SetScroll(VerticalScroll + step);
+                SetScroll(scroll + step);
+            if (VerticalScroll != scroll)
                 m_DropTarget = null;
-            }
         }
 
         private void CollapseAutoExpanded(Node pKeep)
