@@ -168,7 +168,7 @@ namespace QuataVik.FlexibleTreeView
                 decimal number;
                 if (upDown != null)
                     value = decimal.TryParse(upDown.Text, out number) ? number : upDown.Value;
-                if (NodeControl.WriteField(m_EditNode, m_EditControl.DataFieldName, value))
+                if (NodeControl.WriteField(DataBindingOptions.ItemOf(m_EditNode), m_EditControl.DataFieldName, value))
                     OnNodeContentChanged(m_EditNode);
             }
             editor.Leave -= Editor_Leave;
