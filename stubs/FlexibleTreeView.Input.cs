@@ -15,6 +15,7 @@ namespace QuataVik.FlexibleTreeView
         private HScrollBar m_HScroll;
         private Cell m_HotCell;
         private bool m_InScrollUpdate;
+        private Point m_LastMouse = new Point(-1, -1);
 
         private void InitializeScrollBars()
         {
@@ -137,6 +138,8 @@ namespace QuataVik.FlexibleTreeView
                 OnHeaderMouseDown(pArgs);
                 return;
             }
+            if (row != null && row.Summary != null)
+                SummaryMouseDown(row, pArgs);
             if (row == null || row.Node == null)
                 return;
             Node node = row.Node;
@@ -210,6 +213,13 @@ namespace QuataVik.FlexibleTreeView
         protected override void OnMouseMove(MouseEventArgs pArgs)
         {
             base.OnMouseMove(pArgs);
+            if (ResizeColumnMouseMove(pArgs))
+                return;
+            // Moves reported without a change of position (after a repaint) keep the hot node,
+            // so a row that grows when hot does not hand the hot state to its neighbour.
+            if (pArgs.Location == m_LastMouse && pArgs.Button == MouseButtons.None)
+                return;
+            m_LastMouse = pArgs.Location;
             Row row = RowAt(pArgs.Location);
             Node node = row == null ? null : row.Node;
             Cell cell = row == null || node == null ? null : CellAt(row, pArgs.Location);
@@ -234,6 +244,7 @@ namespace QuataVik.FlexibleTreeView
             // Moving onto a control hosted in the hot node keeps that node hot.
             if (ClientRectangle.Contains(PointToClient(Cursor.Position)))
                 return;
+            m_LastMouse = new Point(-1, -1);
             m_HotCell = null;
             SetHotNode(null);
         }

@@ -19,6 +19,8 @@ namespace QuataVik.FlexibleTreeView.Nodes
         private ControlContainerCollection m_ControlContainers;
         private List<Node> m_SortUndo;
         private eCheckState m_CheckState;
+        private int m_Height;
+        private int m_SummaryLevelsCount;
 
         public Node()
         {
@@ -84,7 +86,11 @@ namespace QuataVik.FlexibleTreeView.Nodes
         }
 
         /// <summary>Fixed height of the node; -1 is automatic.</summary>
-        public int Height { get; set; }
+        public int Height
+        {
+            get { return m_Height; }
+            set { m_Height = value; OnStructureChanged(); }
+        }
 
         /// <summary>0 for the nodes at the top level.</summary>
         public int Level
@@ -157,7 +163,11 @@ namespace QuataVik.FlexibleTreeView.Nodes
         }
 
         /// <summary>Levels of the node's own summaries; -1 is none.</summary>
-        public int SummaryLevelsCount { get; set; }
+        public int SummaryLevelsCount
+        {
+            get { return m_SummaryLevelsCount; }
+            set { m_SummaryLevelsCount = value; OnStructureChanged(); }
+        }
 
         public virtual FlexibleTreeView Treeview
         {

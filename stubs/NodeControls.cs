@@ -205,7 +205,7 @@ namespace QuataVik.FlexibleTreeView.NodeControls
                 try { text = string.Format(pFormat.FormatText, pValue); }
                 catch (FormatException) { }
             }
-            if (pFormat != null && pFormat.Enabled && m_Tree != null)
+            if (m_Tree != null)
             {
                 FormatValueEventArgs args = new FormatValueEventArgs(pNode, this, DataFieldName, pValue, text);
                 m_Tree.RaiseNodeControlFormatValue(args);
@@ -355,7 +355,16 @@ namespace QuataVik.FlexibleTreeView.NodeControls
 
         internal override void PaintContent(Node pNode, DrawContext pContext)
         {
-            LayoutText(pNode, pContext.Graphics, pContext.Bounds.Width).Draw(pContext.Graphics, pContext.Bounds);
+            RichText text = LayoutText(pNode, pContext.Graphics, pContext.Bounds.Width);
+            if (Trimming == eStringTrimming.EllipsisCharacter && !WrapText && text.Size.Width > pContext.Bounds.Width)
+            {
+                // Text cut by its cell ends with an ellipsis.
+                using (StringFormat format = new StringFormat(StringFormatFlags.NoWrap) { Trimming = StringTrimming.EllipsisCharacter })
+                using (SolidBrush brush = new SolidBrush(GetTextColor(pNode, pContext)))
+                    pContext.Graphics.DrawString(System.Text.RegularExpressions.Regex.Replace(GetText(pNode), "<[^>]*>", string.Empty), GetFont(pNode, pContext), brush, pContext.Bounds, format);
+                return;
+            }
+            text.Draw(pContext.Graphics, pContext.Bounds);
         }
 
         internal override bool MouseDown(Node pNode, Rectangle pContent, Point pPoint, MouseButtons pButton)
@@ -479,7 +488,7 @@ namespace QuataVik.FlexibleTreeView.NodeControls
             if (animation != null)
             {
                 if (m_Tree != null && SupportAnimation)
-                    m_Tree.RegisterAnimation(animation, AnimationDelay);
+                    m_Tree.RegisterAnimation(animation, pNode, AnimationDelay);
                 pOpacity = animation.CurrentOpacity;
                 return animation.CurrentImage;
             }
@@ -506,9 +515,11 @@ namespace QuataVik.FlexibleTreeView.NodeControls
                 return;
             Rectangle target = new Rectangle(pContext.Bounds.Location, image.Size);
             target.Intersect(pContext.Bounds);
+            if (target.Width <= 0 || target.Height <= 0)
+                return;
             if (opacity >= 1f && (m_Tree == null || m_Tree.Enabled || !m_Tree.Options.Appearance.GrayscaleWhenDisabled))
             {
-                pContext.Graphics.DrawImage(image, new Rectangle(pContext.Bounds.Location, image.Size));
+                pContext.Graphics.DrawImage(image, target, new Rectangle(0, 0, target.Width, target.Height), GraphicsUnit.Pixel);
                 return;
             }
             System.Drawing.Imaging.ColorMatrix matrix = new System.Drawing.Imaging.ColorMatrix();
@@ -521,7 +532,7 @@ namespace QuataVik.FlexibleTreeView.NodeControls
             using (System.Drawing.Imaging.ImageAttributes attributes = new System.Drawing.Imaging.ImageAttributes())
             {
                 attributes.SetColorMatrix(matrix);
-                pContext.Graphics.DrawImage(image, new Rectangle(pContext.Bounds.Location, image.Size), 0, 0, image.Width, image.Height, GraphicsUnit.Pixel, attributes);
+                pContext.Graphics.DrawImage(image, target, 0, 0, target.Width, target.Height, GraphicsUnit.Pixel, attributes);
             }
         }
     }
@@ -836,6 +847,7 @@ namespace QuataVik.FlexibleTreeView.NodeControls
     {
         public NodeProgressBar()
         {
+            Size = new Size(100, 14);
             MinValueDataFieldName = "MinValue";
             MaxValueDataFieldName = "MaxValue";
         }

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Drawing;
 using System.Reflection;
 using System.Windows.Forms;
 using QuataVik.Controls.XPander;
@@ -83,6 +84,41 @@ namespace Samples.Tests
                 }
             }
             throw new ArgumentException("No sample named " + pName);
+        }
+
+        /// <summary>A private field of a screen (its node controls, check boxes ...).</summary>
+        public static T Get<T>(object pOwner, string pName)
+        {
+            for (Type type = pOwner.GetType(); type != null; type = type.BaseType)
+            {
+                FieldInfo field = type.GetField(pName, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
+                if (field != null)
+                    return (T)field.GetValue(pOwner);
+            }
+            throw new ArgumentException(pName);
+        }
+
+        /// <summary>What the control shows, painted into a bitmap.</summary>
+        public static Bitmap Snapshot(Control pControl)
+        {
+            Bitmap bitmap = new Bitmap(pControl.Width, pControl.Height);
+            pControl.DrawToBitmap(bitmap, new Rectangle(Point.Empty, bitmap.Size));
+            return bitmap;
+        }
+
+        /// <summary>The cell of a node control in the node's row, in the tree's client coordinates.</summary>
+        public static Rectangle CellBounds(FlexibleTreeView pTree, Node pNode, NodeControl pControl)
+        {
+            Row row = pTree.FindRow(pNode);
+            Rectangle bounds = pTree.GetCells(row).First(c => c.Control == pControl).Bounds;
+            bounds.Offset(pTree.RowOrigin(row));
+            return bounds;
+        }
+
+        /// <summary>The height of the node's row.</summary>
+        public static int RowHeight(FlexibleTreeView pTree, Node pNode)
+        {
+            return pTree.FindRow(pNode).Height;
         }
 
         /// <summary>The nodes of the tree's rows, top to bottom, as the tree shows them.</summary>
