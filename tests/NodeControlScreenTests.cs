@@ -1,7 +1,6 @@
 using System;
 using System.Drawing;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using QuataVik.Controls.TreeComboBox;
 using QuataVik.FlexibleTreeView;
@@ -33,27 +32,12 @@ namespace Samples.Tests
             host = pFixture.Host;
         }
 
-        private static T Get<T>(object pObject, string pField)
-        {
-            return (T)pObject.GetType().GetField(pField, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(pObject);
-        }
-
-        /// <summary>Presses the left mouse button on the control's content in the node's row, as a click does.</summary>
+        /// <summary>A click on the content of the node control in the node's row.</summary>
         private static void Click(FlexibleTreeView pTree, Node pNode, NodeControl pControl)
         {
-            Row row = pTree.FindRow(pNode);
-            Rectangle cell = pTree.GetCells(row).First(c => c.Control == pControl).Bounds;
-            cell.Offset(pTree.RowOrigin(row));
-            Rectangle content = pControl.GetContentBounds(pNode, DrawContext.MeasureGraphics, cell);
-            MouseEventArgs args = new MouseEventArgs(MouseButtons.Left, 1, content.X + content.Width / 2, content.Y + content.Height / 2, 0);
-            foreach (string name in new[] { "OnMouseDown", "OnMouseUp" })
-                typeof(FlexibleTreeView).GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(pTree, new object[] { args });
+            Rectangle content = pControl.GetContentBounds(pNode, DrawContext.MeasureGraphics, Host.CellBounds(pTree, pNode, pControl));
+            Host.Press(pTree, MouseButtons.Left, new Point(content.X + content.Width / 2, content.Y + content.Height / 2));
             Host.Pump();
-        }
-
-        private static Rectangle CellOf(FlexibleTreeView pTree, Node pNode, NodeControl pControl)
-        {
-            return pTree.GetCells(pTree.FindRow(pNode)).First(c => c.Control == pControl).Bounds;
         }
 
         [Fact]
@@ -61,11 +45,11 @@ namespace Samples.Tests
         {
             VisualSample screen = host.Open("Check boxes and radio buttons");
             FlexibleTreeView tree = screen.Tree;
-            NodeControl check = Get<NodeControl>(screen, "nodeCheckBox1");
+            NodeControl check = Host.Get<NodeControl>(screen, "nodeCheckBox1");
             Node typical = tree.Nodes[0].Nodes[0], compact = tree.Nodes[0].Nodes[1];
             Click(tree, compact, check);
             Assert.Equal(new[] { eCheckState.Unchecked, eCheckState.Checked }, new[] { typical.CheckState, compact.CheckState });
-            Get<CheckBox>(screen, "cbRadioButtons").Checked = false;
+            Host.Get<CheckBox>(screen, "cbRadioButtons").Checked = false;
             Click(tree, typical, check);
             Assert.Equal(new[] { eCheckState.Checked, eCheckState.Checked }, new[] { typical.CheckState, compact.CheckState });
         }
@@ -75,12 +59,12 @@ namespace Samples.Tests
         {
             VisualSample screen = host.Open("Check boxes inside a column");
             FlexibleTreeView tree = screen.Tree;
-            NodeControl check = Get<NodeControl>(screen, "nodeCheckBox1"), name = Get<NodeControl>(screen, "ncName");
+            NodeControl check = Host.Get<NodeControl>(screen, "nodeCheckBox1"), name = Host.Get<NodeControl>(screen, "ncName");
             Node program = tree.Nodes[1].Nodes[0];
-            Assert.Equal(string.Format("{0:N1} MB", 48.5M), Host.Text(Get<NodeControl>(screen, "ncSize"), program));
-            Assert.True(CellOf(tree, program, check).X > CellOf(tree, program, name).Right);
-            Get<RadioButton>(screen, "rbNameColumn").Checked = true;
-            Assert.True(CellOf(tree, program, check).Right <= CellOf(tree, program, name).X);
+            Assert.Equal(string.Format("{0:N1} MB", 48.5M), Host.Text(Host.Get<NodeControl>(screen, "ncSize"), program));
+            Assert.True(Host.CellBounds(tree, program, check).X > Host.CellBounds(tree, program, name).Right);
+            Host.Get<RadioButton>(screen, "rbNameColumn").Checked = true;
+            Assert.True(Host.CellBounds(tree, program, check).Right <= Host.CellBounds(tree, program, name).X);
         }
 
         [Fact]
@@ -89,9 +73,9 @@ namespace Samples.Tests
             VisualSample screen = host.Open("Html support");
             Node twoLines = screen.Tree.Nodes[2].Nodes[0];
             Assert.Contains("<br/>", twoLines.Text);
-            int withHtml = screen.Tree.FindRow(twoLines).Height;
-            Get<CheckBox>(screen, "cbSupportHtml").Checked = false;
-            Assert.True(screen.Tree.FindRow(twoLines).Height < withHtml);
+            int withHtml = Host.RowHeight(screen.Tree, twoLines);
+            Host.Get<CheckBox>(screen, "cbSupportHtml").Checked = false;
+            Assert.True(Host.RowHeight(screen.Tree, twoLines) < withHtml);
         }
 
         [Fact]
@@ -103,22 +87,22 @@ namespace Samples.Tests
             Assert.Equal(8, buttons.Length);
             Func<Button, bool> shown = b => b.Parent == screen.Tree && b.Visible;
             Assert.All(tasks.Where(n => !n.IsHot), n => Assert.False(shown(buttons[Array.IndexOf(tasks, n)])));
-            Get<CheckBox>(Get<object>(screen, "csmButton"), "cbAlways").Checked = true;
+            Host.Get<CheckBox>(Host.Get<object>(screen, "csmButton"), "cbAlways").Checked = true;
             Host.Pump();
             Assert.All(buttons, b => Assert.True(shown(b)));
             buttons[2].PerformClick();
-            Assert.Equal("Done", Host.Text(Get<NodeControl>(screen, "ncStatus"), tasks[2]));
-            Assert.Equal("Open", Host.Text(Get<NodeControl>(screen, "ncStatus"), tasks[1]));
+            Assert.Equal("Done", Host.Text(Host.Get<NodeControl>(screen, "ncStatus"), tasks[2]));
+            Assert.Equal("Open", Host.Text(Host.Get<NodeControl>(screen, "ncStatus"), tasks[1]));
         }
 
         [Fact]
         public void TaskMarkersCanBeHidden()
         {
             VisualSample screen = host.Open("Task manager");
-            NodeControl marker = Get<NodeControl>(screen, "ncMarker");
+            NodeControl marker = Host.Get<NodeControl>(screen, "ncMarker");
             Assert.Equal(8, Host.Rows(screen.Tree).Count);
             Assert.All(Host.Rows(screen.Tree), n => Assert.True(Host.Shows(screen.Tree, n, marker)));
-            Get<CheckBox>(screen, "cbShowMarker").Checked = false;
+            Host.Get<CheckBox>(screen, "cbShowMarker").Checked = false;
             Assert.All(Host.Rows(screen.Tree), n => Assert.False(Host.Shows(screen.Tree, n, marker)));
         }
 
@@ -127,11 +111,11 @@ namespace Samples.Tests
         {
             VisualSample screen = host.Open("Node controls");
             FlexibleTreeView tree = screen.Tree;
-            NodeControl price = Get<NodeControl>(screen, "ncPrice");
+            NodeControl price = Host.Get<NodeControl>(screen, "ncPrice");
             Node office = tree.Nodes[0].Nodes[0];
             Assert.Equal(string.Format("${0:N2}", 249M), Host.Text(price, office));
-            Get<Button>(Get<object>(screen, "oaAlign"), "bLeftTop").PerformClick();
-            Rectangle cell = CellOf(tree, office, price);
+            Host.Get<Button>(Host.Get<object>(screen, "oaAlign"), "bLeftTop").PerformClick();
+            Rectangle cell = Host.CellBounds(tree, office, price);
             Rectangle content = price.GetContentBounds(office, DrawContext.MeasureGraphics, cell);
             Assert.Equal(new Point(cell.X + price.Padding.Left, cell.Y + price.Padding.Top), content.Location);
         }
@@ -140,10 +124,10 @@ namespace Samples.Tests
         public void SecondColumnFollowsTheChosenDataFieldName()
         {
             VisualSample screen = host.Open("Data field name");
-            NodeControl info = Get<NodeControl>(screen, "ncInfo");
+            NodeControl info = Host.Get<NodeControl>(screen, "ncInfo");
             Node anna = screen.Tree.Nodes[0];
             Assert.Equal("Manager", Host.Text(info, anna));
-            Get<ComboBox>(screen, "cbField").SelectedItem = "Email";
+            Host.Get<ComboBox>(screen, "cbField").SelectedItem = "Email";
             Assert.Equal("anna.berg@example.com", Host.Text(info, anna));
             Assert.Equal("Email", screen.Tree.Columns[1].Text);
         }
@@ -153,12 +137,12 @@ namespace Samples.Tests
         {
             VisualSample screen = host.Open("Interactive node control");
             FlexibleTreeView tree = screen.Tree;
-            NodeControl check = Get<NodeControl>(screen, "nodeCheckBox1");
+            NodeControl check = Host.Get<NodeControl>(screen, "nodeCheckBox1");
             Node documents = tree.Nodes[0], projects = documents.Nodes[0], pictures = tree.Nodes[1];
             Click(tree, projects.Nodes[1], check);
             Assert.Equal(eCheckState.Indeterminate, projects.CheckState);
             Assert.Equal(eCheckState.Indeterminate, documents.CheckState);
-            Get<CheckBox>(screen, "cbInteractive").Checked = false;
+            Host.Get<CheckBox>(screen, "cbInteractive").Checked = false;
             Click(tree, pictures.Nodes[0], check);
             Assert.Equal(eCheckState.Checked, pictures.Nodes[0].CheckState);
             Assert.Equal(eCheckState.Unchecked, pictures.CheckState);
@@ -168,16 +152,16 @@ namespace Samples.Tests
         public void DropDownItemsAreBuiltPerNodeAndSetItsValue()
         {
             VisualSample screen = host.Open("Interactive drop-down items");
-            NodeControl value = Get<NodeControl>(screen, "ncValue");
+            NodeControl value = Host.Get<NodeControl>(screen, "ncValue");
             NodeWithControl country = (NodeWithControl)screen.Tree.Nodes[0];
             TreeComboBox comboBox = (TreeComboBox)country.Container.Control;
-            FlexibleTreeView items = Get<FlexibleTreeView>(country, "Items");
+            FlexibleTreeView items = Host.Get<FlexibleTreeView>(country, "Items");
             Assert.Equal("Germany", Host.Text(value, country));
             Assert.Equal(new[] { "Europe", "America", "Asia" }, items.Nodes.Select(n => n.Text));
             comboBox.SelectedNode = items.Nodes[1].Nodes[0];
             Assert.Equal("Canada", Host.Text(value, country));
-            Get<CheckBox>(screen, "cbGroupItems").Checked = false;
-            items = Get<FlexibleTreeView>(country, "Items");
+            Host.Get<CheckBox>(screen, "cbGroupItems").Checked = false;
+            items = Host.Get<FlexibleTreeView>(country, "Items");
             Assert.Equal(8, items.Nodes.Count(n => !n.HasChildren));
         }
 
@@ -186,13 +170,13 @@ namespace Samples.Tests
         {
             VisualSample screen = host.Open("Color manager");
             FlexibleTreeView tree = screen.Tree;
-            NumericUpDown angle = Get<Control>(screen, "gradientSelector1").Controls.OfType<NumericUpDown>().Single();
+            NumericUpDown angle = Host.Get<Control>(screen, "gradientSelector1").Controls.OfType<NumericUpDown>().Single();
             angle.Value = 45;
             Assert.Equal(45, tree.Background.Color.Angle);
             Node sky = tree.Nodes[1].Nodes[0];
-            Click(tree, sky, Get<NodeControl>(screen, "ncName"));
+            Click(tree, sky, Host.Get<NodeControl>(screen, "ncName"));
             angle.Value = 0;
-            Assert.Equal(0, Get<QuataVik.FlexibleTreeView.Themes.ColorGradient>(sky, "Gradient").Angle);
+            Assert.Equal(0, Host.Get<QuataVik.FlexibleTreeView.Themes.ColorGradient>(sky, "Gradient").Angle);
             Assert.Equal(45, tree.Background.Color.Angle);
         }
 
@@ -200,25 +184,25 @@ namespace Samples.Tests
         public void ChosenControlsStretchOverTheFreeSpace()
         {
             VisualSample screen = host.Open("Fill free space (node control)");
-            NodeControl name = Get<NodeControl>(screen, "ncName"), progress = Get<NodeControl>(screen, "ncProgress");
+            NodeControl name = Host.Get<NodeControl>(screen, "ncName"), progress = Host.Get<NodeControl>(screen, "ncProgress");
             Node setup = screen.Tree.Nodes[0];
-            int stretched = CellOf(screen.Tree, setup, progress).Width;
-            Get<CheckBox>(screen, "cbFillProgress").Checked = false;
-            Assert.True(CellOf(screen.Tree, setup, progress).Width < stretched);
-            int nameWidth = CellOf(screen.Tree, setup, name).Width;
-            Get<CheckBox>(screen, "cbFillName").Checked = true;
-            Assert.True(CellOf(screen.Tree, setup, name).Width > nameWidth);
+            int stretched = Host.CellBounds(screen.Tree, setup, progress).Width;
+            Host.Get<CheckBox>(screen, "cbFillProgress").Checked = false;
+            Assert.True(Host.CellBounds(screen.Tree, setup, progress).Width < stretched);
+            int nameWidth = Host.CellBounds(screen.Tree, setup, name).Width;
+            Host.Get<CheckBox>(screen, "cbFillName").Checked = true;
+            Assert.True(Host.CellBounds(screen.Tree, setup, name).Width > nameWidth);
         }
 
         [Fact]
         public void LastLoginShowsDateAndTimeAsChosen()
         {
             VisualSample screen = host.Open("Employee list");
-            NodeControl lastLogin = Get<NodeControl>(screen, "ncLastLogin");
+            NodeControl lastLogin = Host.Get<NodeControl>(screen, "ncLastLogin");
             Node anna = screen.Tree.Nodes[0].Nodes[0];
-            DateTime login = Get<DateTime>(anna, "LastLogin");
+            DateTime login = Host.Get<DateTime>(anna, "LastLogin");
             Assert.Equal(login.ToShortDateString() + " " + login.ToShortTimeString(), Host.Text(lastLogin, anna));
-            Get<CheckBox>(screen, "cbShowDate").Checked = false;
+            Host.Get<CheckBox>(screen, "cbShowDate").Checked = false;
             Assert.Equal(login.ToShortTimeString(), Host.Text(lastLogin, anna));
         }
 
@@ -229,10 +213,10 @@ namespace Samples.Tests
             FlexibleTreeView tree = screen.Tree;
             Assert.Equal(4, tree.Nodes.Count);
             Assert.Equal(5, tree.Nodes.Sum(n => n.ChildrenCount));
-            Get<CheckBox>(screen, "cbGroup").Checked = false;
+            Host.Get<CheckBox>(screen, "cbGroup").Checked = false;
             Assert.Equal(5, Host.Rows(tree).Count);
             Assert.Contains("Rivers of Quiet Glass", tree.Nodes[0].Text);
-            Assert.Equal(string.Format("${0:N2}", 19.99M), Host.Text(Get<NodeControl>(screen, "ncPrice"), tree.Nodes[0]));
+            Assert.Equal(string.Format("${0:N2}", 19.99M), Host.Text(Host.Get<NodeControl>(screen, "ncPrice"), tree.Nodes[0]));
         }
     }
 }
