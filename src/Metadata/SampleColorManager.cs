@@ -224,7 +224,6 @@ namespace QuataVik.FlexibleTreeView.Samples.Metadata
             this.gradientSelector1.BackColor = System.Drawing.Color.Transparent;
             this.gradientSelector1.Location = new System.Drawing.Point(10, 25);
             this.gradientSelector1.Name = "gradientSelector1";
-            this.gradientSelector1.Size = new System.Drawing.Size(75, 89);
             this.gradientSelector1.TabIndex = 2;
             // 
             // cbPaintRows

@@ -14,7 +14,8 @@ namespace QuataVik.FlexibleTreeView.Samples.Metadata
     public class SampleFillFreeSpace : VisualSample
     {
         /// <summary>
-        /// ProgressValue is the default field of the progress bar; ncPercent binds to it too.
+        /// ProgressValue is the default field of the progress bar; ncPercent binds to it too. The
+        /// bar has no fixed size, so it is measured and stretches when it fills free space.
         /// </summary>
         class DownloadNode : Node
         {
@@ -150,6 +151,7 @@ namespace QuataVik.FlexibleTreeView.Samples.Metadata
             // ncProgress
             // 
             this.ncProgress.FillFreeSpace = true;
+            this.ncProgress.Size = new System.Drawing.Size(0, 0);
             // 
             // ncPercent
             // 

@@ -78,8 +78,9 @@ namespace QuataVik.FlexibleTreeView.Samples.Metadata
 
         private void tvSampleContent_MeasureNodeControl(FlexibleTreeView pTreeView, MeasureObjectEventArgs pArgs)
         {
+            // The marker is as tall as a line of the node's text.
             if (pArgs.NodeControl == ncMarker)
-                pArgs.Size = new Size(MarkerWidth, 16);
+                pArgs.Size = new Size(MarkerWidth, pArgs.NodeControl.GetFont(pArgs.Node, pArgs.Context).Height);
         }
 
         private void tvSampleContent_PaintNodeControl(FlexibleTreeView pTreeView, NodeControlDrawEventArgs pArgs)
