@@ -15,6 +15,7 @@ namespace QuataVik.FlexibleTreeView
         private HScrollBar m_HScroll;
         private Cell m_HotCell;
         private bool m_InScrollUpdate;
+        private Point m_LastMouse = new Point(-1, -1);
 
         private void InitializeScrollBars()
         {
@@ -137,8 +138,14 @@ namespace QuataVik.FlexibleTreeView
                 OnHeaderMouseDown(pArgs);
                 return;
             }
+            if (row != null && row.Summary != null)
+                SummaryMouseDown(row, pArgs);
             if (row == null || row.Node == null)
+            {
+                if (pArgs.Button == MouseButtons.Left && Options.Selection.AllowEmptySelection)
+                    ClearSelection();
                 return;
+            }
             Node node = row.Node;
             Point origin = RowOrigin(row);
             Rectangle plusMinus = GetPlusMinusBounds(row);
@@ -163,8 +170,10 @@ namespace QuataVik.FlexibleTreeView
             bool wasSelected = m_Selected.Contains(node) && m_Selected.Count == 1;
             if (Options.Selection.SelectionMode == eNodeSelectionMode.Multiple && (ModifierKeys & Keys.Control) != 0)
             {
-                if (m_Selected.Contains(node))
+                if (m_Selected.Contains(node) && (m_Selected.Count > 1 || Options.Selection.AllowEmptySelection))
                     m_Selected.Remove(node);
+                else if (m_Selected.Contains(node))
+                    return;
                 else
                     m_Selected.Add(node);
                 SetFocusedNode(node);
@@ -210,6 +219,13 @@ namespace QuataVik.FlexibleTreeView
         protected override void OnMouseMove(MouseEventArgs pArgs)
         {
             base.OnMouseMove(pArgs);
+            if (ResizeColumnMouseMove(pArgs))
+                return;
+            // Moves reported without a change of position (after a repaint) keep the hot node,
+            // so a row that grows when hot does not hand the hot state to its neighbour.
+            if (pArgs.Location == m_LastMouse && pArgs.Button == MouseButtons.None)
+                return;
+            m_LastMouse = pArgs.Location;
             Row row = RowAt(pArgs.Location);
             Node node = row == null ? null : row.Node;
             Cell cell = row == null || node == null ? null : CellAt(row, pArgs.Location);
@@ -234,6 +250,7 @@ namespace QuataVik.FlexibleTreeView
             // Moving onto a control hosted in the hot node keeps that node hot.
             if (ClientRectangle.Contains(PointToClient(Cursor.Position)))
                 return;
+            m_LastMouse = new Point(-1, -1);
             m_HotCell = null;
             SetHotNode(null);
         }

@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Drawing.Text;
+using System.Linq;
 using System.Windows.Forms;
 using QuataVik.FlexibleTreeView.Column;
 using QuataVik.FlexibleTreeView.Events.Nodes;
@@ -41,7 +42,7 @@ namespace QuataVik.FlexibleTreeView
             Rectangle view = new Rectangle(BorderWidth, BorderWidth + HeaderHeight, ClientContentWidth, ViewHeight);
             m_PlacedContainers.Clear();
             GraphicsState state = g.Save();
-            g.SetClip(view);
+            g.IntersectClip(view);
             int index = 0;
             foreach (Row row in m_Rows)
             {
@@ -59,6 +60,7 @@ namespace QuataVik.FlexibleTreeView
                     }
             g.Restore(state);
             HideUnplacedContainers();
+            PaintDragFeedback(g);
             if (Columns.Count > 0)
                 PaintHeader(g);
             if (Border != eBorder.None)
@@ -105,10 +107,16 @@ namespace QuataVik.FlexibleTreeView
                 Rectangle bounds = cell.Bounds;
                 bounds.Offset(pOrigin);
                 Rectangle content = cell.Control.GetContentBounds(node, g, bounds);
-                GraphicsState state = g.Save();
-                g.IntersectClip(bounds);
-                cell.Control.PaintContent(node, new DrawContext(g, content));
-                g.Restore(state);
+                if (cell.Control is TextNodeControl || cell.Control is NodeImage || cell.Control is NodeCheckBox)
+                    cell.Control.PaintContent(node, new DrawContext(g, content));
+                else
+                {
+                    // Content drawn by events or other controls is kept inside its cell.
+                    GraphicsState state = g.Save();
+                    g.IntersectClip(bounds);
+                    cell.Control.PaintContent(node, new DrawContext(g, content));
+                    g.Restore(state);
+                }
             }
         }
 
@@ -120,7 +128,7 @@ namespace QuataVik.FlexibleTreeView
             bool hot = node == m_Hot && Options.Selection.HoverStyle != eHoverStyle.SelectionOnly;
             if (!selected && !hot)
                 return;
-            Rectangle area = HighlightArea(pRow, pOrigin, pRowBounds, pCells, selected ? eHoverStyle.HighlightPartialRow : Options.Selection.HoverStyle);
+            Rectangle area = HighlightArea(pRow, pOrigin, pRowBounds, pCells, selected);
             if (area.Width <= 0 || area.Height <= 0)
                 return;
             Color begin, end;
@@ -141,26 +149,33 @@ namespace QuataVik.FlexibleTreeView
                 g.DrawRectangle(pen, area.X, area.Y, area.Width - 1, area.Height - 1);
         }
 
-        private Rectangle HighlightArea(Row pRow, Point pOrigin, Rectangle pRowBounds, List<Cell> pCells, eHoverStyle pStyle)
+        /// <summary>The highlighted part of a row: for the selection by HighlightMode, for the hot node by HoverStyle.</summary>
+        private Rectangle HighlightArea(Row pRow, Point pOrigin, Rectangle pRowBounds, List<Cell> pCells, bool pSelected)
         {
-            if (Options.Selection.HighlightMode == eNodeHighlightMode.FullRow || pStyle == eHoverStyle.FullRow)
+            eHoverStyle hover = Options.Selection.HoverStyle;
+            eNodeHighlightMode mode = Options.Selection.HighlightMode;
+            if (pSelected ? mode == eNodeHighlightMode.FullRow : (hover == eHoverStyle.FullRow))
                 return pRowBounds;
+            if (!pSelected && hover == eHoverStyle.Cell && m_HotCell != null)
+                return new Rectangle(pOrigin.X + m_HotCell.Bounds.X, pOrigin.Y + m_HotCell.Bounds.Y, m_HotCell.Bounds.Width, m_HotCell.Bounds.Height);
             int left = int.MaxValue, right = 0;
             foreach (Cell cell in pCells)
             {
                 NodeImage image = cell.Control as NodeImage;
-                if (image != null && image.ExcludeFromSelection)
-                    continue;
-                if (cell.Control is NodeCheckBox || cell.Control is NodePlusMinus)
+                if ((image != null && image.ExcludeFromSelection) || cell.Control is NodeCheckBox || cell.Control is NodePlusMinus)
                     continue;
                 left = Math.Min(left, cell.Bounds.Left);
                 right = Math.Max(right, cell.Bounds.Right);
             }
             if (left == int.MaxValue)
-                left = GetContentLeft(pRow.Node);
-            if (pStyle == eHoverStyle.Cell && m_HotCell != null && !m_Selected.Contains(pRow.Node))
-                return new Rectangle(pOrigin.X + m_HotCell.Bounds.X, pOrigin.Y + m_HotCell.Bounds.Y, m_HotCell.Bounds.Width, m_HotCell.Bounds.Height);
-            if (Columns.Count == 0 || pStyle == eHoverStyle.HighlightPartialRow || pStyle == eHoverStyle.SoftSelect)
+                left = right = GetContentLeft(pRow.Node);
+            if (pSelected && mode == eNodeHighlightMode.HighlightColumn && Columns.Count > 0)
+            {
+                TreeColumn first = Columns.FirstOrDefault(c => c.Visible);
+                if (first != null)
+                    right = first.Left + first.ActualWidth;
+            }
+            else if (!pSelected && (hover == eHoverStyle.HighlightPartialRow || hover == eHoverStyle.SoftSelect))
                 right = Math.Max(right, pRowBounds.Width);
             return new Rectangle(pOrigin.X + left, pOrigin.Y, Math.Max(0, right - left), pRow.Height);
         }
@@ -199,7 +214,7 @@ namespace QuataVik.FlexibleTreeView
             using (LinearGradientBrush brush = new LinearGradientBrush(header, Color.White, Color.FromArgb(222, 226, 234), 90f))
                 g.FillRectangle(brush, header);
             GraphicsState state = g.Save();
-            g.SetClip(header);
+            g.IntersectClip(header);
             foreach (TreeColumn column in Columns)
             {
                 if (!column.Visible)
@@ -277,14 +292,15 @@ namespace QuataVik.FlexibleTreeView
         {
             if (pContainer.Control == null)
                 return;
-            pContainer.Node = pNode;
-            pNode.ControlContainers.Add(pContainer);
-            if (!IsInState(pNode, pContainer.EffectiveVisibility, pControl))
-                return;
+            if (pContainer.Node != pNode)
+                pContainer.AttachTo(pNode);
             Control control = pContainer.Control;
+            Rectangle bounds = new Rectangle(pBounds.Location, control.Size);
+            // Painting does not clip a child control: one that would reach over the header stays hidden.
+            if (!pContainer.IsShownFor(this, pNode, pControl) || bounds.Top < BorderWidth + HeaderHeight)
+                return;
             if (control.Parent != this)
                 Controls.Add(control);
-            Rectangle bounds = new Rectangle(pBounds.Location, control.Size);
             if (control.Bounds != bounds)
                 control.Bounds = bounds;
             if (!control.Visible)

@@ -19,6 +19,8 @@ namespace QuataVik.FlexibleTreeView.Nodes
         private ControlContainerCollection m_ControlContainers;
         private List<Node> m_SortUndo;
         private eCheckState m_CheckState;
+        private int m_Height;
+        private int m_SummaryLevelsCount;
 
         public Node()
         {
@@ -84,7 +86,11 @@ namespace QuataVik.FlexibleTreeView.Nodes
         }
 
         /// <summary>Fixed height of the node; -1 is automatic.</summary>
-        public int Height { get; set; }
+        public int Height
+        {
+            get { return m_Height; }
+            set { m_Height = value; OnStructureChanged(); }
+        }
 
         /// <summary>0 for the nodes at the top level.</summary>
         public int Level
@@ -157,7 +163,11 @@ namespace QuataVik.FlexibleTreeView.Nodes
         }
 
         /// <summary>Levels of the node's own summaries; -1 is none.</summary>
-        public int SummaryLevelsCount { get; set; }
+        public int SummaryLevelsCount
+        {
+            get { return m_SummaryLevelsCount; }
+            set { m_SummaryLevelsCount = value; OnStructureChanged(); }
+        }
 
         public virtual FlexibleTreeView Treeview
         {
@@ -215,10 +225,12 @@ namespace QuataVik.FlexibleTreeView.Nodes
                 tree.SortChildren(this, pOrder, false);
         }
 
-        /// <summary>Remembers the order of the children so that UndoSort can restore it.</summary>
+        /// <summary>Remembers the order of the children so that UndoSort can restore it; an order already
+        /// remembered is kept until UndoSort.</summary>
         public void EnableSortUndo()
         {
-            m_SortUndo = new List<Node>(m_Nodes);
+            if (m_SortUndo == null)
+                m_SortUndo = new List<Node>(m_Nodes);
             foreach (Node child in m_Nodes)
                 child.EnableSortUndo();
         }
@@ -232,6 +244,7 @@ namespace QuataVik.FlexibleTreeView.Nodes
                     if (!kept.Contains(n))
                         kept.Add(n);
                 m_Nodes.SetOrder(kept);
+                m_SortUndo = null;
             }
             foreach (Node child in m_Nodes)
                 child.UndoSortCore();
@@ -264,13 +277,7 @@ namespace QuataVik.FlexibleTreeView.Nodes
         public virtual Color GetColor(NodeControl pControl, eColor pColor)
         {
             FlexibleTreeView tree = Treeview;
-            switch (pColor)
-            {
-                case eColor.TextMouseHover:
-                    return tree != null ? tree.GetHotTextColor() : SystemColors.HotTrack;
-                default:
-                    return tree != null ? tree.ForeColor : SystemColors.WindowText;
-            }
+            return tree != null ? tree.ForeColor : SystemColors.WindowText;
         }
 
         /// <summary>Decides whether the node is shown when the tree filters its nodes.</summary>
@@ -310,6 +317,19 @@ namespace QuataVik.FlexibleTreeView.Nodes
                 if (n == pNode)
                     return true;
             return false;
+        }
+
+        /// <summary>An unattached copy of the node and its children (drops with eDropAction.Copy).</summary>
+        internal Node CopyTree()
+        {
+            Node copy = (Node)MemberwiseClone();
+            copy.m_Parent = null;
+            copy.m_Nodes = new NodeCollection(copy);
+            copy.m_ControlContainers = null;
+            copy.m_SortUndo = null;
+            foreach (Node child in m_Nodes)
+                copy.m_Nodes.InsertCore(copy.m_Nodes.Count, child.CopyTree());
+            return copy;
         }
     }
 
@@ -491,8 +511,14 @@ namespace QuataVik.FlexibleTreeView.Nodes
         {
         }
 
+        private ControlContainer m_Container;
+
         /// <summary>The hosted control shown by NodeControlContainer.</summary>
-        public ControlContainer Container { get; set; }
+        public ControlContainer Container
+        {
+            get { return m_Container; }
+            set { m_Container = value; if (value != null) value.AttachTo(this); }
+        }
     }
 
     public class NodeStyle

@@ -93,7 +93,9 @@ namespace QuataVik.FlexibleTreeView.NodeControls
                 return SystemColors.GrayText;
             if (m_Tree != null && pNode != null && m_Tree.IsSelectedTextHighlighted(pNode))
                 return SystemColors.HighlightText;
-            return pNode != null ? pNode.GetColor(this, eColor.Text) : SystemColors.WindowText;
+            if (pNode == null)
+                return SystemColors.WindowText;
+            return pNode.GetColor(this, pNode.IsHot && m_Tree.Options.Selection.HoverStyle != eHoverStyle.SelectionOnly ? eColor.TextMouseHover : eColor.Text);
         }
 
         /// <summary>Compares the values the control shows for two nodes.</summary>
@@ -205,7 +207,7 @@ namespace QuataVik.FlexibleTreeView.NodeControls
                 try { text = string.Format(pFormat.FormatText, pValue); }
                 catch (FormatException) { }
             }
-            if (pFormat != null && pFormat.Enabled && m_Tree != null)
+            if (m_Tree != null)
             {
                 FormatValueEventArgs args = new FormatValueEventArgs(pNode, this, DataFieldName, pValue, text);
                 m_Tree.RaiseNodeControlFormatValue(args);
@@ -355,7 +357,16 @@ namespace QuataVik.FlexibleTreeView.NodeControls
 
         internal override void PaintContent(Node pNode, DrawContext pContext)
         {
-            LayoutText(pNode, pContext.Graphics, pContext.Bounds.Width).Draw(pContext.Graphics, pContext.Bounds);
+            RichText text = LayoutText(pNode, pContext.Graphics, pContext.Bounds.Width);
+            if (Trimming == eStringTrimming.EllipsisCharacter && !WrapText && text.Size.Width > pContext.Bounds.Width)
+            {
+                // Text cut by its cell ends with an ellipsis.
+                using (StringFormat format = new StringFormat(StringFormatFlags.NoWrap) { Trimming = StringTrimming.EllipsisCharacter })
+                using (SolidBrush brush = new SolidBrush(GetTextColor(pNode, pContext)))
+                    pContext.Graphics.DrawString(System.Text.RegularExpressions.Regex.Replace(GetText(pNode), "<[^>]*>", string.Empty), GetFont(pNode, pContext), brush, pContext.Bounds, format);
+                return;
+            }
+            text.Draw(pContext.Graphics, pContext.Bounds);
         }
 
         internal override bool MouseDown(Node pNode, Rectangle pContent, Point pPoint, MouseButtons pButton)
@@ -479,7 +490,7 @@ namespace QuataVik.FlexibleTreeView.NodeControls
             if (animation != null)
             {
                 if (m_Tree != null && SupportAnimation)
-                    m_Tree.RegisterAnimation(animation, AnimationDelay);
+                    m_Tree.RegisterAnimation(animation, pNode, AnimationDelay);
                 pOpacity = animation.CurrentOpacity;
                 return animation.CurrentImage;
             }
@@ -506,9 +517,11 @@ namespace QuataVik.FlexibleTreeView.NodeControls
                 return;
             Rectangle target = new Rectangle(pContext.Bounds.Location, image.Size);
             target.Intersect(pContext.Bounds);
+            if (target.Width <= 0 || target.Height <= 0)
+                return;
             if (opacity >= 1f && (m_Tree == null || m_Tree.Enabled || !m_Tree.Options.Appearance.GrayscaleWhenDisabled))
             {
-                pContext.Graphics.DrawImage(image, new Rectangle(pContext.Bounds.Location, image.Size));
+                pContext.Graphics.DrawImage(image, target, new Rectangle(0, 0, target.Width, target.Height), GraphicsUnit.Pixel);
                 return;
             }
             System.Drawing.Imaging.ColorMatrix matrix = new System.Drawing.Imaging.ColorMatrix();
@@ -521,7 +534,7 @@ namespace QuataVik.FlexibleTreeView.NodeControls
             using (System.Drawing.Imaging.ImageAttributes attributes = new System.Drawing.Imaging.ImageAttributes())
             {
                 attributes.SetColorMatrix(matrix);
-                pContext.Graphics.DrawImage(image, new Rectangle(pContext.Bounds.Location, image.Size), 0, 0, image.Width, image.Height, GraphicsUnit.Pixel, attributes);
+                pContext.Graphics.DrawImage(image, target, 0, 0, target.Width, target.Height, GraphicsUnit.Pixel, attributes);
             }
         }
     }
@@ -748,7 +761,8 @@ namespace QuataVik.FlexibleTreeView.NodeControls
         internal override Size MeasureArea(Node pNode, Graphics pGraphics, int pWidth)
         {
             ControlContainer container = GetContainer(pNode);
-            return container == null || container.Control == null ? Size.Empty : container.Control.Size;
+            bool shown = container != null && container.Control != null && m_Tree != null && container.IsShownFor(m_Tree, pNode, this);
+            return shown ? container.Control.Size : Size.Empty;
         }
 
         internal override void PaintArea(Node pNode, DrawContext pContext)
@@ -830,12 +844,23 @@ namespace QuataVik.FlexibleTreeView.NodeControls
             if (m_Tree != null)
                 m_Tree.ShowPopup(this, pNode, pLocation);
         }
+
+        /// <summary>A click on the content selects the node and opens its popup.</summary>
+        internal override bool MouseDown(Node pNode, Rectangle pContent, Point pPoint, MouseButtons pButton)
+        {
+            if (pButton != MouseButtons.Left || m_Tree == null)
+                return false;
+            m_Tree.SelectOnly(pNode, true);
+            Popup(pNode);
+            return true;
+        }
     }
 
     public class NodeProgressBar : NodeControl
     {
         public NodeProgressBar()
         {
+            Size = new Size(100, 14);
             MinValueDataFieldName = "MinValue";
             MaxValueDataFieldName = "MaxValue";
         }

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Drawing;
 using System.Reflection;
 using System.Windows.Forms;
 using QuataVik.Controls.XPander;
@@ -21,6 +22,10 @@ namespace Samples.Tests
             // As the program's Main does before it shows the window.
             Environment.SetEnvironmentVariable("MONO_MANAGED_WATCHER", "disabled");
             Form = new FormSamplesHost();
+            // The mouse stays off the window, so no node turns hot under it by chance.
+            Form.StartPosition = FormStartPosition.Manual;
+            Form.Location = new Point(40, 40);
+            Cursor.Position = Point.Empty;
             Form.Show();
             Pump();
         }
@@ -83,6 +88,57 @@ namespace Samples.Tests
                 }
             }
             throw new ArgumentException("No sample named " + pName);
+        }
+
+        /// <summary>A private field of a screen (its node controls, check boxes ...).</summary>
+        public static T Get<T>(object pOwner, string pName)
+        {
+            for (Type type = pOwner.GetType(); type != null; type = type.BaseType)
+            {
+                FieldInfo field = type.GetField(pName, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
+                if (field != null)
+                    return (T)field.GetValue(pOwner);
+            }
+            throw new ArgumentException(pName);
+        }
+
+        /// <summary>What the control shows, painted into a bitmap.</summary>
+        public static Bitmap Snapshot(Control pControl)
+        {
+            Bitmap bitmap = new Bitmap(pControl.Width, pControl.Height);
+            pControl.DrawToBitmap(bitmap, new Rectangle(Point.Empty, bitmap.Size));
+            return bitmap;
+        }
+
+        /// <summary>The cell of a node control in the node's row, in the tree's client coordinates.</summary>
+        public static Rectangle CellBounds(FlexibleTreeView pTree, Node pNode, NodeControl pControl)
+        {
+            Row row = pTree.FindRow(pNode);
+            Rectangle bounds = pTree.GetCells(row).First(c => c.Control == pControl).Bounds;
+            bounds.Offset(pTree.RowOrigin(row));
+            return bounds;
+        }
+
+        /// <summary>A mouse press on the control at a client point, as a click delivers it.</summary>
+        public static void Press(Control pControl, MouseButtons pButton, Point pAt)
+        {
+            MouseEventArgs args = new MouseEventArgs(pButton, 1, pAt.X, pAt.Y, 0);
+            pControl.GetType().GetMethod("OnMouseDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(pControl, new object[] { args });
+            pControl.GetType().GetMethod("OnMouseUp", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(pControl, new object[] { args });
+        }
+
+        /// <summary>The middle of a column's header, in the tree's client coordinates.</summary>
+        public static Point Header(FlexibleTreeView pTree, string pColumnText)
+        {
+            QuataVik.FlexibleTreeView.Column.TreeColumn column = pTree.Columns.Find(pColumnText);
+            pTree.Rows.Count.ToString();
+            return new Point(pTree.BorderWidth + column.Left + column.ActualWidth / 2, pTree.BorderWidth + pTree.HeaderHeight / 2);
+        }
+
+        /// <summary>The height of the node's row.</summary>
+        public static int RowHeight(FlexibleTreeView pTree, Node pNode)
+        {
+            return pTree.FindRow(pNode).Height;
         }
 
         /// <summary>The nodes of the tree's rows, top to bottom, as the tree shows them.</summary>
