@@ -413,6 +413,17 @@ namespace QuataVik.FlexibleTreeView
             }
             foreach (Line line in lines)
                 FinishLine(pNode, line, columns.Count > 0, graphics);
+            // The last line of each column reaches the bottom of the node, so its cells align in the whole row.
+            int nodeBottom = 0;
+            foreach (Line line in lines)
+                nodeBottom = Math.Max(nodeBottom, line.Top + line.Height);
+            foreach (Line line in lines)
+                if (!lines.Any(o => o != line && o.First <= line.Last && o.Last >= line.First && o.Top >= line.Top + line.Height))
+                {
+                    line.Height = nodeBottom - line.Top;
+                    foreach (Cell cell in line.Cells)
+                        cell.Bounds.Height = line.Height;
+                }
             if (!Options.Node.AutoNodeHeight && lines.Count > 0)
             {
                 int bottom = 0;

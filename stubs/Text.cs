@@ -365,6 +365,14 @@ namespace QuataVik.FlexibleTreeView
                         g.TextRenderingHint = pGraphics.TextRenderingHint == System.Drawing.Text.TextRenderingHint.SystemDefault
                             ? System.Drawing.Text.TextRenderingHint.SingleBitPerPixelGridFit : pGraphics.TextRenderingHint;
                         g.DrawString(word.Text, word.Font, brush, 0, 0, s_Format);
+                        if (word.Font.Underline)
+                        {
+                            // Not every GDI+ draws the underline of a font itself.
+                            int y = (int)(word.Font.GetHeight(g) * word.Font.FontFamily.GetCellAscent(word.Font.Style) / word.Font.FontFamily.GetLineSpacing(word.Font.Style)) + 1;
+                            int width = (int)Measure(g, word.Text.TrimEnd(' '), word.Font).Width;
+                            using (Pen pen = new Pen(word.Color))
+                                g.DrawLine(pen, 0, y, width, y);
+                        }
                     }
                     if (pGraphics.TextRenderingHint == System.Drawing.Text.TextRenderingHint.SingleBitPerPixelGridFit)
                         ToSingleBit(image, word.Color);

@@ -90,6 +90,27 @@ namespace Samples.Tests
             throw new ArgumentException("No sample named " + pName);
         }
 
+        /// <summary>A new folder for a test's files, beside the tests (a folder nothing else writes to while they run).</summary>
+        public static string NewFolder()
+        {
+            string folder = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "samples-" + Guid.NewGuid().ToString("N"));
+            System.IO.Directory.CreateDirectory(folder);
+            return folder;
+        }
+
+        /// <summary>Expands a file explorer's disk and folders down to pFolder, as clicks on their plus signs do, and returns its node.</summary>
+        public static Node ExpandTo(FlexibleTreeView pTree, string pFolder)
+        {
+            Node node = pTree.Nodes[0].Nodes.First(n => n.Text.StartsWith("/"));
+            node.Expanded = true;
+            foreach (string part in pFolder.Split(new[] { '/' }, StringSplitOptions.RemoveEmptyEntries))
+            {
+                node = node.Nodes.First(n => n.Text == part);
+                node.Expanded = true;
+            }
+            return node;
+        }
+
         /// <summary>A private field of a screen (its node controls, check boxes ...).</summary>
         public static T Get<T>(object pOwner, string pName)
         {

@@ -19,26 +19,12 @@ namespace Samples.Tests
     /// <summary>Issue 3: what the node controls of each sample show.</summary>
     public class NodeControlDisplayTests
     {
-        /// <summary>A folder of its own under the temp folder, holding one file of the given bytes.</summary>
-        private static string TempFolderWith(string pFile, byte[] pData)
+        /// <summary>A new folder holding one file of the given bytes.</summary>
+        private static string FolderWith(string pFile, byte[] pData)
         {
-            string folder = Path.Combine(Path.GetTempPath(), "samples-" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(folder);
+            string folder = Host.NewFolder();
             File.WriteAllBytes(Path.Combine(folder, pFile), pData);
             return folder;
-        }
-
-        /// <summary>Expands the disk's folders down to pFolder, as clicks on their plus signs do, and returns its node.</summary>
-        private static Node ExpandTo(FlexibleTreeView pTree, string pFolder)
-        {
-            Node node = pTree.Nodes[0].Nodes.First(n => n.Text.StartsWith("/"));
-            node.Expanded = true;
-            foreach (string part in pFolder.Split(new[] { '/' }, StringSplitOptions.RemoveEmptyEntries))
-            {
-                node = node.Nodes.First(n => n.Text == part);
-                node.Expanded = true;
-            }
-            return node;
         }
 
         [Fact]
@@ -71,11 +57,11 @@ namespace Samples.Tests
         [Fact]
         public void WindowsExplorerLoadsAFolderWhenExpandedAndFormatsFileSizes()
         {
-            string folder = TempFolderWith("a.bin", new byte[2048]);
+            string folder = FolderWith("a.bin", new byte[2048]);
             using (Host host = new Host())
             {
                 VisualSample screen = host.Open("Windows explorer");
-                Node node = ExpandTo(screen.Tree, folder);
+                Node node = Host.ExpandTo(screen.Tree, folder);
                 Node file = Assert.Single(node.Nodes);
                 NodeControl size = Host.Get<NodeControl>(screen, "ncFileSize");
                 Assert.Equal("2 Kb", Host.Text(size, file));
@@ -86,11 +72,11 @@ namespace Samples.Tests
         [Fact]
         public void FilePreviewShowsATextFilesPreviewWhenItIsSelected()
         {
-            string folder = TempFolderWith("note.txt", System.Text.Encoding.ASCII.GetBytes("first line\nsecond line\n"));
+            string folder = FolderWith("note.txt", System.Text.Encoding.ASCII.GetBytes("first line\nsecond line\n"));
             using (Host host = new Host())
             {
                 VisualSample screen = host.Open("File preview");
-                Node file = ExpandTo(screen.Tree, folder).Nodes[0];
+                Node file = Host.ExpandTo(screen.Tree, folder).Nodes[0];
                 NodeControl preview = Host.Get<NodeControl>(screen, "ncTextPreview");
                 Assert.False(Host.Shows(screen.Tree, file, preview));
                 screen.Tree.SelectedNode = file;
@@ -109,11 +95,11 @@ namespace Samples.Tests
                 image.Save(stream, ImageFormat.Png);
                 png = stream.ToArray();
             }
-            string folder = TempFolderWith("picture.png", png);
+            string folder = FolderWith("picture.png", png);
             using (Host host = new Host())
             {
                 VisualSample screen = host.Open("Multimedia files explorer");
-                Node file = ExpandTo(screen.Tree, folder).Nodes[0];
+                Node file = Host.ExpandTo(screen.Tree, folder).Nodes[0];
                 int closed = Host.RowHeight(screen.Tree, file);
                 screen.Tree.SelectedNode = file;
                 Assert.True(Host.RowHeight(screen.Tree, file) > closed);

@@ -129,7 +129,7 @@ namespace Samples.Tests
         [Fact]
         public void WindowsExplorerKeepsFoldersBeforeFilesWhenSortedByName()
         {
-            string folder = Path.Combine(Path.GetTempPath(), "samples-" + System.Guid.NewGuid().ToString("N"));
+            string folder = Host.NewFolder();
             Directory.CreateDirectory(Path.Combine(folder, "middle"));
             File.WriteAllText(Path.Combine(folder, "a.txt"), "a");
             File.WriteAllText(Path.Combine(folder, "z.txt"), "z");
@@ -137,13 +137,7 @@ namespace Samples.Tests
             {
                 VisualSample screen = host.Open("Windows explorer");
                 FlexibleTreeView tree = screen.Tree;
-                Node node = tree.Nodes[0].Nodes[0];
-                node.Expanded = true;
-                foreach (string part in folder.Split(new[] { '/' }, System.StringSplitOptions.RemoveEmptyEntries))
-                {
-                    node = node.Nodes.First(n => n.Text == part);
-                    node.Expanded = true;
-                }
+                Node node = Host.ExpandTo(tree, folder);
                 Assert.Equal(new[] { "middle", "a.txt", "z.txt" }, Texts(node.Nodes));
                 Host.Press(tree, MouseButtons.Left, Host.Header(tree, "Name"));
                 Assert.Equal(SortOrder.Descending, tree.Columns.Find("Name").SortOrder);
