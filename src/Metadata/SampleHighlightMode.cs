@@ -7,7 +7,7 @@ namespace QuataVik.FlexibleTreeView.Samples.Metadata
 {
     public class SampleHighlightMode : VisualSample
     {
-        private class TaskNode : Node
+        internal class TaskNode : Node
         {
             public string Owner;
             public DateTime Due;
@@ -29,18 +29,26 @@ namespace QuataVik.FlexibleTreeView.Samples.Metadata
 
         protected override void InitializeData()
         {
+            AddProjects(tvSampleContent);
+            tvSampleContent.Nodes[0].Nodes[1].Focus();
+            rbCellRow.Checked = true;
+        }
+
+        /// <summary>
+        /// Four expanded projects of three tasks each; the hover mode sample shows the same data.
+        /// </summary>
+        internal static void AddProjects(FlexibleTreeView pTree)
+        {
             string[] owners = { "Anna", "Mark", "Lee", "Tom" };
             DateTime start = new DateTime(2010, 3, 1);
             for (int i = 0; i < 4; i++)
             {
                 TaskNode project = new TaskNode("Project #" + (i + 1), owners[i], start.AddDays(30 * i + 30));
-                project.AttachTo(tvSampleContent);
+                project.AttachTo(pTree);
                 for (int j = 0; j < 3; j++)
                     new TaskNode("Task #" + (i + 1) + "." + (j + 1), owners[(i + j) % 4], start.AddDays(30 * i + 7 * j)).AttachTo(project);
                 project.Expanded = true;
             }
-            tvSampleContent.Nodes[0].Nodes[1].Focus();
-            rbCellRow.Checked = true;
         }
 
         private void rbHighlightMode_CheckedChanged(object sender, EventArgs e)

@@ -7,19 +7,6 @@ namespace QuataVik.FlexibleTreeView.Samples.Metadata
 {
     public class SampleHoverMode : VisualSample
     {
-        private class TaskNode : Node
-        {
-            public string Owner;
-            public DateTime Due;
-
-            public TaskNode(string pText, string pOwner, DateTime pDue)
-                : base(pText)
-            {
-                Owner = pOwner;
-                Due = pDue;
-            }
-        }
-
         public SampleHoverMode()
         {
             InitializeComponent();
@@ -29,16 +16,7 @@ namespace QuataVik.FlexibleTreeView.Samples.Metadata
 
         protected override void InitializeData()
         {
-            string[] owners = { "Anna", "Mark", "Lee", "Tom" };
-            DateTime start = new DateTime(2010, 3, 1);
-            for (int i = 0; i < 4; i++)
-            {
-                TaskNode project = new TaskNode("Project #" + (i + 1), owners[i], start.AddDays(30 * i + 30));
-                project.AttachTo(tvSampleContent);
-                for (int j = 0; j < 3; j++)
-                    new TaskNode("Task #" + (i + 1) + "." + (j + 1), owners[(i + j) % 4], start.AddDays(30 * i + 7 * j)).AttachTo(project);
-                project.Expanded = true;
-            }
+            SampleHighlightMode.AddProjects(tvSampleContent);
             rbSoftSelect.Checked = true;
         }
 
