@@ -194,11 +194,12 @@ namespace QuataVik.FlexibleTreeView
                 Capture = true;
                 return;
             }
-            DropDownColumnControl dropDown = DropDownAt(column, pArgs.Location);
+            int buttonLeft;
+            DropDownColumnControl dropDown = DropDownAt(column, pArgs.Location, out buttonLeft);
             if (dropDown != null)
             {
                 if (dropDown.DropDownContent != null)
-                    dropDown.DropDownContent.Show(this, new Point(pArgs.X, BorderWidth + HeaderHeight));
+                    dropDown.DropDownContent.Show(this, new Point(buttonLeft, BorderWidth + HeaderHeight));
                 return;
             }
             CycleSortOrder(column, (ModifierKeys & Keys.Control) != 0);
@@ -258,13 +259,15 @@ namespace QuataVik.FlexibleTreeView
             pColumn.SortOrder = next;
         }
 
-        private DropDownColumnControl DropDownAt(TreeColumn pColumn, Point pClient)
+        private DropDownColumnControl DropDownAt(TreeColumn pColumn, Point pClient, out int pLeft)
         {
+            pLeft = 0;
             int left = BorderWidth - m_HScroll.Value + pColumn.Left + 4;
             int right = BorderWidth - m_HScroll.Value + pColumn.Left + pColumn.ActualWidth - 4;
             foreach (DropDownColumnControl control in pColumn.Controls)
             {
                 int x = control.Align == eHorizontalSideAlignment.Left ? left : right - control.Width;
+                pLeft = x;
                 if (pClient.X >= x && pClient.X < x + control.Width)
                     return control;
                 if (control.Align == eHorizontalSideAlignment.Left)
