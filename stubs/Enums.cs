@@ -85,13 +85,14 @@ namespace QuataVik.FlexibleTreeView.NodeControls
     }
 
     /// <summary>Which rules decide the visibility of a node control for a node: none, the
-    /// NodeControlFilter table (static), the FilterNodeControl event (dynamic), or both.</summary>
+    /// NodeControlFilter table (static), the FilterNodeControl event (dynamic), or both; StopAtFilter
+    /// also gives a node without a rule of its own the rule of its nearest ancestor that has one.</summary>
     public enum eNodeControlFilterMode
     {
         Disabled = 0,
         Static = 1,
         Dynamic = 2, Event = 2,
-        Enabled = 3, StopAtFilter = 3, ExcludeMode = 3, DefinedControlsOnly = 3, NodeControlState = 3, Custom = 3,
+        Enabled = 3, StopAtFilter = 7, ExcludeMode = 3, DefinedControlsOnly = 3, NodeControlState = 3, Custom = 3,
         VisibleNodeControls = 3, FilterByColumn = 3, OnlyControlsWithSameType = 3, OnlyHideFirst = 3,
         ByRecentlyDrawnOnTop = 3, NodeTextBox = 3
     }

@@ -139,7 +139,7 @@ namespace QuataVik.FlexibleTreeView
                 return;
             if (container != null)
                 container.Node = pNode;
-            if (m_Popup != null)
+            if (m_Popup != null && !m_Popup.IsDisposed)
                 m_Popup.Close();
             if (!args.PopupSize.IsEmpty)
                 content.Size = args.PopupSize;
@@ -150,6 +150,9 @@ namespace QuataVik.FlexibleTreeView
             {
                 popup.Items.Remove(host);
                 host.Control.Parent = null;
+                // The content stays for the next show: under Mono disposing a host, or its finalizer, disposes its control.
+                GC.SuppressFinalize(host);
+                popup.Dispose();
                 if (NodeControlPopupHide != null)
                     NodeControlPopupHide(this, new PopupHideEventArgs(pNode, pControl, content));
             };

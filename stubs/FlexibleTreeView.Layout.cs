@@ -335,7 +335,8 @@ namespace QuataVik.FlexibleTreeView
             eNodeControlFilterMode mode = Options.NodeControl.NodeControlFilterMode;
             eNodeControlVisibility rule = eNodeControlVisibility.UseColumnDefaults;
             if (((int)mode & (int)eNodeControlFilterMode.Static) != 0)
-                rule = NodeControlFilter[pNode, pControl];
+                for (Node node = pNode; node != null && rule == eNodeControlVisibility.UseColumnDefaults; node = mode == eNodeControlFilterMode.StopAtFilter ? node.Parent : null)
+                    rule = NodeControlFilter[node, pControl];
             if (((int)mode & (int)eNodeControlFilterMode.Dynamic) != 0 && FilterNodeControl != null)
             {
                 FilterNodeControlEventArgs args = new FilterNodeControlEventArgs(pNode, pControl, rule);

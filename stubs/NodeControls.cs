@@ -601,9 +601,10 @@ namespace QuataVik.FlexibleTreeView.NodeControls
             get { return true; }
         }
 
-        internal bool IsOpen(Node pNode)
+        /// <summary>Open for the hot or selected node (always, without AutoExpand), unless its measured area is empty.</summary>
+        internal bool IsOpen(Node pNode, Graphics pGraphics, int pWidth)
         {
-            return !AutoExpand || (m_Tree != null && (pNode.IsHot || pNode.IsSelected));
+            return (!AutoExpand || (m_Tree != null && (pNode.IsHot || pNode.IsSelected))) && !MeasureArea(pNode, pGraphics, pWidth).IsEmpty;
         }
 
         internal virtual Font TitleFont(Node pNode)
@@ -613,7 +614,7 @@ namespace QuataVik.FlexibleTreeView.NodeControls
 
         internal RichText LayoutTitle(Node pNode, Graphics pGraphics, int pWidth)
         {
-            if (IsOpen(pNode) && !ShowTitleWhenExpanded)
+            if (!ShowTitleWhenExpanded && IsOpen(pNode, pGraphics, pWidth))
                 return null;
             string title = FormatValue(pNode, GetValue(pNode), m_DisplayFormat);
             if (string.IsNullOrEmpty(title))
@@ -630,7 +631,7 @@ namespace QuataVik.FlexibleTreeView.NodeControls
         {
             RichText title = LayoutTitle(pNode, pGraphics, pWidth);
             Size size = title == null ? Size.Empty : title.Size;
-            if (IsOpen(pNode))
+            if (IsOpen(pNode, pGraphics, pWidth))
             {
                 Size area = MeasureArea(pNode, pGraphics, pWidth);
                 size = new Size(Math.Max(size.Width, area.Width), size.Height + area.Height);
@@ -652,7 +653,7 @@ namespace QuataVik.FlexibleTreeView.NodeControls
                 title.Draw(pContext.Graphics, bounds);
                 top = title.Size.Height;
             }
-            if (IsOpen(pNode))
+            if (IsOpen(pNode, pContext.Graphics, pContext.Bounds.Width))
             {
                 Size area = MeasureArea(pNode, pContext.Graphics, pContext.Bounds.Width);
                 PaintArea(pNode, new DrawContext(pContext.Graphics, new Rectangle(pContext.Bounds.X, pContext.Bounds.Y + top, pContext.Bounds.Width, Math.Min(area.Height, pContext.Bounds.Height - top))));

@@ -64,12 +64,14 @@ namespace QuataVik.FlexibleTreeView
             RichText.Layout(pText, false, pFont, pColor, pContext.Bounds.Width, true, pContext.Graphics).Draw(pContext.Graphics, pContext.Bounds);
         }
 
+        /// <summary>Draws the text from the top of the bounds, where MeasureText places it; the format aligns it across and trims it.</summary>
         public static void DrawText(string pText, DrawContext pContext, Font pFont, Color pColor, StringFormat pFormat)
         {
             if (string.IsNullOrEmpty(pText))
                 return;
             using (SolidBrush brush = new SolidBrush(pColor))
-                pContext.Graphics.DrawString(pText, pFont, brush, pContext.Bounds, pFormat);
+            using (StringFormat format = new StringFormat(pFormat) { LineAlignment = StringAlignment.Near })
+                pContext.Graphics.DrawString(pText, pFont, brush, pContext.Bounds, format);
         }
 
         public static void DrawText(string pText, DrawContext pContext, Point pLocation, Font pFont, Color pColor)
