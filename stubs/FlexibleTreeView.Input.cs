@@ -3,6 +3,7 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
+using QuataVik.FlexibleTreeView.Column;
 using QuataVik.FlexibleTreeView.Events.Treeview;
 using QuataVik.FlexibleTreeView.NodeControls;
 using QuataVik.FlexibleTreeView.Nodes;
@@ -255,11 +256,13 @@ namespace QuataVik.FlexibleTreeView
             SetHotNode(null);
         }
 
+        /// <summary>Whether the mouse is over the control's cell, or over its column in the hot row.</summary>
         internal bool IsControlHovered(NodeControl pControl)
         {
-            if (m_HotCell == null)
-                return false;
-            return m_HotCell.Control == pControl || (Columns.Count > 0 && m_HotCell.ColumnId == pControl.ColumnId);
+            if (m_HotCell != null && m_HotCell.Control == pControl)
+                return true;
+            TreeColumn column = Columns.Count > 0 ? ColumnAtX(m_LastMouse.X) : null;
+            return column != null && column.Id == pControl.ColumnId;
         }
 
         internal bool IsImageHovered(Node pNode, NodeImage pControl)

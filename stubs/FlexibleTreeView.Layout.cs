@@ -28,6 +28,8 @@ namespace QuataVik.FlexibleTreeView
         public List<Cell> Cells;
         public SummaryRow Summary;
         public int Generation;
+        /// <summary>Of a cached layout: the content left (indent) it was laid out for.</summary>
+        public int ContentLeft;
     }
 
     public partial class FlexibleTreeView
@@ -352,10 +354,11 @@ namespace QuataVik.FlexibleTreeView
             if (pRow.Summary != null)
                 return pRow.Summary.Cells;
             Row cached;
-            if (m_CellCache.TryGetValue(pRow.Node, out cached) && cached.Generation == m_Generation && cached.Cells != null)
+            int contentLeft = GetContentLeft(pRow.Node);
+            if (m_CellCache.TryGetValue(pRow.Node, out cached) && cached.Generation == m_Generation && cached.Cells != null && cached.ContentLeft == contentLeft)
                 return cached.Cells;
             List<Cell> cells = LayoutNode(pRow.Node);
-            m_CellCache[pRow.Node] = new Row { Node = pRow.Node, Cells = cells, Generation = m_Generation };
+            m_CellCache[pRow.Node] = new Row { Node = pRow.Node, Cells = cells, Generation = m_Generation, ContentLeft = contentLeft };
             return cells;
         }
 
@@ -425,20 +428,16 @@ namespace QuataVik.FlexibleTreeView
                     foreach (Cell cell in line.Cells)
                         cell.Bounds.Height = line.Height;
                 }
-            if (!Options.Node.AutoNodeHeight && lines.Count > 0)
-            {
-                int bottom = 0;
+            // A fixed row height (the node's own, or PreferredNodeHeight without AutoNodeHeight) ends the bottom lines.
+            int rowHeight = pNode.Height >= 0 ? pNode.Height : Options.Node.AutoNodeHeight ? -1 : PreferredNodeHeight;
+            if (rowHeight >= 0)
                 foreach (Line line in lines)
-                    bottom = Math.Max(bottom, line.Top + line.Height);
-                if (bottom < PreferredNodeHeight)
-                    foreach (Line line in lines)
-                        if (line.Top + line.Height == bottom)
-                        {
-                            line.Height += PreferredNodeHeight - bottom;
-                            foreach (Cell cell in line.Cells)
-                                cell.Bounds.Height = line.Height;
-                        }
-            }
+                    if (line.Top + line.Height == nodeBottom)
+                    {
+                        line.Height = Math.Max(0, rowHeight - line.Top);
+                        foreach (Cell cell in line.Cells)
+                            cell.Bounds.Height = line.Height;
+                    }
             return cells;
         }
 

@@ -102,6 +102,8 @@ namespace QuataVik.FlexibleTreeView
                 plusMinus.Offset(pOrigin);
                 DrawPlusMinus(g, plusMinus, node.Expanded);
             }
+            GraphicsState rowState = g.Save();
+            g.IntersectClip(rowBounds);
             foreach (Cell cell in cells)
             {
                 Rectangle bounds = cell.Bounds;
@@ -118,6 +120,7 @@ namespace QuataVik.FlexibleTreeView
                     g.Restore(state);
                 }
             }
+            g.Restore(rowState);
         }
 
         /// <summary>Selection and hover highlight of a node row.</summary>

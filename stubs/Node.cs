@@ -89,7 +89,7 @@ namespace QuataVik.FlexibleTreeView.Nodes
         public int Height
         {
             get { return m_Height; }
-            set { m_Height = value; OnStructureChanged(); }
+            set { m_Height = value; OnContentChanged(); OnStructureChanged(); }
         }
 
         /// <summary>0 for the nodes at the top level.</summary>

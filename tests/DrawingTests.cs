@@ -85,6 +85,28 @@ namespace Samples.Tests
                 Assert.True(Host.RowHeight(screen.Tree, node) > closed);
                 Rectangle area = new Rectangle(message.X, message.Y + closed, message.Width, message.Height - closed);
                 Assert.True(Ink(Host.Snapshot(screen.Tree), area) > 10, "the access date is painted under the title");
+                // A row without a photo measures an empty photo area, which is then neither opened nor painted.
+                screen.Tree.SelectedNode = screen.Tree.Nodes[1];
+                Host.Snapshot(screen.Tree);
+            }
+        }
+
+        [Fact]
+        public void ActiveDirectoryShowsEachUserOnceWithACardAndAHotGroupKeepsItsName()
+        {
+            using (Host host = new Host())
+            {
+                VisualSample screen = host.Open("Active Directory explorer");
+                FlexibleTreeView tree = screen.Tree;
+                NodeControl info = Host.Get<NodeControl>(screen, "ncUserInfo");
+                UserNode user = tree.Root.AllNodes.OfType<UserNode>().First(u => u.Status != 0);
+                Assert.False(Host.Shows(tree, user, Host.Get<NodeControl>(screen, "ncUserShortName")));
+                int closed = Host.CellBounds(tree, user, info).Height;
+                tree.SetHotNode(user);
+                Assert.True(Host.CellBounds(tree, user, info).Height > closed, "the hot user opens its card");
+                Node group = tree.Nodes[0];
+                tree.SetHotNode(group);
+                Assert.True(Ink(Host.Snapshot(tree), Host.CellBounds(tree, group, info)) > 10, "the hot group shows its name");
             }
         }
 

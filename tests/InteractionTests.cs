@@ -133,6 +133,13 @@ namespace Samples.Tests
                 ((OrderOptionsPanel)((ToolStripControlHost)popup.Items[0]).Control).Options = new object[] { "Gift wrap" };
                 popup.Close();
                 Assert.Equal("Gift wrap", book.GetType().GetField("OptionsText").GetValue(book));
+                Assert.True(popup.IsDisposed);
+                // The context popup's one panel is shown again after its popup is disposed.
+                NodePopupContainer context = Host.Get<NodePopupContainer>(shown, "pcContextPopup");
+                context.Popup(book, Point.Empty);
+                Host.Get<ToolStripDropDown>(tree, "m_Popup").Close();
+                context.Popup(book, Point.Empty);
+                Assert.False(((ToolStripControlHost)Host.Get<ToolStripDropDown>(tree, "m_Popup").Items[0]).Control.IsDisposed);
             }
         }
 

@@ -4,6 +4,7 @@ using System.Drawing.Imaging;
 using System.Globalization;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using QuataVik.FlexibleTreeView;
@@ -86,16 +87,34 @@ namespace Samples.Tests
         }
 
         [Fact]
-        public void MultimediaExplorerOpensAThumbnailForTheSelectedImage()
+        public void FilePreviewShowsASmallPreviewWhileTheMouseIsOverItsColumn()
         {
-            byte[] png;
+            using (Host host = new Host())
+            {
+                VisualSample screen = host.Open("File preview");
+                Node file = Host.ExpandTo(screen.Tree, FolderWith("picture.png", Png())).Nodes[0];
+                NodeControl small = Host.Get<NodeControl>(screen, "ncSmallImagePreview");
+                Assert.False(Host.Shows(screen.Tree, file, small));
+                Point over = new Point(Host.Header(screen.Tree, "Small preview").X, screen.Tree.RowOrigin(screen.Tree.FindRow(file)).Y + 2);
+                typeof(Control).GetMethod("OnMouseMove", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(screen.Tree, new object[] { new MouseEventArgs(MouseButtons.None, 0, over.X, over.Y, 0) });
+                Assert.True(Host.Shows(screen.Tree, file, small));
+            }
+        }
+
+        private static byte[] Png()
+        {
             using (Bitmap image = new Bitmap(60, 40))
             using (MemoryStream stream = new MemoryStream())
             {
                 image.Save(stream, ImageFormat.Png);
-                png = stream.ToArray();
+                return stream.ToArray();
             }
-            string folder = FolderWith("picture.png", png);
+        }
+
+        [Fact]
+        public void MultimediaExplorerOpensAThumbnailForTheSelectedImage()
+        {
+            string folder = FolderWith("picture.png", Png());
             using (Host host = new Host())
             {
                 VisualSample screen = host.Open("Multimedia files explorer");
@@ -207,6 +226,10 @@ namespace Samples.Tests
                 Assert.True(Host.RowHeight(screen.Tree, node) < 30);
                 Host.Get<CheckBox>(screen, "cbAutoHeight").Checked = false;
                 Assert.Equal(30, Host.RowHeight(screen.Tree, node));
+                // The hot node's title and description stay inside its fixed row.
+                Host.Get<NumericUpDown>(screen, "edPrefNodeHeight").Value = 18;
+                screen.Tree.SetHotNode(node);
+                Assert.All(screen.Tree.GetCells(screen.Tree.FindRow(node)), c => Assert.True(c.Bounds.Bottom <= 18));
             }
         }
 
@@ -218,6 +241,8 @@ namespace Samples.Tests
                 VisualSample screen = host.Open("Custom height");
                 Node node = screen.Tree.Nodes[0];
                 Assert.Equal(40, Host.RowHeight(screen.Tree, node));
+                Host.Get<NumericUpDown>(screen, "edNodeHeight").Value = 70;
+                Assert.Equal(70, Host.CellBounds(screen.Tree, node, Host.Get<NodeControl>(screen, "nodeTextBox")).Height);
                 Host.Get<CheckBox>(screen, "cbCustomHeight").Checked = false;
                 Assert.True(Host.RowHeight(screen.Tree, node) < 40);
             }

@@ -213,8 +213,13 @@ namespace Samples.Tests
             FlexibleTreeView tree = screen.Tree;
             Assert.Equal(4, tree.Nodes.Count);
             Assert.Equal(5, tree.Nodes.Sum(n => n.ChildrenCount));
+            Func<Node, int> left = n => tree.GetCells(tree.FindRow(n))[0].Bounds.X;
+            Node book = tree.Nodes[0].Nodes[0];
+            int top = left(tree.Nodes[0]);
+            Assert.True(left(book) > top);
             Host.Get<CheckBox>(screen, "cbGroup").Checked = false;
             Assert.Equal(5, Host.Rows(tree).Count);
+            Assert.Equal(top, left(book));
             Assert.Contains("Rivers of Quiet Glass", tree.Nodes[0].Text);
             Assert.Equal(string.Format("${0:N2}", 19.99M), Host.Text(Host.Get<NodeControl>(screen, "ncPrice"), tree.Nodes[0]));
         }

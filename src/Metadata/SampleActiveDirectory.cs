@@ -26,8 +26,8 @@ namespace QuataVik.FlexibleTreeView.Samples.Metadata
 
         protected override void InitializeData()
         {
-            // The callback runs for each created node; only groups get the informative layout,
-            // while users keep the default controls and the custom-drawn card.
+            // The callback runs for each created node; only groups get explicit rules, and the
+            // users beneath them take those rules through StopAtFilter, with the custom-drawn card.
             ActiveDirectoryHelper.Instance.FillTreeView(tvSampleContent, (OnNodeCreatedCallback)delegate(UserNode pNode, bool pIsGroup)
             {
                 if (pIsGroup)
