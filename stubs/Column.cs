@@ -158,6 +158,13 @@ namespace QuataVik.FlexibleTreeView.Column
             m_Tree.OnOptionsChanged();
         }
 
+        /// <summary>Puts pColumn just before pTarget, or just after it.</summary>
+        internal void Move(TreeColumn pColumn, TreeColumn pTarget, bool pAfter)
+        {
+            m_List.Remove(pColumn);
+            m_List.Insert(m_List.IndexOf(pTarget) + (pAfter ? 1 : 0), pColumn);
+        }
+
         /// <summary>The column with this header text, or null.</summary>
         public TreeColumn Find(string pText)
         {

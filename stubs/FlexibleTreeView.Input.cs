@@ -219,7 +219,7 @@ namespace QuataVik.FlexibleTreeView
         protected override void OnMouseMove(MouseEventArgs pArgs)
         {
             base.OnMouseMove(pArgs);
-            if (ResizeColumnMouseMove(pArgs))
+            if (ResizeColumnMouseMove(pArgs) || MoveColumnMouseMove(pArgs))
                 return;
             // Moves reported without a change of position (after a repaint) keep the hot node,
             // so a row that grows when hot does not hand the hot state to its neighbour.

@@ -19,6 +19,9 @@ namespace QuataVik.FlexibleTreeView
         private bool m_SortFrozen, m_InColumnSort;
         private TreeColumn m_ResizedColumn;
         private int m_ResizeOffset;
+        private TreeColumn m_PressedColumn;
+        private Point m_PressPoint;
+        private bool m_ColumnDragged;
 
         /// <summary>Sorts every level again by the current sort columns (or sortable controls).</summary>
         public void ReSort()
@@ -202,7 +205,10 @@ namespace QuataVik.FlexibleTreeView
                     dropDown.DropDownContent.Show(this, new Point(buttonLeft, BorderWidth + HeaderHeight));
                 return;
             }
-            CycleSortOrder(column, (ModifierKeys & Keys.Control) != 0);
+            // The release tells a click (sorts) from a drag (moves the column).
+            m_PressedColumn = column;
+            m_PressPoint = pArgs.Location;
+            m_ColumnDragged = false;
         }
 
         /// <summary>The column whose right edge is under the client x (a resize grip), or null.</summary>
@@ -237,9 +243,38 @@ namespace QuataVik.FlexibleTreeView
             return true;
         }
 
+        /// <summary>A pressed header that moves past the drag size is dragged; true while one is pressed.</summary>
+        private bool MoveColumnMouseMove(MouseEventArgs pArgs)
+        {
+            if (m_PressedColumn == null || pArgs.Button != MouseButtons.Left)
+            {
+                m_PressedColumn = null;
+                return false;
+            }
+            Size size = SystemInformation.DragSize;
+            if (Math.Abs(pArgs.X - m_PressPoint.X) > size.Width / 2 || Math.Abs(pArgs.Y - m_PressPoint.Y) > size.Height / 2)
+                m_ColumnDragged = true;
+            return true;
+        }
+
+        /// <summary>Puts the column before the column under the client x, or after it when x is past that one's middle.</summary>
+        private void MoveColumn(TreeColumn pColumn, int pX)
+        {
+            TreeColumn target = ColumnAtX(pX);
+            if (target == null || target == pColumn)
+                return;
+            Columns.Move(pColumn, target, pX - BorderWidth + m_HScroll.Value >= target.Left + target.ActualWidth / 2);
+            OnColumnsWidthChanged();
+        }
+
         protected override void OnMouseUp(MouseEventArgs pArgs)
         {
             m_ResizedColumn = null;
+            if (m_PressedColumn != null && m_ColumnDragged)
+                MoveColumn(m_PressedColumn, pArgs.X);
+            else if (m_PressedColumn != null)
+                CycleSortOrder(m_PressedColumn, (ModifierKeys & Keys.Control) != 0);
+            m_PressedColumn = null;
             base.OnMouseUp(pArgs);
         }
 

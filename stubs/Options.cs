@@ -121,7 +121,7 @@ namespace QuataVik.FlexibleTreeView
 
     public class ColumnOptions : TreeOptionGroup
     {
-        private bool m_ShowVertLines, m_ShowContextMenu;
+        private bool m_ShowVertLines, m_ShowContextMenu = true;
 
         public bool ShowVertLines { get { return m_ShowVertLines; } set { Set(ref m_ShowVertLines, value); } }
         public bool ShowContextMenu { get { return m_ShowContextMenu; } set { Set(ref m_ShowContextMenu, value); } }

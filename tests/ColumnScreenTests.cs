@@ -3,6 +3,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using QuataVik.Controls.TreeComboBox;
 using QuataVik.FlexibleTreeView;
+using QuataVik.FlexibleTreeView.Column;
 using QuataVik.FlexibleTreeView.Column.Controls;
 using QuataVik.FlexibleTreeView.NodeControls;
 using QuataVik.FlexibleTreeView.Nodes;
@@ -40,8 +41,7 @@ namespace Samples.Tests
 
                 // A click on the Position header sorts by it, and the combo box follows.
                 int x = tree.Columns[0].Width + tree.Columns[1].Width / 2;
-                typeof(Control).GetMethod("OnMouseDown", BindingFlags.Instance | BindingFlags.NonPublic)
-                    .Invoke(tree, new object[] { new MouseEventArgs(MouseButtons.Left, 1, x, 5, 0) });
+                Host.Press(tree, MouseButtons.Left, new System.Drawing.Point(x, 5));
                 Assert.Equal("Position, ascending", sortBy.SelectedItem);
                 Assert.Equal(SortOrder.None, tree.Columns[2].SortOrder);
                 Assert.Equal(new[] { "Developer", "Team lead", "Tester" },
@@ -106,6 +106,41 @@ namespace Samples.Tests
                 books.SelectedNode = books.Treeview.Nodes[2];
                 Assert.Equal("Salt and Cinder", books.Text);
                 Assert.Equal(new[] { "Salt and Cinder" }, Host.Rows(shown.Tree).Select(n => n.Text));
+            }
+        }
+
+        [Fact]
+        public void FillFreeSpaceMovesADraggedHeaderWithItsCellsAndSortsNothing()
+        {
+            using (Host host = new Host())
+            {
+                VisualSample shown = host.Open("Fill free space");
+                FlexibleTreeView tree = shown.Tree;
+                System.Drawing.Point price = Host.Header(tree, "Price");
+                Host.Drag(tree, Host.Header(tree, "Sum"), new System.Drawing.Point(price.X - 10, price.Y));
+                Assert.Equal(new[] { "Order item name", "Sum", "Price", "Count" }, tree.Columns.Select(c => c.Text));
+                Assert.Equal(SortOrder.None, tree.Columns.Find("Sum").SortOrder);
+
+                // The Sum cells go with their column; the new last column takes the free space.
+                System.Drawing.Rectangle cell = Host.CellBounds(tree, Host.Rows(tree)[0], Get<NodeNumeric>(shown, "nodeNumeric3"));
+                TreeColumn sum = tree.Columns.Find("Sum");
+                Assert.InRange(cell.Left, tree.BorderWidth + sum.Left, tree.BorderWidth + sum.Left + sum.ActualWidth);
+                Assert.True(tree.Columns.Find("Count").ActualWidth > tree.Columns.Find("Count").Width);
+            }
+        }
+
+        [Fact]
+        public void FillFreeSpaceHidesAColumnFromTheHeaderMenu()
+        {
+            using (Host host = new Host())
+            {
+                FlexibleTreeView tree = host.Open("Fill free space").Tree;
+                ContextMenuStrip menu = null;
+                tree.ColumnMenuShowing += (t, e) => menu = e.Menu;
+                Host.Press(tree, MouseButtons.Right, Host.Header(tree, "Price"));
+                menu.Items.OfType<ToolStripMenuItem>().First(i => i.Text == "Sum").PerformClick();
+                menu.Close();
+                Assert.False(tree.Columns.Find("Sum").Visible);
             }
         }
     }

@@ -148,6 +148,15 @@ namespace Samples.Tests
             pControl.GetType().GetMethod("OnMouseUp", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(pControl, new object[] { args });
         }
 
+        /// <summary>A left press at pFrom, a move to pTo and the release there, as a drag with the mouse delivers them.</summary>
+        public static void Drag(Control pControl, Point pFrom, Point pTo)
+        {
+            string[] names = { "OnMouseDown", "OnMouseMove", "OnMouseUp" };
+            Point[] at = { pFrom, pTo, pTo };
+            for (int i = 0; i < names.Length; i++)
+                pControl.GetType().GetMethod(names[i], BindingFlags.Instance | BindingFlags.NonPublic).Invoke(pControl, new object[] { new MouseEventArgs(MouseButtons.Left, 1, at[i].X, at[i].Y, 0) });
+        }
+
         /// <summary>The middle of a column's header, in the tree's client coordinates.</summary>
         public static Point Header(FlexibleTreeView pTree, string pColumnText)
         {
