@@ -87,7 +87,7 @@ namespace QuataVik.FlexibleTreeView.NodeControls
             get { return null; }
         }
 
-        public Color GetTextColor(Node pNode, DrawContext pContext)
+        public virtual Color GetTextColor(Node pNode, DrawContext pContext)
         {
             if (m_Tree != null && !m_Tree.Enabled)
                 return SystemColors.GrayText;

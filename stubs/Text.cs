@@ -391,9 +391,9 @@ namespace QuataVik.FlexibleTreeView
             System.Drawing.Imaging.BitmapData data = pImage.LockBits(new Rectangle(Point.Empty, pImage.Size), System.Drawing.Imaging.ImageLockMode.ReadWrite, System.Drawing.Imaging.PixelFormat.Format32bppArgb);
             int[] pixels = new int[data.Stride / 4 * data.Height];
             System.Runtime.InteropServices.Marshal.Copy(data.Scan0, pixels, 0, pixels.Length);
-            int solid = Color.FromArgb(255, pColor).ToArgb();
+            int solid = pColor.ToArgb();
             for (int i = 0; i < pixels.Length; i++)
-                pixels[i] = ((pixels[i] >> 24) & 0xFF) >= 128 ? solid : 0;
+                pixels[i] = ((pixels[i] >> 24) & 0xFF) >= (pColor.A + 1) / 2 ? solid : 0;
             System.Runtime.InteropServices.Marshal.Copy(pixels, 0, data.Scan0, pixels.Length);
             pImage.UnlockBits(data);
         }

@@ -122,6 +122,38 @@ namespace Samples.Tests
         }
 
         [Fact]
+        public void InboxFadesTheNewMessagesPreviewOverSeveralSteps()
+        {
+            using (Host host = new Host())
+            {
+                VisualSample screen = host.Open("Inbox");
+                Host.Get<Button>(screen, "bAddMessage").PerformClick();
+                MessageNode message = (MessageNode)Host.Get<System.Collections.Generic.List<Node>>(screen, "newMessages").Last();
+                NodeControl preview = Host.Get<NodeControl>(screen, "textPreview");
+                message.EnsureVisible();
+                System.Reflection.MethodInfo tick = screen.GetType().GetMethod("timerFadeOutPreview_Tick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+                float full = Darkest(screen.Tree, message, preview);
+                for (int i = 0; i < 66; i++)
+                    tick.Invoke(screen, new object[] { null, EventArgs.Empty });
+                float fading = Darkest(screen.Tree, message, preview);
+                Assert.True(fading > full + 0.2f && fading < 0.9f, full + " then " + fading);
+            }
+        }
+
+        /// <summary>The brightness of the darkest pixel the control shows for the node.</summary>
+        private static float Darkest(FlexibleTreeView pTree, Node pNode, NodeControl pControl)
+        {
+            Bitmap shot = Host.Snapshot(pTree);
+            Rectangle cell = Host.CellBounds(pTree, pNode, pControl);
+            cell.Intersect(new Rectangle(Point.Empty, shot.Size));
+            float darkest = 1f;
+            for (int x = cell.Left; x < cell.Right; x++)
+                for (int y = cell.Top; y < cell.Bottom; y++)
+                    darkest = Math.Min(darkest, shot.GetPixel(x, y).GetBrightness());
+            return darkest;
+        }
+
+        [Fact]
         public void TextAutoWrapWrapsTheTextOnlyWhenAsked()
         {
             using (Host host = new Host())

@@ -1,3 +1,4 @@
+using System.Drawing;
 using QuataVik.FlexibleTreeView.NodeControls;
 using QuataVik.FlexibleTreeView.Nodes;
 
@@ -22,6 +23,16 @@ namespace QuataVik.FlexibleTreeView.Samples.UseCases.NodeControls.ColumnSpan
             if (!IsPreviewVisible(pNode))
                 return (int) eObjectVisibility.Hidden;
             return base.IsVisibleForNode(pNode);
+        }
+
+        /// <summary>
+        /// The preview text is drawn with the message's PreviewOpacity as its alpha, so it fades out.
+        /// </summary>
+        public override Color GetTextColor(Node pNode, DrawContext pContext)
+        {
+            Color lColor = base.GetTextColor(pNode, pContext);
+            MessageNode lNode = pNode as MessageNode;
+            return lNode == null ? lColor : Color.FromArgb(lNode.PreviewOpacity, lColor);
         }
     }
 }
