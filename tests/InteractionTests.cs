@@ -79,6 +79,27 @@ namespace Samples.Tests
         }
 
         [Fact]
+        public void EmployeeListEditsADateAndATimeInPlaceAndKeepsThem()
+        {
+            using (Host host = new Host())
+            {
+                VisualSample shown = host.Open("Employee list");
+                FlexibleTreeView tree = shown.Tree;
+                NodeControl birthday = Host.Get<NodeControl>(shown, "ncBirthday"), shift = Host.Get<NodeControl>(shown, "ncShiftStart");
+                Node anna = tree.Nodes[0].Nodes[0];
+                Click(tree, At(tree, anna, birthday));
+                Click(tree, At(tree, anna, birthday));
+                tree.Editor.Text = new DateTime(1970, 5, 17).ToString();
+                Call(tree.Editor, "OnKeyDown", new KeyEventArgs(Keys.Enter));
+                Click(tree, At(tree, anna, shift));
+                tree.Editor.Text = DateTime.Today.AddHours(9.75).ToString();
+                Call(tree.Editor, "OnLeave", EventArgs.Empty);
+                Assert.Equal(new DateTime(1970, 5, 17).ToShortDateString(), Host.Text(birthday, anna));
+                Assert.Equal(DateTime.Today.AddHours(9.75).ToShortTimeString(), Host.Text(shift, anna));
+            }
+        }
+
+        [Fact]
         public void OrderBookShowsTheHotBooksControlsAndTheSelectorsAlwaysShowsThemForAll()
         {
             using (Host host = new Host())

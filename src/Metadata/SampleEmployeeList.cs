@@ -211,24 +211,30 @@ namespace QuataVik.FlexibleTreeView.Samples.Metadata
             // 
             // ncBirthday
             // 
+            this.ncBirthday.ApplyChangesOnLostFocus = true;
             this.ncBirthday.ColumnId = 1;
             this.ncBirthday.ContentAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.ncBirthday.DataFieldName = "Birthday";
+            this.ncBirthday.Editable = true;
             this.ncBirthday.ShowDate = true;
             // 
             // ncShiftStart
             // 
+            this.ncShiftStart.ApplyChangesOnLostFocus = true;
             this.ncShiftStart.ColumnId = 2;
             this.ncShiftStart.ContentAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.ncShiftStart.DataFieldName = "ShiftStart";
+            this.ncShiftStart.Editable = true;
             this.ncShiftStart.ShowDate = false;
             this.ncShiftStart.ShowTime = true;
             // 
             // ncLastLogin
             // 
+            this.ncLastLogin.ApplyChangesOnLostFocus = true;
             this.ncLastLogin.ColumnId = 3;
             this.ncLastLogin.ContentAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.ncLastLogin.DataFieldName = "LastLogin";
+            this.ncLastLogin.Editable = true;
             this.ncLastLogin.ShowDate = true;
             this.ncLastLogin.ShowTime = true;
             // 
