@@ -146,6 +146,27 @@ namespace Samples.Tests
         }
 
         [Fact]
+        public void ImageAnimationShowsTheUserGroupFramesEachInItsOwnColour()
+        {
+            using (Host host = new Host())
+            {
+                VisualSample screen = host.Open("Image animation");
+                Host.Get<CheckBox>(screen, "checkBox1").Checked = true;
+                Rectangle cell = Host.CellBounds(screen.Tree, screen.Tree.Nodes[1], Host.Get<NodeControl>(screen, "nodeImage1"));
+                System.Collections.Generic.HashSet<int> colours = new System.Collections.Generic.HashSet<int>();
+                for (int i = 0; i < 40 && colours.Count < 3; i++)
+                {
+                    screen.Tree.Refresh();
+                    colours.Add(Middle(Host.Snapshot(screen.Tree), cell).ToArgb());
+                    Thread.Sleep(30);
+                    Host.Pump();
+                }
+                Assert.Equal(3, colours.Count);
+                Assert.DoesNotContain(screen.Tree.BackColor.ToArgb(), colours);
+            }
+        }
+
+        [Fact]
         public void DynamicImagesGrowTheRowOfTheNodeThatGetsAnImage()
         {
             using (Host host = new Host())
