@@ -3,6 +3,7 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Linq;
 using System.Reflection;
 using QuataVik.FlexibleTreeView.Column;
 using QuataVik.FlexibleTreeView.Events.DataBinding;
@@ -63,8 +64,13 @@ namespace QuataVik.FlexibleTreeView
         {
             m_NeedsBuild = false;
             m_Tree.BeginUpdate();
+            // The bound nodes leave the tree in one step.
+            HashSet<Node> bound = new HashSet<Node>(m_Nodes);
+            m_Tree.Root.Nodes.SetOrder(m_Tree.Root.Nodes.Where(n => !bound.Contains(n)).ToList());
             foreach (Node node in m_Nodes)
-                node.Detach();
+                node.m_Parent = null;
+            if (m_Nodes.Count > 0)
+                m_Tree.OnNodeRemoved(m_Nodes[0]);
             m_Nodes.Clear();
             IList list = m_DataSource as IList;
             if (list != null && list.Count > 0)

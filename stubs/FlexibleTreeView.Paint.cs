@@ -128,13 +128,15 @@ namespace QuataVik.FlexibleTreeView
             bool hot = node == m_Hot && Options.Selection.HoverStyle != eHoverStyle.SelectionOnly;
             if (!selected && !hot)
                 return;
-            Rectangle area = HighlightArea(pRow, pOrigin, pRowBounds, pCells, selected);
+            // Soft select draws the hot node as a selection of an unfocused tree.
+            bool soft = !selected && Options.Selection.HoverStyle == eHoverStyle.SoftSelect;
+            Rectangle area = HighlightArea(pRow, pOrigin, pRowBounds, pCells, selected || soft);
             if (area.Width <= 0 || area.Height <= 0)
                 return;
             Color begin, end;
-            if (selected)
+            if (selected || soft)
             {
-                bool focused = Focused;
+                bool focused = Focused && !soft;
                 begin = GetThemeColor(focused ? Themes.eColor.ecFocusedRowBegin : Themes.eColor.ecSelectedRowBegin);
                 end = GetThemeColor(focused ? Themes.eColor.ecFocusedRowEnd : Themes.eColor.ecSelectedRowEnd);
             }
@@ -175,7 +177,7 @@ namespace QuataVik.FlexibleTreeView
                 if (first != null)
                     right = first.Left + first.ActualWidth;
             }
-            else if (!pSelected && (hover == eHoverStyle.HighlightPartialRow || hover == eHoverStyle.SoftSelect))
+            else if (!pSelected && hover == eHoverStyle.HighlightPartialRow)
                 right = Math.Max(right, pRowBounds.Width);
             return new Rectangle(pOrigin.X + left, pOrigin.Y, Math.Max(0, right - left), pRow.Height);
         }

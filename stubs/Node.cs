@@ -277,7 +277,7 @@ namespace QuataVik.FlexibleTreeView.Nodes
         public virtual Color GetColor(NodeControl pControl, eColor pColor)
         {
             FlexibleTreeView tree = Treeview;
-            return tree != null ? tree.ForeColor : SystemColors.WindowText;
+            return tree != null ? tree.GetThemeColor(pColor) : SystemColors.WindowText;
         }
 
         /// <summary>Decides whether the node is shown when the tree filters its nodes.</summary>

@@ -383,8 +383,20 @@ namespace QuataVik.FlexibleTreeView.NodeControls
 
     public class NodeTextBox : TextNodeControl
     {
-        public bool SupportHtml { get; set; }
-        public eTextWrapMode TextWrapMode { get; set; }
+        private bool m_SupportHtml;
+        private eTextWrapMode m_TextWrapMode;
+
+        public bool SupportHtml
+        {
+            get { return m_SupportHtml; }
+            set { m_SupportHtml = value; Invalidate(); }
+        }
+
+        public eTextWrapMode TextWrapMode
+        {
+            get { return m_TextWrapMode; }
+            set { m_TextWrapMode = value; Invalidate(); }
+        }
 
         internal override bool Html
         {
@@ -453,10 +465,21 @@ namespace QuataVik.FlexibleTreeView.NodeControls
         /// <summary>Node member whose image is shown while the mouse is over the image.</summary>
         public string HoverDataFieldName { get; set; }
         public bool UseHoverImageForSelectedNode { get; set; }
+        private bool m_UseStateImages, m_SupportAnimation;
+
         /// <summary>Nodes with children show the tree's StateImages.</summary>
-        public bool UseStateImages { get; set; }
+        public bool UseStateImages
+        {
+            get { return m_UseStateImages; }
+            set { m_UseStateImages = value; Invalidate(); }
+        }
+
         /// <summary>A bound ImageAnimationContext is animated.</summary>
-        public bool SupportAnimation { get; set; }
+        public bool SupportAnimation
+        {
+            get { return m_SupportAnimation; }
+            set { m_SupportAnimation = value; Invalidate(); }
+        }
         public int AnimationDelay { get; set; }
 
         public NodeImage()
@@ -544,6 +567,15 @@ namespace QuataVik.FlexibleTreeView.NodeControls
         internal override string DefaultDataFieldName
         {
             get { return "CheckState"; }
+        }
+
+        /// <summary>No key while the column holds a control that shows a value (the box sorts only alone).</summary>
+        internal override object GetSortValue(Node pNode)
+        {
+            foreach (NodeControl control in m_Tree.NodeControls)
+                if (control.ColumnId == ColumnId && control is TextNodeControl)
+                    return null;
+            return base.GetSortValue(pNode);
         }
 
         internal override Size MeasureContent(Node pNode, Graphics pGraphics, int pWidth)

@@ -97,7 +97,17 @@ namespace QuataVik.FlexibleTreeView
 
         public eHoverStyle HoverStyle { get { return m_HoverStyle; } set { Set(ref m_HoverStyle, value); } }
         public eNodeHighlightMode HighlightMode { get { return m_HighlightMode; } set { Set(ref m_HighlightMode, value); } }
-        public eNodeSelectionMode SelectionMode { get { return m_SelectionMode; } set { Set(ref m_SelectionMode, value); } }
+        /// <summary>Single keeps only the focused node selected.</summary>
+        public eNodeSelectionMode SelectionMode
+        {
+            get { return m_SelectionMode; }
+            set
+            {
+                Set(ref m_SelectionMode, value);
+                if (value == eNodeSelectionMode.Single && m_Tree != null && m_Tree.SelectedNodes.Count > 1)
+                    m_Tree.SelectedNode = m_Tree.SelectedNode;
+            }
+        }
         public bool HideSelection { get { return m_HideSelection; } set { Set(ref m_HideSelection, value); } }
         public bool AllowEmptySelection { get { return m_AllowEmptySelection; } set { Set(ref m_AllowEmptySelection, value); } }
     }

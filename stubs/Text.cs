@@ -56,12 +56,12 @@ namespace QuataVik.FlexibleTreeView
             return RichText.Layout(pText, false, pFont, Color.Black, int.MaxValue, false, pContext.Graphics ?? DrawContext.MeasureGraphics).Size;
         }
 
-        /// <summary>Draws the text into the bounds of the context, wrapping at their width.</summary>
+        /// <summary>Draws the text into the bounds of the context on one line, as MeasureText measures it.</summary>
         public static void DrawText(string pText, DrawContext pContext, Font pFont, Color pColor)
         {
             if (string.IsNullOrEmpty(pText))
                 return;
-            RichText.Layout(pText, false, pFont, pColor, pContext.Bounds.Width, true, pContext.Graphics).Draw(pContext.Graphics, pContext.Bounds);
+            RichText.Layout(pText, false, pFont, pColor, pContext.Bounds.Width, false, pContext.Graphics).Draw(pContext.Graphics, pContext.Bounds);
         }
 
         public static void DrawText(string pText, DrawContext pContext, Font pFont, Color pColor, StringFormat pFormat)

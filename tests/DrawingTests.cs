@@ -84,7 +84,12 @@ namespace Samples.Tests
                 Rectangle message = Host.CellBounds(screen.Tree, node, Host.Get<NodeControl>(screen, "ncMessage"));
                 Assert.True(Host.RowHeight(screen.Tree, node) > closed);
                 Rectangle area = new Rectangle(message.X, message.Y + closed, message.Width, message.Height - closed);
-                Assert.True(Ink(Host.Snapshot(screen.Tree), area) > 10, "the access date is painted under the title");
+                Bitmap shot = Host.Snapshot(screen.Tree);
+                Assert.True(Ink(shot, area) > 10, "the access date is painted under the title");
+                // The date is drawn on the one line it is measured on, up to its end.
+                string date = string.Format("Access date: {0:G}", node.GetType().GetField("AccessDate").GetValue(node));
+                int width = TextLayoutHelper.MeasureText(date, new DrawContext(null, Rectangle.Empty), node.GetFont(Host.Get<NodeControl>(screen, "ncMessage"), null)).Width;
+                Assert.True(Ink(shot, new Rectangle(area.X + width * 3 / 4, area.Y, width / 4, area.Height)) > 10, "the end of the access date is painted");
             }
         }
 
@@ -115,8 +120,10 @@ namespace Samples.Tests
                 Node parent = screen.Tree.Nodes[0];
                 float opacity;
                 Assert.Same(parent.Expanded ? screen.Tree.StateImages.GroupExpanded : screen.Tree.StateImages.GroupCollapsed, image.GetImage(parent, out opacity));
+                int left = Host.CellBounds(screen.Tree, parent, screen.Tree.NodeControls.Last()).X;
                 Host.Get<CheckBox>(screen, "checkBox1").Checked = false;
                 Assert.Same(NodeControl.ReadField(parent, "Image"), image.GetImage(parent, out opacity));
+                Assert.True(Host.CellBounds(screen.Tree, parent, screen.Tree.NodeControls.Last()).X < left, "the text moves into the place of the state image at once");
             }
         }
 

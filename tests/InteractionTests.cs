@@ -154,6 +154,49 @@ namespace Samples.Tests
             }
         }
 
+        [Fact]
+        public void InteractiveDropDownOpensItsRegroupedTreeAndAHeadingLeavesTheCurrentValue()
+        {
+            using (Host host = new Host())
+            {
+                VisualSample shown = host.Open("Interactive drop-down items");
+                NodeWithControl color = (NodeWithControl)shown.Tree.Nodes[1];
+                TreeComboBox combo = (TreeComboBox)color.Container.Control;
+                Call(combo, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
+                Call(combo, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
+                Host.Get<CheckBox>(shown, "cbGroupItems").Checked = false;
+                Host.Get<CheckBox>(shown, "cbGroupItems").Checked = true;
+                Call(combo, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
+                FlexibleTreeView list = combo.Treeview;
+                Assert.True(list.Parent != null && list.Visible, "the drop-down shows the new tree");
+                Click(list, At(list, list.Nodes.First(n => n.Text == "Cold"), null));
+                Assert.Equal("Red", combo.Text);
+                Assert.Equal("Red", Host.Text(Host.Get<NodeControl>(shown, "ncValue"), color));
+            }
+        }
+
+        [Fact]
+        public void HoverModeSoftSelectDrawsTheHotNodeAsAnUnfocusedSelectionInTheHoverTextColour()
+        {
+            using (Host host = new Host())
+            {
+                VisualSample shown = host.Open("Hover mode");
+                FlexibleTreeView tree = shown.Tree;
+                Node task = tree.Nodes[1].Nodes[0];
+                Hover(tree, task);
+                NodeControl name = tree.NodeControls.First();
+                Assert.Equal(tree.ThemeManager.GetColor(QuataVik.FlexibleTreeView.Themes.eColor.TextMouseHover), name.GetTextColor(task, null));
+                Rectangle first = Host.CellBounds(tree, task, name), last = Host.CellBounds(tree, task, tree.NodeControls.Last());
+                Point inCell = new Point(first.Right - 3, first.Y + first.Height / 2), beyond = new Point(last.Right + 20, inCell.Y);
+                Bitmap soft = Host.Snapshot(tree);
+                Assert.NotEqual(tree.BackColor.ToArgb(), soft.GetPixel(inCell.X, inCell.Y).ToArgb());
+                Assert.Equal(tree.BackColor.ToArgb(), soft.GetPixel(beyond.X, beyond.Y).ToArgb());
+                Host.Get<RadioButton>(shown, "rbPartialRow").Checked = true;
+                Hover(tree, task);
+                Assert.NotEqual(tree.BackColor.ToArgb(), Host.Snapshot(tree).GetPixel(beyond.X, beyond.Y).ToArgb());
+            }
+        }
+
         /// <summary>Whether a hosted control shows in its tree.</summary>
         private static bool Shown(Control pControl)
         {

@@ -127,6 +127,24 @@ namespace Samples.Tests
         }
 
         [Fact]
+        public void SelectionModeSingleKeepsOnlyTheFocusedNodeSelected()
+        {
+            using (Host host = new Host())
+            {
+                VisualSample screen = host.Open("Selection mode");
+                FlexibleTreeView tree = screen.Tree;
+                tree.SelectedNode = tree.Nodes[0].Nodes[0];
+                // As Ctrl+clicks on them do.
+                foreach (Node node in tree.Nodes.Skip(1))
+                    tree.SelectedNodes.Add(node.Nodes[0]);
+                tree.SetFocusedNode(tree.Nodes[4].Nodes[0]);
+                Host.Get<RadioButton>(screen, "rbSingle").Checked = true;
+                Assert.Equal(new[] { tree.Nodes[4].Nodes[0] }, tree.SelectedNodes);
+                Assert.Equal("Selected nodes: 1", Host.Get<Label>(screen, "lSelected").Text);
+            }
+        }
+
+        [Fact]
         public void WindowsExplorerKeepsFoldersBeforeFilesWhenSortedByName()
         {
             string folder = Host.NewFolder();
@@ -139,6 +157,10 @@ namespace Samples.Tests
                 FlexibleTreeView tree = screen.Tree;
                 Node node = Host.ExpandTo(tree, folder);
                 Assert.Equal(new[] { "middle", "a.txt", "z.txt" }, Texts(node.Nodes));
+                // A box ticked with the space key does not change the order by name.
+                node.Nodes[1].Focus();
+                typeof(Control).GetMethod("OnKeyDown", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(tree, new object[] { new KeyEventArgs(Keys.Space) });
+                Assert.Equal(eCheckState.Checked, node.Nodes[1].CheckState);
                 Host.Press(tree, MouseButtons.Left, Host.Header(tree, "Name"));
                 Assert.Equal(SortOrder.Descending, tree.Columns.Find("Name").SortOrder);
                 Assert.Equal(new[] { "middle", "z.txt", "a.txt" }, Texts(node.Nodes));

@@ -65,7 +65,7 @@ namespace Samples.Tests
                 Assert.Equal(Color.FromArgb(64, 64, 64), text.GetTextColor(item, null));
                 Host.Get<CheckBox>(screen, "cbCustomStyles").Checked = false;
                 Assert.Null(group.Style.Font);
-                Assert.Equal(tree.ForeColor, text.GetTextColor(item, null));
+                Assert.Equal(tree.ThemeManager.GetColor(QuataVik.FlexibleTreeView.Themes.eColor.Text), text.GetTextColor(item, null));
                 Host.Get<CheckBox>(screen, "cbEnabled").Checked = false;
                 Assert.Equal(SystemColors.GrayText, text.GetTextColor(item, null));
             }

@@ -108,11 +108,14 @@ namespace QuataVik.FlexibleTreeView.Samples.Metadata
 
         private void comboBox_SelectedIndexChanged(object sender, EventArgs e)
         {
-            // A group heading is no value, so picking one changes nothing.
+            // A group heading is no value, so picking one changes nothing: the combo shows the current value again.
             TreeComboBox comboBox = (TreeComboBox)sender;
-            if (comboBox.SelectedNode == null || comboBox.SelectedNode.HasChildren)
-                return;
             ChoiceNode node = (ChoiceNode)ControlContainer.GetControlNode(sender);
+            if (comboBox.SelectedNode == null || comboBox.SelectedNode.HasChildren)
+            {
+                comboBox.SelectedNode = node.Items.Root.FindChildNodeByText<Node>(node.Value, false);
+                return;
+            }
             node.Value = comboBox.SelectedNode.Text;
         }
 

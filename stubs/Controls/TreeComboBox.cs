@@ -30,6 +30,10 @@ namespace QuataVik.Controls.TreeComboBox
                 m_Treeview = value;
                 if (m_Treeview != null)
                     m_Treeview.MouseUp += Treeview_MouseUp;
+                // The drop-down is built again around the new tree when it opens.
+                if (m_DropDown != null)
+                    m_DropDown.Dispose();
+                m_DropDown = null;
             }
         }
 
@@ -39,13 +43,14 @@ namespace QuataVik.Controls.TreeComboBox
             set
             {
                 m_SelectedNode = value;
+                // The tree is selected first: SelectedIndex raises SelectedIndexChanged, whose handler may pick another node.
+                if (value != null && m_Treeview != null && m_Treeview.SelectedNode != value)
+                    m_Treeview.SelectedNode = value;
                 Items.Clear();
                 if (value != null)
                 {
                     Items.Add(Regex.Replace(value.Text ?? string.Empty, "<[^>]*>", string.Empty));
                     SelectedIndex = 0;
-                    if (m_Treeview != null && m_Treeview.SelectedNode != value)
-                        m_Treeview.SelectedNode = value;
                 }
             }
         }
