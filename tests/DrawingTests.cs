@@ -84,7 +84,12 @@ namespace Samples.Tests
                 Rectangle message = Host.CellBounds(screen.Tree, node, Host.Get<NodeControl>(screen, "ncMessage"));
                 Assert.True(Host.RowHeight(screen.Tree, node) > closed);
                 Rectangle area = new Rectangle(message.X, message.Y + closed, message.Width, message.Height - closed);
-                Assert.True(Ink(Host.Snapshot(screen.Tree), area) > 10, "the access date is painted under the title");
+                Bitmap shot = Host.Snapshot(screen.Tree);
+                Assert.True(Ink(shot, area) > 10, "the access date is painted under the title");
+                // The date is drawn on the one line it is measured on, up to its end.
+                string date = string.Format("Access date: {0:G}", node.GetType().GetField("AccessDate").GetValue(node));
+                int width = TextLayoutHelper.MeasureText(date, new DrawContext(null, Rectangle.Empty), node.GetFont(Host.Get<NodeControl>(screen, "ncMessage"), null)).Width;
+                Assert.True(Ink(shot, new Rectangle(area.X + width * 3 / 4, area.Y, width / 4, area.Height)) > 10, "the end of the access date is painted");
                 // A row without a photo measures an empty photo area, which is then neither opened nor painted.
                 screen.Tree.SelectedNode = screen.Tree.Nodes[1];
                 Host.Snapshot(screen.Tree);
@@ -106,7 +111,10 @@ namespace Samples.Tests
                 Assert.True(Host.CellBounds(tree, user, info).Height > closed, "the hot user opens its card");
                 Node group = tree.Nodes[0];
                 tree.SetHotNode(group);
-                Assert.True(Ink(Host.Snapshot(tree), Host.CellBounds(tree, group, info)) > 10, "the hot group shows its name");
+                Bitmap shot = Host.Snapshot(tree);
+                Rectangle cell = Host.CellBounds(tree, group, info);
+                // The name is drawn in the hover text colour, darker than the hover highlight behind it.
+                Assert.True(Enumerable.Range(cell.Left, cell.Width).Count(x => shot.GetPixel(x, cell.Top + cell.Height / 2).GetBrightness() < 0.6f) > 5, "the hot group shows its name");
             }
         }
 
@@ -137,8 +145,10 @@ namespace Samples.Tests
                 Node parent = screen.Tree.Nodes[0];
                 float opacity;
                 Assert.Same(parent.Expanded ? screen.Tree.StateImages.GroupExpanded : screen.Tree.StateImages.GroupCollapsed, image.GetImage(parent, out opacity));
+                int left = Host.CellBounds(screen.Tree, parent, screen.Tree.NodeControls.Last()).X;
                 Host.Get<CheckBox>(screen, "checkBox1").Checked = false;
                 Assert.Same(NodeControl.ReadField(parent, "Image"), image.GetImage(parent, out opacity));
+                Assert.True(Host.CellBounds(screen.Tree, parent, screen.Tree.NodeControls.Last()).X < left, "the text moves into the place of the state image at once");
             }
         }
 

@@ -164,7 +164,7 @@ namespace Samples.Tests
         {
             Bitmap shot = Host.Snapshot(pTree);
             Rectangle cell = Host.CellBounds(pTree, pNode, pControl);
-            cell.Intersect(new Rectangle(Point.Empty, shot.Size));
+            cell.Intersect(Rectangle.Inflate(new Rectangle(Point.Empty, shot.Size), -pTree.BorderWidth, -pTree.BorderWidth));
             float darkest = 1f;
             for (int x = cell.Left; x < cell.Right; x++)
                 for (int y = cell.Top; y < cell.Bottom; y++)
