@@ -69,6 +69,7 @@ namespace QuataVik.FlexibleTreeView
             m_Tree.Root.Nodes.SetOrder(m_Tree.Root.Nodes.Where(n => !bound.Contains(n)).ToList());
             foreach (Node node in m_Nodes)
                 node.m_Parent = null;
+            // One call drops the selected, focused and hot state of every node that left the tree.
             if (m_Nodes.Count > 0)
                 m_Tree.OnNodeRemoved(m_Nodes[0]);
             m_Nodes.Clear();

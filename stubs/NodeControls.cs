@@ -633,10 +633,11 @@ namespace QuataVik.FlexibleTreeView.NodeControls
             get { return true; }
         }
 
-        /// <summary>Open for the hot or selected node (always, without AutoExpand), unless its measured area is empty.</summary>
-        internal bool IsOpen(Node pNode, Graphics pGraphics, int pWidth)
+        /// <summary>The area under the title, measured for the hot or selected node (for every node without AutoExpand);
+        /// empty for a closed node. A node whose area is empty stays closed.</summary>
+        internal Size OpenArea(Node pNode, Graphics pGraphics, int pWidth)
         {
-            return (!AutoExpand || (m_Tree != null && (pNode.IsHot || pNode.IsSelected))) && !MeasureArea(pNode, pGraphics, pWidth).IsEmpty;
+            return !AutoExpand || (m_Tree != null && (pNode.IsHot || pNode.IsSelected)) ? MeasureArea(pNode, pGraphics, pWidth) : Size.Empty;
         }
 
         internal virtual Font TitleFont(Node pNode)
@@ -646,7 +647,7 @@ namespace QuataVik.FlexibleTreeView.NodeControls
 
         internal RichText LayoutTitle(Node pNode, Graphics pGraphics, int pWidth)
         {
-            if (!ShowTitleWhenExpanded && IsOpen(pNode, pGraphics, pWidth))
+            if (!ShowTitleWhenExpanded && !OpenArea(pNode, pGraphics, pWidth).IsEmpty)
                 return null;
             string title = FormatValue(pNode, GetValue(pNode), m_DisplayFormat);
             if (string.IsNullOrEmpty(title))
@@ -663,11 +664,9 @@ namespace QuataVik.FlexibleTreeView.NodeControls
         {
             RichText title = LayoutTitle(pNode, pGraphics, pWidth);
             Size size = title == null ? Size.Empty : title.Size;
-            if (IsOpen(pNode, pGraphics, pWidth))
-            {
-                Size area = MeasureArea(pNode, pGraphics, pWidth);
+            Size area = OpenArea(pNode, pGraphics, pWidth);
+            if (!area.IsEmpty)
                 size = new Size(Math.Max(size.Width, area.Width), size.Height + area.Height);
-            }
             return size;
         }
 
@@ -685,11 +684,9 @@ namespace QuataVik.FlexibleTreeView.NodeControls
                 title.Draw(pContext.Graphics, bounds);
                 top = title.Size.Height;
             }
-            if (IsOpen(pNode, pContext.Graphics, pContext.Bounds.Width))
-            {
-                Size area = MeasureArea(pNode, pContext.Graphics, pContext.Bounds.Width);
+            Size area = OpenArea(pNode, pContext.Graphics, pContext.Bounds.Width);
+            if (!area.IsEmpty)
                 PaintArea(pNode, new DrawContext(pContext.Graphics, new Rectangle(pContext.Bounds.X, pContext.Bounds.Y + top, pContext.Bounds.Width, Math.Min(area.Height, pContext.Bounds.Height - top))));
-            }
         }
 
         internal override bool MouseDown(Node pNode, Rectangle pContent, Point pPoint, MouseButtons pButton)
