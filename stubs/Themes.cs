@@ -41,7 +41,15 @@ namespace QuataVik.FlexibleTreeView.Themes
                     pGraphics.FillRectangle(brush, pBounds);
                 return;
             }
-            using (LinearGradientBrush brush = new LinearGradientBrush(pBounds, Top, Bottom, Angle))
+            // The gradient runs between two points across the bounds: built from the bounds and the angle, a row much
+            // wider than high gets a matrix that Mono's drawing layer can't take once the row lies further down, and
+            // that layer then fills it with whatever pattern it drew last.
+            double angle = Angle * Math.PI / 180;
+            float cos = (float)Math.Round(Math.Cos(angle), 6), sin = (float)Math.Round(Math.Sin(angle), 6);
+            float half = (Math.Abs(pBounds.Width * cos) + Math.Abs(pBounds.Height * sin)) / 2;
+            PointF center = new PointF(pBounds.X + pBounds.Width / 2f, pBounds.Y + pBounds.Height / 2f);
+            using (LinearGradientBrush brush = new LinearGradientBrush(new PointF(center.X - cos * half, center.Y - sin * half),
+                new PointF(center.X + cos * half, center.Y + sin * half), Top, Bottom))
                 pGraphics.FillRectangle(brush, pBounds);
         }
     }

@@ -69,6 +69,38 @@ namespace Samples.Tests
             }
         }
 
+        /// <summary>Issue 22: painted on the screen (not into a bitmap), the rows far down a wide window keep their grey gradient.</summary>
+        [Fact]
+        public void SummaryRowsDownAWideWindowKeepTheirGreyGradientOnTheScreen()
+        {
+            using (Host host = new Host())
+            {
+                host.Form.Bounds = new Rectangle(0, 0, 1280, 1024);
+                VisualSample sample = host.Open("General summaries");
+                Host.Get<NumericUpDown>(sample, "numTreeviewLevelsCount").Value = 5;
+                for (int added = 0; added < 4; added++)
+                    Host.Get<Button>(sample, "bAddTreeviewSummary").PerformClick();
+                FlexibleTreeView tree = sample.Tree;
+                List<Row> rows = tree.Rows.Where(r => r.Summary != null && tree.RowOrigin(r).Y + r.Height < tree.Height).ToList();
+                Assert.True(rows.Count >= 10 && tree.RowOrigin(rows.Last()).Y > 640, "rows down to " + tree.RowOrigin(rows.Last()).Y);
+                // The whole window is painted again, so the tree's rows are followed by the other controls' fills;
+                // the fault showed in most paints, not in all.
+                for (int paint = 0; paint < 3; paint++)
+                {
+                    host.Form.Refresh();
+                    Host.Pump();
+                    Bitmap screen = new Bitmap(tree.Width, tree.Height);
+                    using (Graphics g = Graphics.FromImage(screen))
+                        g.CopyFromScreen(tree.PointToScreen(Point.Empty), Point.Empty, screen.Size);
+                    foreach (Row row in rows)
+                    {
+                        Color back = screen.GetPixel(tree.Width - 30, tree.RowOrigin(row).Y + row.Height / 2);
+                        Assert.True(back.R >= 224 && back.R <= 246 && back.B - back.R >= 2 && back.B - back.R <= 14, tree.RowOrigin(row).Y + ": " + back);
+                    }
+                }
+            }
+        }
+
         [Fact]
         public void CustomAppearanceStylesTheStartupAndTheNewSummaries()
         {
