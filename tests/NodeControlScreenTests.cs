@@ -181,6 +181,24 @@ namespace Samples.Tests
         }
 
         [Fact]
+        public void PaletteRowsArePaintedWithTheNameColumnSortedEitherWayOrNot()
+        {
+            VisualSample screen = host.Open("Color manager");
+            FlexibleTreeView tree = screen.Tree;
+            CheckBox paint = Host.Get<CheckBox>(screen, "cbPaintRows");
+            Node palette = tree.Nodes.Single(n => n.Text == "Palette");
+            foreach (SortOrder order in new[] { SortOrder.Ascending, SortOrder.Descending, SortOrder.None })
+            {
+                Host.Press(tree, MouseButtons.Left, Host.Header(tree, "Name"));
+                Assert.Equal(order, tree.Columns.Find("Name").SortOrder);
+                paint.Checked = true;
+                Assert.All(palette.Nodes, n => Assert.Same(Host.Get<QuataVik.FlexibleTreeView.Themes.ColorGradient>(n, "Gradient"), n.Style.BgndEnabledColor));
+                paint.Checked = false;
+                Assert.All(palette.Nodes, n => Assert.Null(n.Style.BgndEnabledColor));
+            }
+        }
+
+        [Fact]
         public void ChosenControlsStretchOverTheFreeSpace()
         {
             VisualSample screen = host.Open("Fill free space (node control)");

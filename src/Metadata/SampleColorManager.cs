@@ -58,6 +58,8 @@ namespace QuataVik.FlexibleTreeView.Samples.Metadata
             }
         }
 
+        private Node m_Palette;
+
         public SampleColorManager()
         {
             InitializeComponent();
@@ -81,6 +83,7 @@ namespace QuataVik.FlexibleTreeView.Samples.Metadata
             background.AttachTo(tvSampleContent);
             Node palette = new Node("Palette");
             palette.AttachTo(tvSampleContent);
+            m_Palette = palette;
             new ColorNode("Sky", new ColorGradient(Color.FromArgb(190, 220, 255), Color.White)).AttachTo(palette);
             new ColorNode("Sand", new ColorGradient(Color.FromArgb(250, 230, 180), Color.FromArgb(255, 250, 235))).AttachTo(palette);
             new ColorNode("Mint", new ColorGradient(Color.FromArgb(190, 240, 200), Color.White)).AttachTo(palette);
@@ -110,7 +113,7 @@ namespace QuataVik.FlexibleTreeView.Samples.Metadata
         private void cbPaintRows_CheckedChanged(object sender, EventArgs e)
         {
             // A row painted in its own gradient shows the colour across the whole row.
-            foreach (Node node in tvSampleContent.Nodes[1].Nodes)
+            foreach (Node node in m_Palette.Nodes)
                 node.Style.BgndEnabledColor = cbPaintRows.Checked ? ((ColorNode)node).Gradient : null;
             tvSampleContent.FullRepaint();
         }
