@@ -121,6 +121,28 @@ namespace Samples.Tests
         }
 
         [Fact]
+        public void PriceAndDateRowsHoldTheirTextAtEveryPadding()
+        {
+            VisualSample screen = host.Open("Node controls");
+            FlexibleTreeView tree = screen.Tree;
+            ComboBox chosen = Host.Get<ComboBox>(screen, "cbControl");
+            NumericUpDown padding = Host.Get<NumericUpDown>(screen, "edPadding");
+            foreach (string name in new[] { "Release date", "Price" })
+                foreach (int value in new[] { 10, 5, 0 })
+                {
+                    chosen.SelectedItem = name;
+                    padding.Value = value;
+                    NodeControl control = Host.Get<NodeControl>(screen, name == "Price" ? "ncPrice" : "ncReleased");
+                    foreach (Node product in tree.Nodes.SelectMany(g => g.Nodes))
+                    {
+                        Rectangle cell = Host.CellBounds(tree, product, control);
+                        Assert.True(control.Measure(product, DrawContext.MeasureGraphics, cell.Width).Height <= cell.Height,
+                            name + " of " + product.Text + " is cut at padding " + value);
+                    }
+                }
+        }
+
+        [Fact]
         public void SecondColumnFollowsTheChosenDataFieldName()
         {
             VisualSample screen = host.Open("Data field name");

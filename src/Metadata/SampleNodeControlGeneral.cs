@@ -168,7 +168,7 @@ namespace QuataVik.FlexibleTreeView.Samples.Metadata
             this.tvSampleContent.NodeControls.Add(this.ncInStock);
             this.tvSampleContent.Options.Column.ShowVertLines = true;
             this.tvSampleContent.Options.NodeControl.NodeControlFilterMode = QuataVik.FlexibleTreeView.NodeControls.eNodeControlFilterMode.Static;
-            this.tvSampleContent.PreferredNodeHeight = 30;
+            this.tvSampleContent.PreferredNodeHeight = 36;
             this.tvSampleContent.Size = new System.Drawing.Size(348, 261);
             // 
             // panOptions
