@@ -121,6 +121,28 @@ namespace Samples.Tests
         }
 
         [Fact]
+        public void PriceAndDateRowsHoldTheirTextAtEveryPadding()
+        {
+            VisualSample screen = host.Open("Node controls");
+            FlexibleTreeView tree = screen.Tree;
+            ComboBox chosen = Host.Get<ComboBox>(screen, "cbControl");
+            NumericUpDown padding = Host.Get<NumericUpDown>(screen, "edPadding");
+            foreach (string name in new[] { "Release date", "Price" })
+                foreach (int value in new[] { 10, 5, 0 })
+                {
+                    chosen.SelectedItem = name;
+                    padding.Value = value;
+                    NodeControl control = Host.Get<NodeControl>(screen, name == "Price" ? "ncPrice" : "ncReleased");
+                    foreach (Node product in tree.Nodes.SelectMany(g => g.Nodes))
+                    {
+                        Rectangle cell = Host.CellBounds(tree, product, control);
+                        Assert.True(control.Measure(product, DrawContext.MeasureGraphics, cell.Width).Height <= cell.Height,
+                            name + " of " + product.Text + " is cut at padding " + value);
+                    }
+                }
+        }
+
+        [Fact]
         public void SecondColumnFollowsTheChosenDataFieldName()
         {
             VisualSample screen = host.Open("Data field name");
@@ -178,6 +200,24 @@ namespace Samples.Tests
             angle.Value = 0;
             Assert.Equal(0, Host.Get<QuataVik.FlexibleTreeView.Themes.ColorGradient>(sky, "Gradient").Angle);
             Assert.Equal(45, tree.Background.Color.Angle);
+        }
+
+        [Fact]
+        public void PaletteRowsArePaintedWithTheNameColumnSortedEitherWayOrNot()
+        {
+            VisualSample screen = host.Open("Color manager");
+            FlexibleTreeView tree = screen.Tree;
+            CheckBox paint = Host.Get<CheckBox>(screen, "cbPaintRows");
+            Node palette = tree.Nodes.Single(n => n.Text == "Palette");
+            foreach (SortOrder order in new[] { SortOrder.Ascending, SortOrder.Descending, SortOrder.None })
+            {
+                Host.Press(tree, MouseButtons.Left, Host.Header(tree, "Name"));
+                Assert.Equal(order, tree.Columns.Find("Name").SortOrder);
+                paint.Checked = true;
+                Assert.All(palette.Nodes, n => Assert.Same(Host.Get<QuataVik.FlexibleTreeView.Themes.ColorGradient>(n, "Gradient"), n.Style.BgndEnabledColor));
+                paint.Checked = false;
+                Assert.All(palette.Nodes, n => Assert.Null(n.Style.BgndEnabledColor));
+            }
         }
 
         [Fact]
