@@ -129,6 +129,7 @@ namespace QuataVik.FlexibleTreeView.Column
     {
         private readonly FlexibleTreeView m_Tree;
         private readonly List<TreeColumn> m_List = new List<TreeColumn>();
+        private readonly List<TreeColumn> m_Shown = new List<TreeColumn>();
 
         internal TreeColumnCollection(FlexibleTreeView pTree)
         {
@@ -155,14 +156,21 @@ namespace QuataVik.FlexibleTreeView.Column
         {
             pColumn.m_Tree = m_Tree;
             m_List.Add(pColumn);
+            m_Shown.Add(pColumn);
             m_Tree.OnOptionsChanged();
         }
 
-        /// <summary>Puts pColumn just before pTarget, or just after it.</summary>
+        /// <summary>The columns in the order they are shown; a header drag changes only this order, not this[int].</summary>
+        internal IEnumerable<TreeColumn> Shown
+        {
+            get { return m_Shown; }
+        }
+
+        /// <summary>Shows pColumn just before pTarget, or just after it.</summary>
         internal void Move(TreeColumn pColumn, TreeColumn pTarget, bool pAfter)
         {
-            m_List.Remove(pColumn);
-            m_List.Insert(m_List.IndexOf(pTarget) + (pAfter ? 1 : 0), pColumn);
+            m_Shown.Remove(pColumn);
+            m_Shown.Insert(m_Shown.IndexOf(pTarget) + (pAfter ? 1 : 0), pColumn);
         }
 
         /// <summary>The column with this header text, or null.</summary>

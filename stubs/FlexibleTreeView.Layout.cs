@@ -258,7 +258,7 @@ namespace QuataVik.FlexibleTreeView
             int left = 0;
             int fixedWidth = 0;
             TreeColumn fill = null;
-            foreach (TreeColumn column in Columns)
+            foreach (TreeColumn column in Columns.Shown)
             {
                 if (!column.Visible)
                     continue;
@@ -269,7 +269,7 @@ namespace QuataVik.FlexibleTreeView
             }
             if (fill != null)
                 fill.ActualWidth = Math.Max(Math.Max(fill.MinWidth, fill.ActualWidth), fill.ActualWidth + ClientContentWidth - fixedWidth);
-            foreach (TreeColumn column in Columns)
+            foreach (TreeColumn column in Columns.Shown)
             {
                 if (!column.Visible)
                     continue;
@@ -299,7 +299,7 @@ namespace QuataVik.FlexibleTreeView
 
         private bool IsFirstColumn(TreeColumn pColumn)
         {
-            foreach (TreeColumn column in Columns)
+            foreach (TreeColumn column in Columns.Shown)
                 if (column.Visible)
                     return column == pColumn;
             return false;
@@ -379,7 +379,7 @@ namespace QuataVik.FlexibleTreeView
             Graphics graphics = DrawContext.MeasureGraphics;
             int contentLeft = GetContentLeft(pNode);
             List<TreeColumn> columns = new List<TreeColumn>();
-            foreach (TreeColumn column in Columns)
+            foreach (TreeColumn column in Columns.Shown)
                 if (column.Visible)
                     columns.Add(column);
             int count = Math.Max(1, columns.Count);

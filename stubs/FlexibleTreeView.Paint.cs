@@ -176,7 +176,7 @@ namespace QuataVik.FlexibleTreeView
                 left = right = GetContentLeft(pRow.Node);
             if (pSelected && mode == eNodeHighlightMode.HighlightColumn && Columns.Count > 0)
             {
-                TreeColumn first = Columns.FirstOrDefault(c => c.Visible);
+                TreeColumn first = Columns.Shown.FirstOrDefault(c => c.Visible);
                 if (first != null)
                     right = first.Left + first.ActualWidth;
             }

@@ -118,7 +118,7 @@ namespace Samples.Tests
                 FlexibleTreeView tree = shown.Tree;
                 System.Drawing.Point price = Host.Header(tree, "Price");
                 Host.Drag(tree, Host.Header(tree, "Sum"), new System.Drawing.Point(price.X - 10, price.Y));
-                Assert.Equal(new[] { "Order item name", "Sum", "Price", "Count" }, tree.Columns.Select(c => c.Text));
+                Assert.Equal(new[] { "Order item name", "Sum", "Price", "Count" }, tree.Columns.OrderBy(c => Host.Header(tree, c.Text).X).Select(c => c.Text));
                 Assert.Equal(SortOrder.None, tree.Columns.Find("Sum").SortOrder);
 
                 // The Sum cells go with their column; the new last column takes the free space.
@@ -126,6 +126,40 @@ namespace Samples.Tests
                 TreeColumn sum = tree.Columns.Find("Sum");
                 Assert.InRange(cell.Left, tree.BorderWidth + sum.Left, tree.BorderWidth + sum.Left + sum.ActualWidth);
                 Assert.True(tree.Columns.Find("Count").ActualWidth > tree.Columns.Find("Count").Width);
+            }
+        }
+
+        [Fact]
+        public void AfterAHeaderDragTheSamplesOptionsActOnTheColumnsTheyName()
+        {
+            using (Host host = new Host())
+            {
+                // Column context menu: Status dragged before Order number; the Order number box still hides Order number.
+                VisualSample shown = host.Open("Column context menu");
+                FlexibleTreeView tree = shown.Tree;
+                Host.Drag(tree, Host.Header(tree, "Status"), new System.Drawing.Point(Host.Header(tree, "Order number").X - 10, 5));
+                Get<CheckBox>(shown, "cbShowColumn1").Checked = false;
+                ContextMenuStrip menu = null;
+                tree.ColumnMenuShowing += (t, e) => menu = e.Menu;
+                Host.Press(tree, MouseButtons.Right, Host.Header(tree, "Status"));
+                menu.Close();
+                Assert.Equal(new[] { "Status", "Send order to server" }, menu.Items.OfType<ToolStripMenuItem>().Select(i => i.Text));
+
+                // Column header and sort: Salary dragged first; "Salary, descending" still sorts by salary.
+                shown = host.Open("Column header and sort");
+                tree = shown.Tree;
+                Host.Drag(tree, Host.Header(tree, "Salary <font color=\"gray\">(month)</font>"), new System.Drawing.Point(5, 5));
+                Get<ComboBox>(shown, "cbSortBy").SelectedItem = "Salary, descending";
+                Assert.Equal(new[] { "Development", "Carl Moreau", "Anna Berg", "Eva Lind" }, Host.Rows(tree).Take(4).Select(n => n.Text));
+
+                // Data field name: Position dragged first; the chosen field names the header over its own cells.
+                shown = host.Open("Data field name");
+                tree = shown.Tree;
+                Host.Drag(tree, Host.Header(tree, "Position"), new System.Drawing.Point(5, 5));
+                Get<ComboBox>(shown, "cbField").SelectedItem = "Department";
+                System.Drawing.Rectangle cell = Host.CellBounds(tree, Host.Rows(tree)[0], Get<NodeTextBox>(shown, "ncInfo"));
+                TreeColumn department = tree.Columns.Find("Department");
+                Assert.InRange(cell.Left, tree.BorderWidth + department.Left, tree.BorderWidth + department.Left + department.ActualWidth);
             }
         }
 
