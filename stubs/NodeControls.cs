@@ -550,8 +550,8 @@ namespace QuataVik.FlexibleTreeView.NodeControls
             System.Drawing.Imaging.ColorMatrix matrix = new System.Drawing.Imaging.ColorMatrix();
             if (m_Tree != null && !m_Tree.Enabled)
             {
-                float[] gray = { 0.3f, 0.59f, 0.11f, 0, 0 };
-                matrix = new System.Drawing.Imaging.ColorMatrix(new[] { gray, gray, gray, new float[] { 0, 0, 0, 1, 0 }, new float[] { 0, 0, 0, 0, 1 } });
+                float[] r = { 0.3f, 0.3f, 0.3f, 0, 0 }, g = { 0.59f, 0.59f, 0.59f, 0, 0 }, b = { 0.11f, 0.11f, 0.11f, 0, 0 };
+                matrix = new System.Drawing.Imaging.ColorMatrix(new[] { r, g, b, new float[] { 0, 0, 0, 1, 0 }, new float[] { 0, 0, 0, 0, 1 } });
             }
             matrix.Matrix33 = opacity;
             using (System.Drawing.Imaging.ImageAttributes attributes = new System.Drawing.Imaging.ImageAttributes())

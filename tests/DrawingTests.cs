@@ -1,3 +1,4 @@
+using System;
 using System.Drawing;
 using System.Linq;
 using System.Threading;
@@ -132,6 +133,20 @@ namespace Samples.Tests
                 Assert.Equal(Color.Blue.ToArgb(), Host.Snapshot(own).GetPixel(row.X + 5, row.Y + 2).ToArgb());
                 Rectangle global = Host.CellBounds(screen.Tree, screen.Tree.Nodes[0], screen.Tree.NodeControls.First());
                 Assert.NotEqual(Color.Blue.ToArgb(), Host.Snapshot(screen.Tree).GetPixel(global.X + 5, global.Y + 2).ToArgb());
+            }
+        }
+
+        [Fact]
+        public void FilePreviewIconsTurnGreyWhileAMessageBoxDisablesTheWindow()
+        {
+            using (Host host = new Host())
+            {
+                VisualSample screen = host.Open("File preview");
+                // A modal message box, as "Read more..." opens, disables the window under it.
+                host.Form.Enabled = false;
+                Color icon = Middle(Host.Snapshot(screen.Tree), Host.CellBounds(screen.Tree, screen.Tree.Nodes[0], Host.Get<NodeControl>(screen, "ncFileIcon")));
+                Assert.True(icon.GetBrightness() < 0.8f && Math.Abs(icon.R - icon.G) <= 2 && Math.Abs(icon.G - icon.B) <= 2, "grey, not " + icon);
+                host.Form.Enabled = true;
             }
         }
 
