@@ -349,7 +349,8 @@ namespace QuataVik.FlexibleTreeView
             if (Size.Width > pBounds.Width || Size.Height > pBounds.Height)
             {
                 old = pGraphics.Clip;
-                pGraphics.SetClip(pBounds, System.Drawing.Drawing2D.CombineMode.Intersect);
+                // Text only too wide is cut at the right edge; its glyphs reach below the measured height.
+                pGraphics.SetClip(Size.Height > pBounds.Height ? pBounds : Rectangle.FromLTRB(pBounds.Left, pBounds.Top - pBounds.Height, pBounds.Right, pBounds.Bottom + pBounds.Height), System.Drawing.Drawing2D.CombineMode.Intersect);
             }
             foreach (Word word in m_Runs)
             {
