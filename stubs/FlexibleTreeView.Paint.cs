@@ -161,8 +161,10 @@ namespace QuataVik.FlexibleTreeView
             eNodeHighlightMode mode = Options.Selection.HighlightMode;
             if (pSelected ? mode == eNodeHighlightMode.FullRow : (hover == eHoverStyle.FullRow))
                 return pRowBounds;
-            if (!pSelected && hover == eHoverStyle.Cell && m_HotCell != null)
-                return new Rectangle(pOrigin.X + m_HotCell.Bounds.X, pOrigin.Y + m_HotCell.Bounds.Y, m_HotCell.Bounds.Width, m_HotCell.Bounds.Height);
+            // The hot cell as laid out now: the row may have grown since the mouse found it.
+            Cell hot = m_HotCell == null ? null : pCells.Find(c => c.Control == m_HotCell.Control);
+            if (!pSelected && hover == eHoverStyle.Cell && hot != null)
+                return new Rectangle(pOrigin.X + hot.Bounds.X, pOrigin.Y + hot.Bounds.Y, hot.Bounds.Width, hot.Bounds.Height);
             int left = int.MaxValue, right = 0;
             foreach (Cell cell in pCells)
             {

@@ -110,6 +110,14 @@ namespace Samples.Tests
                 int closed = Host.CellBounds(tree, user, info).Height;
                 tree.SetHotNode(user);
                 Assert.True(Host.CellBounds(tree, user, info).Height > closed, "the hot user opens its card");
+                // Under the mouse the card opens too, and the hover frame takes its whole cell at once.
+                Node other = tree.Root.AllNodes.OfType<UserNode>().Where(u => u.Status != 0).ElementAt(1);
+                Rectangle card = Host.CellBounds(tree, other, info);
+                tree.GetType().GetMethod("OnMouseMove", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                    .Invoke(tree, new object[] { new MouseEventArgs(MouseButtons.None, 0, card.X + 20, card.Y + card.Height / 2, 0) });
+                card = Host.CellBounds(tree, other, info);
+                Bitmap hovered = Host.Snapshot(tree);
+                Assert.Equal(hovered.GetPixel(card.Left, card.Top), hovered.GetPixel(card.Left, card.Bottom - 2));
                 Node group = tree.Nodes[0];
                 tree.SetHotNode(group);
                 Bitmap shot = Host.Snapshot(tree);
