@@ -150,7 +150,7 @@ namespace QuataVik.FlexibleTreeView.Themes
         protected override void OnRecreateResources()
         {
             base.OnRecreateResources();
-            Colors[eColor.Text] = Color.FromArgb(21, 66, 139);
+            Colors[eColor.Text] = SystemColors.ControlText;
             Colors[eColor.TextMouseHover] = Color.FromArgb(0, 102, 204);
             Colors[eColor.ecSelectedRowBegin] = Color.FromArgb(221, 232, 247);
             Colors[eColor.ecSelectedRowEnd] = Color.FromArgb(193, 213, 240);

@@ -138,7 +138,10 @@ namespace Samples.Tests
                 own.SelectedNode = node;
                 screen.Tree.SelectedNode = screen.Tree.Nodes[0];
                 Rectangle row = Host.CellBounds(own, node, own.NodeControls.First());
-                Assert.Equal(Color.Blue.ToArgb(), Host.Snapshot(own).GetPixel(row.X + 5, row.Y + 2).ToArgb());
+                Bitmap ownShot = Host.Snapshot(own);
+                Assert.Equal(Color.Blue.ToArgb(), ownShot.GetPixel(row.X + 5, row.Y + 2).ToArgb());
+                // The selected row's text reads black on the blue, not in the theme's dark blue.
+                Assert.Contains(Enumerable.Range(row.Left, row.Width).Select(x => ownShot.GetPixel(x, row.Y + row.Height / 2)), p => p.R + p.G + p.B < 60);
                 Rectangle global = Host.CellBounds(screen.Tree, screen.Tree.Nodes[0], screen.Tree.NodeControls.First());
                 Assert.NotEqual(Color.Blue.ToArgb(), Host.Snapshot(screen.Tree).GetPixel(global.X + 5, global.Y + 2).ToArgb());
             }
