@@ -1,3 +1,4 @@
+using System;
 using System.Drawing;
 using System.Linq;
 using System.Threading;
@@ -109,6 +110,14 @@ namespace Samples.Tests
                 int closed = Host.CellBounds(tree, user, info).Height;
                 tree.SetHotNode(user);
                 Assert.True(Host.CellBounds(tree, user, info).Height > closed, "the hot user opens its card");
+                // Under the mouse the card opens too, and the hover frame takes its whole cell at once.
+                Node other = tree.Root.AllNodes.OfType<UserNode>().Where(u => u.Status != 0).ElementAt(1);
+                Rectangle card = Host.CellBounds(tree, other, info);
+                tree.GetType().GetMethod("OnMouseMove", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                    .Invoke(tree, new object[] { new MouseEventArgs(MouseButtons.None, 0, card.X + 20, card.Y + card.Height / 2, 0) });
+                card = Host.CellBounds(tree, other, info);
+                Bitmap hovered = Host.Snapshot(tree);
+                Assert.Equal(hovered.GetPixel(card.Left, card.Top), hovered.GetPixel(card.Left, card.Bottom - 2));
                 Node group = tree.Nodes[0];
                 tree.SetHotNode(group);
                 Bitmap shot = Host.Snapshot(tree);
@@ -129,9 +138,26 @@ namespace Samples.Tests
                 own.SelectedNode = node;
                 screen.Tree.SelectedNode = screen.Tree.Nodes[0];
                 Rectangle row = Host.CellBounds(own, node, own.NodeControls.First());
-                Assert.Equal(Color.Blue.ToArgb(), Host.Snapshot(own).GetPixel(row.X + 5, row.Y + 2).ToArgb());
+                Bitmap ownShot = Host.Snapshot(own);
+                Assert.Equal(Color.Blue.ToArgb(), ownShot.GetPixel(row.X + 5, row.Y + 2).ToArgb());
+                // The selected row's text reads black on the blue, not in the theme's dark blue.
+                Assert.Contains(Enumerable.Range(row.Left, row.Width).Select(x => ownShot.GetPixel(x, row.Y + row.Height / 2)), p => p.R + p.G + p.B < 60);
                 Rectangle global = Host.CellBounds(screen.Tree, screen.Tree.Nodes[0], screen.Tree.NodeControls.First());
                 Assert.NotEqual(Color.Blue.ToArgb(), Host.Snapshot(screen.Tree).GetPixel(global.X + 5, global.Y + 2).ToArgb());
+            }
+        }
+
+        [Fact]
+        public void FilePreviewIconsTurnGreyWhileAMessageBoxDisablesTheWindow()
+        {
+            using (Host host = new Host())
+            {
+                VisualSample screen = host.Open("File preview");
+                // A modal message box, as "Read more..." opens, disables the window under it.
+                host.Form.Enabled = false;
+                Color icon = Middle(Host.Snapshot(screen.Tree), Host.CellBounds(screen.Tree, screen.Tree.Nodes[0], Host.Get<NodeControl>(screen, "ncFileIcon")));
+                Assert.True(icon.GetBrightness() < 0.8f && Math.Abs(icon.R - icon.G) <= 2 && Math.Abs(icon.G - icon.B) <= 2, "grey, not " + icon);
+                host.Form.Enabled = true;
             }
         }
 
