@@ -67,6 +67,7 @@ namespace QuataVik.FlexibleTreeView.Samples.Metadata
             ContextMenuStrip content = new ContextMenuStrip { ShowImageMargin = false };
             content.Items.Add(new ToolStripControlHost(this.pnlSort) { AutoSize = false, Size = this.pnlSort.Size });
             content.Opening += new CancelEventHandler(this.sortContent_Opening);
+            this.components.Add(content);
             this.orderNumberColumnControl1.DropDownContent = content;
 
             // One check box per status, under the caption.
@@ -86,6 +87,7 @@ namespace QuataVik.FlexibleTreeView.Samples.Metadata
             this.pnlStatusFilter.Height = 26 + _orderStatuses.Length * 21 + 4;
             ContextMenuStrip content2 = new ContextMenuStrip { ShowImageMargin = false };
             content2.Items.Add(new ToolStripControlHost(this.pnlStatusFilter) { AutoSize = false, Size = this.pnlStatusFilter.Size });
+            this.components.Add(content2);
             this.orderStatusColumnControl1.DropDownContent = content2;
         }
 
@@ -157,6 +159,7 @@ namespace QuataVik.FlexibleTreeView.Samples.Metadata
         /// </summary>
         private void InitializeComponent()
         {
+            this.components = new System.ComponentModel.Container();
             QuataVik.FlexibleTreeView.Column.TreeColumn treeColumn1 = new QuataVik.FlexibleTreeView.Column.TreeColumn();
             QuataVik.FlexibleTreeView.Column.TreeColumn treeColumn2 = new QuataVik.FlexibleTreeView.Column.TreeColumn();
             this.orderNumberColumnControl1 = new QuataVik.FlexibleTreeView.Column.Controls.DropDownColumnControl();
