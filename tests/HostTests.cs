@@ -1,6 +1,8 @@
 using System.Collections.Generic;
 using System.Linq;
+using System.Windows.Forms;
 using QuataVik.FlexibleTreeView;
+using QuataVik.FlexibleTreeView.Column.Controls;
 using QuataVik.FlexibleTreeView.Nodes;
 using QuataVik.FlexibleTreeView.Samples.Metadata;
 using Xunit;
@@ -56,6 +58,20 @@ namespace Samples.Tests
                     Assert.Equal(sample.CreateSample().GetType(), shown.GetType());
                     Assert.Equal(shown.Description ?? "", host.Description ?? "");
                 }
+            }
+        }
+
+        [Fact]
+        public void SwitchingSamplesDisposesTheOldScreensOptionsPanelAndPopups()
+        {
+            using (Host host = new Host())
+            {
+                Control options = host.Open("General summaries").OptionsPanel;
+                VisualSample custom = host.Open("Popup the custom control");
+                Assert.True(options.IsDisposed, "the options panel the host moved into its tab");
+                ContextMenuStrip popup = Host.Get<DropDownColumnControl>(custom, "orderNumberColumnControl1").DropDownContent;
+                host.Open("Inbox");
+                Assert.True(popup.IsDisposed, "the column control's popup");
             }
         }
     }

@@ -94,6 +94,16 @@ namespace QuataVik.FlexibleTreeView.Samples.Metadata
             return node;
         }
 
+        /// <summary>
+        /// Disposes the options panel too: the host may have moved it out of the screen into its options tab.
+        /// </summary>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+                panOptions.Dispose();
+            base.Dispose(disposing);
+        }
+
         private void InitializeComponent()
         {
             this.panOptions = new QuataVik.Controls.XPander.ContainerPanel();
