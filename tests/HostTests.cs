@@ -74,5 +74,21 @@ namespace Samples.Tests
                 Assert.True(popup.IsDisposed, "the column control's popup");
             }
         }
+
+        [Fact]
+        public void ClosingWithTheFocusInTheSamplesOptionsEnds()
+        {
+            Host host = new Host();
+            CheckBox wrap = Host.Get<CheckBox>(host.Open("Inbox"), "cbWrapSubject");
+            wrap.Select();
+            Assert.True(wrap.Focused);
+            // Mono's focus search never returned here; the test fails instead of hanging.
+            System.Threading.Thread test = System.Threading.Thread.CurrentThread;
+            bool hung = false;
+            using (new System.Threading.Timer(_ => { hung = true; test.Abort(); }, null, 20000, System.Threading.Timeout.Infinite))
+                host.Dispose();
+            Assert.False(hung);
+            Assert.True(wrap.IsDisposed);
+        }
     }
 }

@@ -96,10 +96,13 @@ namespace QuataVik.FlexibleTreeView.Samples.Metadata
 
         /// <summary>
         /// Disposes the options panel too: the host may have moved it out of the screen into its options tab.
+        /// While the whole window is disposed, the window disposes the panel where it is; removing a
+        /// panel that holds the focus from the half disposed window would hang in Mono's focus search.
         /// </summary>
         protected override void Dispose(bool disposing)
         {
-            if (disposing)
+            Form form = panOptions.FindForm();
+            if (disposing && (form == null || !form.Disposing))
                 panOptions.Dispose();
             base.Dispose(disposing);
         }
