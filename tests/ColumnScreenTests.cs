@@ -46,6 +46,11 @@ namespace Samples.Tests
                 Assert.Equal(SortOrder.None, tree.Columns[2].SortOrder);
                 Assert.Equal(new[] { "Developer", "Team lead", "Tester" },
                     Texts(tree, Get<NodeTextBox>(shown, "nodeTextBox2")).Skip(1).Take(3));
+
+                // "No sorting" is item 0, which names no column.
+                sortBy.SelectedItem = "No sorting";
+                Assert.Equal("No sorting", sortBy.SelectedItem);
+                Assert.All(tree.Columns.Cast<TreeColumn>(), c => Assert.Equal(SortOrder.None, c.SortOrder));
             }
         }
 

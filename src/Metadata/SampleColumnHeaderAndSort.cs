@@ -108,7 +108,7 @@ namespace QuataVik.FlexibleTreeView.Samples.Metadata
             int index = cbSortBy.SelectedIndex - 1;
             for (int i = 0; i < tvSampleContent.Columns.Count; i++)
             {
-                SortOrder order = index / 2 != i ? SortOrder.None : index % 2 == 0 ? SortOrder.Ascending : SortOrder.Descending;
+                SortOrder order = index < 0 || index / 2 != i ? SortOrder.None : index % 2 == 0 ? SortOrder.Ascending : SortOrder.Descending;
                 // Only changed columns are set, as each set sorts the tree again.
                 if (tvSampleContent.Columns[i].SortOrder != order)
                     tvSampleContent.Columns[i].SortOrder = order;
