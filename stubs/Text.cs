@@ -122,7 +122,7 @@ namespace QuataVik.FlexibleTreeView
                     return result;
             }
             result = new RichText();
-            result.Parse(pText ?? string.Empty, pHtml, pFont, pColor);
+            result.Parse(pText ?? string.Empty, pHtml, KeptFont(pFont), pColor);
             result.Arrange(pGraphics ?? DrawContext.MeasureGraphics, width);
             lock (s_Layouts)
             {
@@ -134,6 +134,21 @@ namespace QuataVik.FlexibleTreeView
         }
 
         private static readonly Dictionary<string, RichText> s_Layouts = new Dictionary<string, RichText>();
+
+        /// <summary>Kept layouts outlive the caller's font, which the caller may dispose, so they use a copy of their own.</summary>
+        private static Font KeptFont(Font pFont)
+        {
+            string key = pFont.Name + "|" + pFont.Size + "|" + (int)pFont.Style;
+            Font font;
+            lock (s_Fonts)
+            {
+                if (!s_Fonts.TryGetValue(key, out font))
+                    s_Fonts[key] = font = (Font)pFont.Clone();
+            }
+            return font;
+        }
+
+        private static readonly Dictionary<string, Font> s_Fonts = new Dictionary<string, Font>();
 
         private Font GetFont(Font pBase, FontStyle pStyle)
         {

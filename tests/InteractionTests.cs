@@ -25,7 +25,8 @@ namespace Samples.Tests
                 DragDropEffects effects;
                 Assert.Null(left.CreateDragData(left.Root.AllNodes.First(n => n.Text.Contains("UNDRAGGABLE")), out effects));
                 Node dragged = left.Nodes[0].Nodes[1], target = right.Nodes[0].Nodes[2];
-                Drop(right, left.CreateDragData(dragged, out effects), target);
+                // The source allows the copy that the other tree's drop action asks for.
+                Assert.Equal(DragDropEffects.Copy, Drop(right, left.CreateDragData(dragged, out effects), target, effects));
                 Assert.Equal(dragged.Text, target.Nodes.Last().Text);
                 Assert.Same(left.Nodes[0], dragged.Parent);
                 Drop(left, left.CreateDragData(dragged, out effects), left.Nodes[1]);
@@ -262,15 +263,16 @@ namespace Samples.Tests
             pTree.Refresh();
         }
 
-        /// <summary>A drag entering the tree, moving over the node and dropped there.</summary>
-        private static void Drop(FlexibleTreeView pTree, IDataObject pData, Node pTarget)
+        /// <summary>A drag entering the tree, moving over the node and dropped there; gives the drop's effect.</summary>
+        private static DragDropEffects Drop(FlexibleTreeView pTree, IDataObject pData, Node pTarget, DragDropEffects pAllowed = DragDropEffects.Move | DragDropEffects.Copy)
         {
             Point point = pTree.PointToScreen(At(pTree, pTarget, null));
-            DragEventArgs args = new DragEventArgs(pData, 0, point.X, point.Y, DragDropEffects.Move | DragDropEffects.Copy, DragDropEffects.None);
+            DragEventArgs args = new DragEventArgs(pData, 0, point.X, point.Y, pAllowed, DragDropEffects.None);
             Call(pTree, "OnDragEnter", args);
             Call(pTree, "OnDragOver", args);
             Assert.NotEqual(DragDropEffects.None, args.Effect);
             Call(pTree, "OnDragDrop", args);
+            return args.Effect;
         }
     }
 }

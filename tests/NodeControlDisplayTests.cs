@@ -255,6 +255,9 @@ namespace Samples.Tests
             {
                 VisualSample screen = host.Open("Dynamic node height");
                 Node node = screen.Tree.Nodes[0];
+                // The simple column shows the node's text, the expandable column its expandable title.
+                Assert.Equal("Simple text for node #0", Host.Text(Host.Get<NodeControl>(screen, "nodeTextBox2"), node));
+                Assert.Equal("Expandable node title #0", Host.Get<NodeControl>(screen, "nodeExpandableTextBox2").GetValue(node));
                 Assert.True(Host.RowHeight(screen.Tree, node) < 30);
                 Host.Get<CheckBox>(screen, "cbAutoHeight").Checked = false;
                 Assert.Equal(30, Host.RowHeight(screen.Tree, node));

@@ -79,13 +79,13 @@ namespace QuataVik.FlexibleTreeView.Samples.Metadata
             FeatureRequests = LoadBugsByType(BugCategory.FeatureRequest, "Feature requests");
             LoadBugsByType(BugCategory.Task, "Tasks");
             // The picked child must be a BugItemNode, or the cast throws.
-            NodeWithSummary = (BugItemNode)Bugs.Nodes[rnd.Next(0, Bugs.ChildrenCount - 1)];
+            NodeWithSummary = (BugItemNode)Bugs.Nodes[rnd.Next(0, Bugs.ChildrenCount)];
             NodeWithSummary.Text = "<font color='red'><b>Node with personal summaries</b></font>";
             NodeWithSummary.Description = "This node has personal summaries that`re controlled by the 'Node summaries' group box";
             // The history children set this node's time and cost to the sum of theirs, so its
             // summaries have rows to aggregate.
             AddHistoryItems(NodeWithSummary);
-            BugItemNode nodeWithoutSummary = (BugItemNode)FeatureRequests.Nodes[rnd.Next(0, FeatureRequests.ChildrenCount - 1)];
+            BugItemNode nodeWithoutSummary = (BugItemNode)FeatureRequests.Nodes[rnd.Next(0, FeatureRequests.ChildrenCount)];
             nodeWithoutSummary.Text = "<font color='red'><b>Node <u>without</u> personal summaries</b></font>";
             nodeWithoutSummary.Description = "Even if this node has children nodes, it doesn`t define personal summaries, so this node`s" +
                                               " summaries are controlled by the 'Node<b><u>s</u></b> summaries' group box";

@@ -229,7 +229,7 @@ namespace QuataVik.FlexibleTreeView.Samples.Metadata
 
             for (int i = 1; i < pGroup.Path.Count; i++)
             {
-                node = result.FindChildNodeByText<SampleNode>(pGroup[i].Key, true);
+                node = result.FindChildNodeByText<SampleNode>(HtmlTextHelper.TextToHtml(pGroup[i].Key), true);
                 if (node == null)
                 {
                     node = new SampleNode(HtmlTextHelper.TextToHtml(pGroup[i].Key), pGroup[i].Value);
@@ -337,7 +337,9 @@ namespace QuataVik.FlexibleTreeView.Samples.Metadata
                 {
                     if (tsOptionTab.Items[i].Tag == null)
                     {
+                        Control removed = tsOptionTab.Items[i];
                         tsOptionTab.Items.RemoveAt(i);
+                        removed.Dispose();
                         // Step back because RemoveAt shifts the later items down one index.
                         i--;
                     }

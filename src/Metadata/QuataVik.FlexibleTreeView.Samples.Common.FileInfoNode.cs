@@ -49,6 +49,8 @@ namespace QuataVik.FlexibleTreeView.Samples.Metadata
 			FileChangesWatcher.Deleted += new FileSystemEventHandler(watcher_Deleted);
 			FileChangesWatcher.Renamed += new RenamedEventHandler(watcher_Renamed);
 			FileChangesWatcher.EnableRaisingEvents = true;
+			// The watcher lives as long as the sample screen.
+			pSample.Disposed += delegate { FileChangesWatcher.Dispose(); };
 		}
 
 
@@ -59,8 +61,9 @@ namespace QuataVik.FlexibleTreeView.Samples.Metadata
 			// Invoke, so the event is dropped.
 			if (!Sample.Tree.IsHandleCreated)
 				return;
-			// Get the parent folder - we have to display the file in the parent folder
-			FileNode lParent = FindObjectParentNode(e.Name);
+			// Get the parent folder - we have to display the file in the parent folder. The tree is
+			// searched on its own thread, where its nodes change.
+			FileNode lParent = (FileNode) Sample.Tree.Invoke(new Func<String, FileNode>(FindObjectParentNode), e.Name);
 			// Parents that have not been loaded yet are not found and the event is ignored,
 			// because expanding them later reads the disk anyway.
 			if (lParent != null)
@@ -72,14 +75,14 @@ namespace QuataVik.FlexibleTreeView.Samples.Metadata
 		private void UpdateFilesStructure(Node pParent, String pFilePath)
 		{
 			Node lNode;
+			// The parent will read this file or folder itself when it is first expanded, so adding
+			// it now would show it twice.
+			if (pParent.LoadOnDemand)
+				return;
 			// Anything that is not an existing file is treated as a folder, including a path that
 			// has already been deleted again.
 			if (File.Exists(pFilePath))
 			{
-				// The parent will read this file itself when it is first expanded, so adding it
-				// now would show it twice.
-				if (pParent.LoadOnDemand)
-					return;
 				lNode = CreateFileNode(Sample, pParent, pFilePath);
 			}
 			else
@@ -93,8 +96,10 @@ namespace QuataVik.FlexibleTreeView.Samples.Metadata
 		// ----------------------------------------------------------
 		private void watcher_Deleted(object sender, FileSystemEventArgs e)
 		{
-			// Unlike Created, this handler does not check IsHandleCreated before calling Invoke.
-			FileNode lNode = FindObjectNode(e.Name);
+			// As in Created, a tree without a handle cannot Invoke, so the event is dropped.
+			if (!Sample.Tree.IsHandleCreated)
+				return;
+			FileNode lNode = (FileNode) Sample.Tree.Invoke(new Func<String, FileNode>(FindObjectNode), e.Name);
 			if (lNode != null)
 				Sample.Tree.Invoke(new Action<Node>(DetachNode), lNode);
 		}
@@ -108,7 +113,9 @@ namespace QuataVik.FlexibleTreeView.Samples.Metadata
 		{
 			// The new name takes the last path segment; for example "a\b\c.txt" gives "c.txt".
 			String[] lObjects = e.Name.Split(Path.DirectorySeparatorChar);
-			FileNode lNode = FindObjectNode(e.OldName);
+			if (!Sample.Tree.IsHandleCreated)
+				return;
+			FileNode lNode = (FileNode) Sample.Tree.Invoke(new Func<String, FileNode>(FindObjectNode), e.OldName);
 			if (lNode != null)
 				Sample.Tree.Invoke(new RenameNodeHandler(delegate(Node pNode, String[] pObjects)
 						{ pNode.Text = pObjects[pObjects.Length - 1]; }),

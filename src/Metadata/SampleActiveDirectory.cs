@@ -71,6 +71,7 @@ namespace QuataVik.FlexibleTreeView.Samples.Metadata
                 szText = TextLayoutHelper.MeasureText(node.Text, ((NodeControlDrawEventArgs)pArgs).Context, fntBold);
                 szCaption = TextLayoutHelper.MeasureText(node.FormatedInfoCaptions, ((NodeControlDrawEventArgs)pArgs).Context, fnt);
                 szValue = TextLayoutHelper.MeasureText(node.FormatedInfoValues, ((NodeControlDrawEventArgs)pArgs).Context, fnt);
+                fntBold.Dispose();
 
                 //Calcolo l'altezza totale del rettangolo di testo
                 height = Math.Max(ActiveDirectoryHelper.UserPhoto.Height, szText.Height + 7 + szCaption.Height);
@@ -157,6 +158,8 @@ namespace QuataVik.FlexibleTreeView.Samples.Metadata
 
             //Disegno la stringa dei valori delle informazioni
             TextLayoutHelper.DrawText(text, pArgs.Context, fnt, textColor, textFormat);
+            fntBold.Dispose();
+            textFormat.Dispose();
         }
 
         private void tvSampleContent_NodeControlFormatValue(FlexibleTreeView pTreeView, QuataVik.FlexibleTreeView.Events.NodeControls.FormatValueEventArgs pArgs)

@@ -217,7 +217,7 @@ namespace QuataVik.FlexibleTreeView.Samples.Metadata
         /// </summary>
         private void tvSampleContent_DragStarting(FlexibleTreeView pTreeView, DragStartingEventArgsEx pArgs)
         {
-            pArgs.AllowedEffects = System.Windows.Forms.DragDropEffects.Move;
+            pArgs.AllowedEffects = System.Windows.Forms.DragDropEffects.Move | System.Windows.Forms.DragDropEffects.Copy;
             foreach (Node node in pArgs.Nodes)
             {
                 if (node.Text.Contains(this.UndraggableNodeTitle))

@@ -58,7 +58,7 @@ namespace QuataVik.FlexibleTreeView.Samples.Metadata
         private void bLoadImage_Click(object sender, EventArgs e)
         {
             NodeWithImage node;
-            OpenFileDialog ofd = new OpenFileDialog();
+            using OpenFileDialog ofd = new OpenFileDialog();
             ofd.Filter = "All files|*.*";
             if (ofd.ShowDialog() == DialogResult.OK)
             {
@@ -89,6 +89,8 @@ namespace QuataVik.FlexibleTreeView.Samples.Metadata
                         new Rectangle(Point.Empty, original.Size),
                         GraphicsUnit.Pixel);
                 }
+                // The thumbnail is a copy, so the loaded image and its file are let go.
+                original.Dispose();
 
                 // The cast holds because InitializeData adds only NodeWithImage nodes.
                 node = (NodeWithImage)tvSampleContent.SelectedNode;

@@ -105,9 +105,9 @@ namespace QuataVik.FlexibleTreeView.Samples.Metadata
 			this.edPrefNodeHeight.ValueChanged += new System.EventHandler(this.edPrefNodeHeight_ValueChanged);
 			// nodeTextBox2
 			this.nodeTextBox2.ColumnId = 0;
-			this.nodeTextBox2.DataFieldName = "ExpandableTitle";
 			// nodeExpandableTextBox2
 			this.nodeExpandableTextBox2.ColumnId = 1;
+			this.nodeExpandableTextBox2.DataFieldName = "ExpandableTitle";
 			// SampleDynamicNodeHeight
 			this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
 			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;

@@ -331,6 +331,8 @@ namespace QuataVik.FlexibleTreeView.Samples.Metadata
                             if (0 == lNode.PreviewOpacity)
                             {
                                 newMessages.Remove(lNode);
+                                // Step back because Remove shifts the later messages down one index.
+                                index--;
                                 lNode.PreviewOpacity = 255;
                                 lNode.IsPreviewShown = true;
                             }

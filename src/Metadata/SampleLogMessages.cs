@@ -115,8 +115,10 @@ namespace QuataVik.FlexibleTreeView.Samples.Metadata
             node = (NodeEx)pArgs.Node;
             if (pArgs.NodeControl == this.ncPhoto)
             {
-                // The photo is scaled to fill the bounds the tree gives the area.
-                pArgs.Context.Graphics.DrawImage(node.Photo, pArgs.Context.Bounds);
+                // The photo is scaled to fill the bounds the tree gives the area; rows without a
+                // photo leave it empty.
+                if (node.Photo != null)
+                    pArgs.Context.Graphics.DrawImage(node.Photo, pArgs.Context.Bounds);
                 return;
             }
 

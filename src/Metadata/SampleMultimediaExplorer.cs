@@ -243,7 +243,8 @@ namespace QuataVik.FlexibleTreeView.Samples.Metadata
                 System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
                 try
                 {
-                    image = Image.FromFile(fileInfo.FullName);
+                    // Read from a copy of the file's bytes, so the file is not kept open and locked.
+                    image = Image.FromStream(new System.IO.MemoryStream(System.IO.File.ReadAllBytes(fileInfo.FullName)));
                     // Requests a fixed 170x115 thumbnail, which the measure handler uses as the
                     // preview size.
                     thumbnail = image.GetThumbnailImage(170, 115, FakeCallback, new IntPtr(0));

@@ -61,6 +61,9 @@ namespace QuataVik.FlexibleTreeView.Samples.Metadata
 
         private void cbCustomHeight_CheckedChanged(object sender, EventArgs e)
         {
+            // With no selected node there is no height to change; UpdateControls clears the box then.
+            if (tvSampleContent.SelectedNode == null)
+                return;
             if (cbCustomHeight.Checked)
             {
                 // Unchecking the box clears the height, but checking it doesn't set one: the value
@@ -78,9 +81,10 @@ namespace QuataVik.FlexibleTreeView.Samples.Metadata
 
         private void edNodeHeight_ValueChanged(object sender, EventArgs e)
         {
-            // This runs on every value change, including those UpdateControls makes, so a selected
-            // node is assumed. Setting -1 here brings the node back to auto height.
-            tvSampleContent.SelectedNode.Height = (int)edNodeHeight.Value;
+            // This runs on every value change, including those UpdateControls makes, also with no
+            // selected node. Setting -1 here brings the node back to auto height.
+            if (tvSampleContent.SelectedNode != null)
+                tvSampleContent.SelectedNode.Height = (int)edNodeHeight.Value;
         }
     }
 }

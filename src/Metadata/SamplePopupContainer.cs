@@ -77,8 +77,10 @@ namespace QuataVik.FlexibleTreeView.Samples.Metadata
 
         void tvSampleContent_MeasureNodeControl(FlexibleTreeView pTreeView, MeasureObjectEventArgs pArgs)
         {
-            // Keep this "None" fallback the same as in the paint handler, or the measured size
-            // will not fit the drawn text.
+            // Only the order options control shows the text. Keep this "None" fallback the same as
+            // in the paint handler, or the measured size will not fit the drawn text.
+            if (pArgs.NodeControl != nodePopupContainer1)
+                return;
             string text = ((NodeEx)pArgs.Node).OptionsText;
             if (string.IsNullOrEmpty(text))
                 text = "None";
@@ -89,6 +91,8 @@ namespace QuataVik.FlexibleTreeView.Samples.Metadata
 
         void tvSampleContent_PaintNodeControl(FlexibleTreeView pTreeView, NodeControlDrawEventArgs pArgs)
         {
+            if (pArgs.NodeControl != nodePopupContainer1)
+                return;
             string text = ((NodeEx)pArgs.Node).OptionsText;
             if (string.IsNullOrEmpty(text))
                 text = "None";
