@@ -56,6 +56,7 @@ namespace QuataVik.FlexibleTreeView.Samples
 				tSizeName = TextHelper.MeasureText(tNode.Text, ((NodeControlDrawEventArgs)pArgs).Context, tFontSuperseed);
 				tSizeCaptions = TextHelper.MeasureText(tNode.FormatedInfoCaptions, ((NodeControlDrawEventArgs)pArgs).Context, tFont);
 				tSizeValues = TextHelper.MeasureText(tNode.FormatedInfoValues, ((NodeControlDrawEventArgs)pArgs).Context, tFont);
+				tFontSuperseed.Dispose();
 
 				// The height is the larger of the photo and the bold name plus 7 pixels plus the
 				// caption block, with 3 pixels of padding above and below. For example, a 48 pixel
@@ -124,6 +125,8 @@ namespace QuataVik.FlexibleTreeView.Samples
 			tStr = tNode.FormatedInfoValues;
 			TextHelper.DrawText(tStr, pArgs.Context, tFont,
 				tColor, tStrFormat, eTextOptions.None);
+			tFontSuperseed.Dispose();
+			tStrFormat.Dispose();
 		}
 
 		private void tvSampleContent_NodeControlFormatValue(FlexibleTreeView pTreeView, FormatValueEventArgs pArgs)

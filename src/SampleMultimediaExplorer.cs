@@ -196,7 +196,8 @@ namespace QuataVik.FlexibleTreeView.Samples
 
         try
         {
-          imageFromFile = Image.FromFile(file.FullName);
+          // Read from a copy of the file's bytes, so the file is not kept open and locked.
+          imageFromFile = Image.FromStream(new MemoryStream(File.ReadAllBytes(file.FullName)));
           // A thumbnail is scaled to 170x115 whatever the source aspect ratio.
           thumbnail = imageFromFile.GetThumbnailImage(170, 115, new Image.GetThumbnailImageAbort(this.FakeCallback), IntPtr.Zero);
         }

@@ -23,9 +23,9 @@ namespace QuataVik.FlexibleTreeView.Samples.UseCases
 					if ((ContentAlignment) b.Tag == value)
 					{
 						// Reuses the shared click handler so the stored value and the flat
-						// highlight change together; e is never read.
+						// highlight change together and AlignChanged is raised once; e is never read.
 						bLeftTop_Click(b, null);
-						break;
+						return;
 					}
 				}
 				if (AlignChanged != null) AlignChanged(this);
@@ -51,6 +51,7 @@ namespace QuataVik.FlexibleTreeView.Samples.UseCases
 			// The grid spans 106 + 29 = 135 wide and 32 + 14 = 46 tall, so the size is pinned to
 			// exactly that.
 			MaximumSize = MinimumSize = new Size(135, 46);
+			base.OnCreateControl();
 		}
 
 		#region --==  B U T T O N S   E V E N T S  ==--
