@@ -229,10 +229,11 @@ namespace QuataVik.FlexibleTreeView.Samples.Metadata
 
             for (int i = 1; i < pGroup.Path.Count; i++)
             {
-                node = result.FindChildNodeByText<SampleNode>(HtmlTextHelper.TextToHtml(pGroup[i].Key), true);
+                string text = HtmlTextHelper.TextToHtml(pGroup[i].Key);
+                node = result.FindChildNodeByText<SampleNode>(text, true);
                 if (node == null)
                 {
-                    node = new SampleNode(HtmlTextHelper.TextToHtml(pGroup[i].Key), pGroup[i].Value);
+                    node = new SampleNode(text, pGroup[i].Value);
                     node.AttachTo(result);
                     node.Style.Font = new Font(tree.Font, FontStyle.Bold);
                     node.Style.BgndEnabledColor = new ColorGradient(Color.FromArgb(181, 206, 241), Color.Transparent, eDirection2D.StartToEnd);
