@@ -3,7 +3,7 @@ using QuataVik.FlexibleTreeView.Samples.Metadata;
 namespace QuataVik.FlexibleTreeView.Samples.Metadata
 {
     /// <summary>
-    /// Catalogue entry declared in the Metadata namespace, unlike most of its sibling samples.
+    /// Catalogue entry declared in the Metadata namespace, like most of its sibling samples.
     /// </summary>
     class ActiveDirectory : TreeSampleBase
     {

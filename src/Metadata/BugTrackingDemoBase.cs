@@ -329,8 +329,7 @@ namespace QuataVik.FlexibleTreeView.Samples.Metadata
         {
             // The upper bound is exclusive, so every item can be picked with equal chance. An
             // empty list would throw.
-            int rand = pRnd.Next(0, pItems.Length);
-            return pItems[rand];
+            return pItems[pRnd.Next(0, pItems.Length)];
         }
 
         private void bAddTreeviewSummary_Click(object sender, EventArgs e)

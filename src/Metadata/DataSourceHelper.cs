@@ -38,8 +38,7 @@ namespace QuataVik.FlexibleTreeView.Samples.Metadata {
 		private static Random rnd = new Random(1000);
 
 		private static Order CreateOrder(int pId, int? pParentId) {
-			int lId = pId;
-			return new Order(lId, pParentId, "Order #" + lId, rnd.Next(100, 1000));
+			return new Order(pId, pParentId, "Order #" + pId, rnd.Next(100, 1000));
 		}
 	}
 

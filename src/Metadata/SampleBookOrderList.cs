@@ -72,7 +72,7 @@ namespace QuataVik.FlexibleTreeView.Samples.Metadata
             {
                 // Price and Vat are public fields whose names match the DataFieldName values of
                 // the numeric controls.
-                new NodeEx { Text = "Book #" + i, Price = (decimal)19.99, Vat = 15 }.AttachTo(this.tvSampleContent);
+                new NodeEx { Text = "Book #" + i, Price = 19.99m, Vat = 15 }.AttachTo(this.tvSampleContent);
             }
             // The checkboxes and spinner are set from the node controls after the rows exist, so
             // their CheckedChanged and ValueChanged handlers write the same values back and the
@@ -124,35 +124,35 @@ namespace QuataVik.FlexibleTreeView.Samples.Metadata
             this.panOptions.Controls.Add(this.cbDelayEdit);
             this.panOptions.Controls.Add(this.cbAutoSave);
             this.panOptions.Controls.Add(this.cbAllowEdit);
-            this.panOptions.CustomColors.BorderColor = Color.FromArgb(0x27, 0x41, 0x76);
+            this.panOptions.CustomColors.BorderColor = Color.FromArgb(39, 65, 118);
             this.panOptions.CustomColors.CaptionCloseIcon = SystemColors.ControlText;
             this.panOptions.CustomColors.CaptionExpandIcon = SystemColors.ControlText;
-            this.panOptions.CustomColors.CaptionGradientBegin = Color.FromArgb(0xe3, 0xef, 0xff);
-            this.panOptions.CustomColors.CaptionGradientEnd = Color.FromArgb(0x7b, 0xa4, 0xe0);
-            this.panOptions.CustomColors.CaptionGradientMiddle = Color.FromArgb(0xcb, 0xe1, 0xfc);
-            this.panOptions.CustomColors.CaptionSelectedGradientBegin = Color.FromArgb(0xff, 0xff, 0xde);
-            this.panOptions.CustomColors.CaptionSelectedGradientEnd = Color.FromArgb(0xff, 0xcb, 0x88);
+            this.panOptions.CustomColors.CaptionGradientBegin = Color.FromArgb(227, 239, 255);
+            this.panOptions.CustomColors.CaptionGradientEnd = Color.FromArgb(123, 164, 224);
+            this.panOptions.CustomColors.CaptionGradientMiddle = Color.FromArgb(203, 225, 252);
+            this.panOptions.CustomColors.CaptionSelectedGradientBegin = Color.FromArgb(255, 255, 222);
+            this.panOptions.CustomColors.CaptionSelectedGradientEnd = Color.FromArgb(255, 203, 136);
             this.panOptions.CustomColors.CaptionText = SystemColors.ControlText;
             this.panOptions.CustomColors.CollapsedCaptionText = SystemColors.ControlText;
-            this.panOptions.CustomColors.ContentGradientBegin = Color.FromArgb(0x9e, 190, 0xf5);
-            this.panOptions.CustomColors.ContentGradientEnd = Color.FromArgb(0xc4, 0xda, 250);
-            this.panOptions.CustomColors.InnerBorderColor = Color.FromArgb(0xff, 0xff, 0xff);
-            this.panOptions.Size = new System.Drawing.Size(522, 0x53);
+            this.panOptions.CustomColors.ContentGradientBegin = Color.FromArgb(158, 190, 245);
+            this.panOptions.CustomColors.ContentGradientEnd = Color.FromArgb(196, 218, 250);
+            this.panOptions.CustomColors.InnerBorderColor = Color.FromArgb(255, 255, 255);
+            this.panOptions.Size = new System.Drawing.Size(522, 83);
             this.panOptions.Visible = true;
-            this.panel1.Location = new System.Drawing.Point(0, 0x53);
-            this.panel1.Size = new System.Drawing.Size(522, 0xef);
+            this.panel1.Location = new System.Drawing.Point(0, 83);
+            this.panel1.Size = new System.Drawing.Size(522, 239);
             this.cbAllowEdit.AutoSize = true;
-            this.cbAllowEdit.Location = new System.Drawing.Point(0x10, 13);
+            this.cbAllowEdit.Location = new System.Drawing.Point(16, 13);
             this.cbAllowEdit.Name = "cbAllowEdit";
-            this.cbAllowEdit.Size = new System.Drawing.Size(0x5f, 0x11);
+            this.cbAllowEdit.Size = new System.Drawing.Size(95, 17);
             this.cbAllowEdit.TabIndex = 0;
             this.cbAllowEdit.Text = "Allow edit data";
             this.cbAllowEdit.UseVisualStyleBackColor = true;
             this.cbAllowEdit.CheckedChanged += new System.EventHandler(this.cbAllowEdit_CheckedChanged);
             this.cbAutoSave.AutoSize = true;
-            this.cbAutoSave.Location = new System.Drawing.Point(0x10, 0x24);
+            this.cbAutoSave.Location = new System.Drawing.Point(16, 36);
             this.cbAutoSave.Name = "cbAutoSave";
-            this.cbAutoSave.Size = new System.Drawing.Size(0xb8, 0x11);
+            this.cbAutoSave.Size = new System.Drawing.Size(184, 17);
             this.cbAutoSave.TabIndex = 0;
             this.cbAutoSave.Text = "Auto-save changes on lose focus";
             this.cbAutoSave.UseVisualStyleBackColor = true;
@@ -176,27 +176,27 @@ namespace QuataVik.FlexibleTreeView.Samples.Metadata
             this.nodeNumeric2.DisplayFormat.FormatText = "%{0:N}";
             this.nodeNumeric2.Editable = true;
             this.cbDelayEdit.AutoSize = true;
-            this.cbDelayEdit.Location = new System.Drawing.Point(0x10, 0x3b);
+            this.cbDelayEdit.Location = new System.Drawing.Point(16, 59);
             this.cbDelayEdit.Name = "cbDelayEdit";
-            this.cbDelayEdit.Size = new System.Drawing.Size(0x76, 0x11);
+            this.cbDelayEdit.Size = new System.Drawing.Size(118, 17);
             this.cbDelayEdit.TabIndex = 1;
             this.cbDelayEdit.Text = "Start edit with delay";
             this.cbDelayEdit.UseVisualStyleBackColor = true;
             this.cbDelayEdit.CheckedChanged += new System.EventHandler(this.cbDelayEdit_CheckedChanged);
             this.label1.AutoSize = true;
-            this.label1.Location = new System.Drawing.Point(0xe1, 11);
+            this.label1.Location = new System.Drawing.Point(225, 11);
             this.label1.Name = "label1";
-            this.label1.Size = new System.Drawing.Size(0x6b, 13);
+            this.label1.Size = new System.Drawing.Size(107, 13);
             this.label1.TabIndex = 2;
             this.label1.Text = "Price decimal places:";
-            this.udDecimalPlaces.Location = new System.Drawing.Point(0x152, 9);
+            this.udDecimalPlaces.Location = new System.Drawing.Point(338, 9);
             this.udDecimalPlaces.Name = "udDecimalPlaces";
-            this.udDecimalPlaces.Size = new System.Drawing.Size(0x35, 20);
+            this.udDecimalPlaces.Size = new System.Drawing.Size(53, 20);
             this.udDecimalPlaces.TabIndex = 3;
             this.udDecimalPlaces.ValueChanged += new System.EventHandler(this.udDecimalPlaces_ValueChanged);
-            base.AutoScaleDimensions = new System.Drawing.SizeF(6f, 13f);
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6f, 13f);
             this.Name = "SampleBookOrderList";
-            base.Size = new System.Drawing.Size(0x20a, 0x142);
+            this.Size = new System.Drawing.Size(522, 322);
             this.panOptions.ResumeLayout(false);
             this.panOptions.PerformLayout();
             this.panel1.ResumeLayout(false);

@@ -72,11 +72,10 @@ namespace QuataVik.FlexibleTreeView.Samples.Metadata
 			// 9; the bound must match the creation loop.
 			for (int j = 0; j < 10; j++)
 			{
-				RootNode root = base.Tree.Root;
 				// Index values are drawn from random.Next(), so they are non-negative and may
 				// repeat; the unsorted row order comes from these values, not from the attach
 				// order.
-				root.Nodes[j].Index = random.Next();
+				base.Tree.Root.Nodes[j].Index = random.Next();
 			}
 		}
 

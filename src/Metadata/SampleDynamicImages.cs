@@ -57,7 +57,6 @@ namespace QuataVik.FlexibleTreeView.Samples.Metadata
 
         private void bLoadImage_Click(object sender, EventArgs e)
         {
-            NodeWithImage node;
             using OpenFileDialog ofd = new OpenFileDialog();
             ofd.Filter = "All files|*.*";
             if (ofd.ShowDialog() == DialogResult.OK)
@@ -74,13 +73,12 @@ namespace QuataVik.FlexibleTreeView.Samples.Metadata
                     MessageBox.Show("Could not load image from the specified file.");
                     return;
                 }
-                Bitmap thumbnail;
 
                 // Each side is capped separately, so 400x200 becomes 100x100 and 60x300 becomes
                 // 60x100. Smaller images keep their size.
                 int w = Math.Min(100, original.Width);
                 int h = Math.Min(100, original.Height);
-                thumbnail = new Bitmap(w, h);
+                Bitmap thumbnail = new Bitmap(w, h);
                 using (Graphics g = Graphics.FromImage(thumbnail))
                 {
                     g.DrawImage(
@@ -93,7 +91,7 @@ namespace QuataVik.FlexibleTreeView.Samples.Metadata
                 original.Dispose();
 
                 // The cast holds because InitializeData adds only NodeWithImage nodes.
-                node = (NodeWithImage)tvSampleContent.SelectedNode;
+                NodeWithImage node = (NodeWithImage)tvSampleContent.SelectedNode;
                 node.Image = thumbnail;
             }
         }

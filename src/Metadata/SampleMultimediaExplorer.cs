@@ -104,7 +104,7 @@ namespace QuataVik.FlexibleTreeView.Samples.Metadata
         }
 
         /// <summary>
-        /// To achieve OS-like sorting, use the PostSortResult feature
+        /// To achieve OS-like sorting, use the NodePostCompareAudit feature
         /// </summary>
         /// <param name="pTreeView">The treeview that raised the event</param>
         /// <param name="pArgs">The event args</param>
@@ -247,7 +247,7 @@ namespace QuataVik.FlexibleTreeView.Samples.Metadata
                     image = Image.FromStream(new System.IO.MemoryStream(System.IO.File.ReadAllBytes(fileInfo.FullName)));
                     // Requests a fixed 170x115 thumbnail, which the measure handler uses as the
                     // preview size.
-                    thumbnail = image.GetThumbnailImage(170, 115, FakeCallback, new IntPtr(0));
+                    thumbnail = image.GetThumbnailImage(170, 115, FakeCallback, IntPtr.Zero);
                 }
                 catch (Exception)
                 {

@@ -75,8 +75,7 @@ namespace QuataVik.FlexibleTreeView.Samples.Metadata
 		bool FilterNodes(QuataVik.FlexibleTreeView.Nodes.Node pNode)
 		{
 			// Case-insensitive substring match; an empty filter text matches every node.
-			Boolean lResult = (pNode.Text.IndexOf(tbFilterText.Text, StringComparison.InvariantCultureIgnoreCase) != -1);
-			return lResult;
+			return (pNode.Text.IndexOf(tbFilterText.Text, StringComparison.InvariantCultureIgnoreCase) != -1);
 		}
 
 		private void tbFilterText_TextChanged(object sender, EventArgs e)

@@ -69,7 +69,7 @@ namespace QuataVik.FlexibleTreeView.Samples.Metadata
                 if (BugItems[i].Category == pBugsToGenerate)
                 {
                     // The icon depends only on the requested category, so every node added by one
-                    // call shares the same image instance.
+                    // call shows the same image.
                     var iImage = GetBugIcon(pBugsToGenerate);
                     var iNode = new BugItemNode(iImage, BugItems[i].Title, BugItems[i].Description);
                     iNode.Reporter = GetReporter();
@@ -95,9 +95,9 @@ namespace QuataVik.FlexibleTreeView.Samples.Metadata
 
         private static decimal GetRandomValue()
         {
-            // Whole numbers from 10 to 199 inclusive, since the upper bound is exclusive; the cast
-            // to decimal never produces a fractional part.
-            return (decimal)rnd.Next(10, 200);
+            // Whole numbers from 10 to 199 inclusive, since the upper bound is exclusive; the
+            // conversion to decimal never produces a fractional part.
+            return rnd.Next(10, 200);
         }
 
         /// <summary>
