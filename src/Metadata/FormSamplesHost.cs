@@ -70,9 +70,9 @@ namespace QuataVik.FlexibleTreeView.Samples.Metadata
 
             ThemeManager.ActiveTheme = eVisualTheme.Office2007Blue;
 
-            foreach (ITreeSample group in SampleManager.Samples)
+            foreach (ITreeSample sample in SampleManager.Samples)
             {
-                AddSample(group);
+                AddSample(sample);
             }
 
             foreach (FlexibleTreeView treeView in GetTreeViews())
@@ -94,7 +94,7 @@ namespace QuataVik.FlexibleTreeView.Samples.Metadata
             FlexibleTreeView tree = GetSampleTree(firstGroup);
             tree.Focus();
 
-            // Expand only while measuring the tabs, then collapse again at 108.
+            // Expand only while measuring the tabs, then collapse again after the loop.
             panOptions.Expand = true;
             foreach (Controls.TabStrip.TabStripItem item in tsOptionTab.Items)
             {
@@ -104,7 +104,7 @@ namespace QuataVik.FlexibleTreeView.Samples.Metadata
                 // sample change.
                 item.Tag = 1;
                 // Only the first built-in tab's content height is recorded; it becomes the minimum
-                // content height at 317.
+                // content height in tree_SelectionChanged.
                 if (OptionPanelHeight == -1)
                     OptionPanelHeight = item.Controls[0].Height;
             }
@@ -202,8 +202,7 @@ namespace QuataVik.FlexibleTreeView.Samples.Metadata
                 Node parent = GetSampleParent(group);
                 if (parent == null)
                     throw new ArgumentOutOfRangeException();
-                SampleNode node = null;
-                node = new SampleNode();
+                SampleNode node = new SampleNode();
                 node.Text = HtmlTextHelper.TextToHtml(pSample.Name);
                 node.Description = HtmlTextHelper.TextToHtml(pSample.Description);
                 // Samples listed in NewSamples get the new-feature image.
@@ -302,12 +301,12 @@ namespace QuataVik.FlexibleTreeView.Samples.Metadata
             if (pTreeView.SelectedNode == null || pTreeView.SelectedNode.Tag == null)
                 return;
 
-            ITreeSample msample = pTreeView.SelectedNode.Tag as ITreeSample;
-            if (msample == null)
+            ITreeSample sample = pTreeView.SelectedNode.Tag as ITreeSample;
+            if (sample == null)
                 return;
-            // Reselecting the sample already shown does nothing. The Tag is set at 327 once the
-            // new sample is in place.
-            if (panSampleHost.Tag == msample)
+            // Reselecting the sample already shown does nothing. The Tag is set further down, once
+            // the new sample is in place.
+            if (panSampleHost.Tag == sample)
                 return;
             // The finally block restores the cursor even if creating or initialising the sample
             // throws.
@@ -325,7 +324,7 @@ namespace QuataVik.FlexibleTreeView.Samples.Metadata
                     }
                 }
                 
-                VisualSample mainControl = msample.CreateSample();
+                VisualSample mainControl = sample.CreateSample();
                 mainControl.Initialize();
                 panSampleHost.Controls.Clear();
                 panSampleHost.Controls.Add(mainControl);
@@ -346,14 +345,14 @@ namespace QuataVik.FlexibleTreeView.Samples.Metadata
                     }
                 }
                 panOptions.Expand = true;
-                panOptions.Text = String.Format("Options for '{0}' sample", msample.Name);
+                panOptions.Text = String.Format("Options for '{0}' sample", sample.Name);
 
                 // A sample gets its own options tab only when its options panel is visible. That
                 // tab goes first and is selected.
                 if (mainControl.OptionsPanel.Visible)
                 {
                     Controls.TabStrip.TabStripItem item = new Controls.TabStrip.TabStripItem();
-                    item.Title = msample.Name;
+                    item.Title = sample.Name;
                     item.CanClose = false;
                     item.Controls.Add(mainControl.OptionsPanel);
                     // The panel is at least as tall as the built-in tabs. For example, an options
@@ -369,7 +368,7 @@ namespace QuataVik.FlexibleTreeView.Samples.Metadata
                     tsOptionTab.SelectedItem = tsOptionTab.Items[0];
                 }
                 mainControl.BringToFront();
-                panSampleHost.Tag = msample;
+                panSampleHost.Tag = sample;
 
                 // Runs after the sample is added so every tree inside it, nested or not, gets the
                 // current theme and anti-alias setting.

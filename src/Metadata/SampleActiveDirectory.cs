@@ -28,7 +28,7 @@ namespace QuataVik.FlexibleTreeView.Samples.Metadata
         {
             // The callback runs for each created node; only groups get explicit rules, and the
             // users beneath them take those rules through StopAtFilter, with the custom-drawn card.
-            ActiveDirectoryHelper.Instance.FillTreeView(tvSampleContent, (OnNodeCreatedCallback)delegate(UserNode pNode, bool pIsGroup)
+            ActiveDirectoryHelper.Instance.FillTreeView(tvSampleContent, delegate(UserNode pNode, bool pIsGroup)
             {
                 if (pIsGroup)
                 {
@@ -62,7 +62,7 @@ namespace QuataVik.FlexibleTreeView.Samples.Metadata
             if (node.Status != 0)
             {
                 Size szCaption, szValue, szText;
-                int height;
+                int height, width;
                 Font fnt = ((NodeControlDrawEventArgs)pArgs).NodeControl.GetFont(((NodeControlDrawEventArgs)pArgs).Node, ((NodeControlDrawEventArgs)pArgs).Context);
                 // Bold font for the user name, matching the font used when painting so measured
                 // and drawn widths agree.
@@ -79,14 +79,14 @@ namespace QuataVik.FlexibleTreeView.Samples.Metadata
                 pArgs.Size.Height = 3 + height + 3;
 
                 //Calcolo la larghezza totale del rettangolo di testo
-                height = Math.Max(szText.Width, szCaption.Width + 3 + szValue.Width);
+                width = Math.Max(szText.Width, szCaption.Width + 3 + szValue.Width);
 
                 //Aggiungo:
                 // - la larghezza dell'immagine dell'utente
                 // - 10px di padding tra l'immagine e la stringa di testo
                 // - 3px di padding sinistro
                 // - 3px di padding destro
-                pArgs.Size.Width = 3 + ActiveDirectoryHelper.UserPhoto.Width + 10 + height + 3;
+                pArgs.Size.Width = 3 + ActiveDirectoryHelper.UserPhoto.Width + 10 + width + 3;
             }
         }
 

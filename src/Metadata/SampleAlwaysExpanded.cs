@@ -45,7 +45,7 @@ namespace QuataVik.FlexibleTreeView.Samples.Metadata
             tvSampleContent.EndUpdate();
         }
 
-        private void cblwaysExpanded_CheckedChanged(object sender, EventArgs e)
+        private void cbAlwaysExpanded_CheckedChanged(object sender, EventArgs e)
         {
             tvSampleContent.Options.Node.AlwaysExpanded = cbAlwaysExpanded.Checked;
         }
@@ -119,7 +119,7 @@ namespace QuataVik.FlexibleTreeView.Samples.Metadata
             this.cbAlwaysExpanded.TabIndex = 0;
             this.cbAlwaysExpanded.Text = "Enable always expanded mode";
             this.cbAlwaysExpanded.UseVisualStyleBackColor = true;
-            this.cbAlwaysExpanded.CheckedChanged += new System.EventHandler(this.cblwaysExpanded_CheckedChanged);
+            this.cbAlwaysExpanded.CheckedChanged += new System.EventHandler(this.cbAlwaysExpanded_CheckedChanged);
             // 
             // SampleAlwaysExpanded
             // 

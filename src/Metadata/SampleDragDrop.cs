@@ -85,8 +85,8 @@ namespace QuataVik.FlexibleTreeView.Samples.Metadata
             }
             // Copy makes nodes dropped between trees duplicate rather than leave their source.
             this.tvSampleContent.DragDropOptions.DropAction = this.tvRight.DragDropOptions.DropAction = eDropAction.Copy;
-            ((Node)tvSampleContent.Root).ExpandChildren(false, 1);
-            ((Node)tvRight.Root).ExpandChildren(false, 1);
+            tvSampleContent.Root.ExpandChildren(false, 1);
+            tvRight.Root.ExpandChildren(false, 1);
 
             //Initialize the list
             for (int i = 0; i < 10; i++)
@@ -192,12 +192,12 @@ namespace QuataVik.FlexibleTreeView.Samples.Metadata
         /// </summary>
         private void tvSampleContent_DragDrop(object sender, System.Windows.Forms.DragEventArgs e)
         {
-            FlexibleTreeView ttv = (FlexibleTreeView)sender;
-            DragDropContent manager = (e.Data.GetData(typeof(DragDropContent)) as DragDropContent);
+            FlexibleTreeView targetTree = (FlexibleTreeView)sender;
+            DragDropContent content = (e.Data.GetData(typeof(DragDropContent)) as DragDropContent);
             // A DragDropContent payload means nodes came from a tree, and the control itself
             // copies them per DropAction. Only foreign data such as list text falls through to the
             // code below.
-            if (manager != null) return;
+            if (content != null) return;
 
             if (!e.Data.GetDataPresent(System.Windows.Forms.DataFormats.StringFormat))
             {
@@ -208,7 +208,7 @@ namespace QuataVik.FlexibleTreeView.Samples.Metadata
             Node n = new Node(text);
             // The new node goes under the node the control resolved as the drop target during the
             // drag.
-            n.AttachTo(ttv.DragDropState.RealTargetNode);
+            n.AttachTo(targetTree.DragDropState.RealTargetNode);
         }
 
         /// <summary>

@@ -133,13 +133,13 @@ namespace QuataVik.FlexibleTreeView.Samples.Metadata
 
           // Keep the folder's check state before its children are added, because filling and
           // preparing the new subtree can change it through the three-state checks.
-          eCheckState eCheckState = pArgs.Node.CheckState;
+          eCheckState savedCheckState = pArgs.Node.CheckState;
 
           DiskManager.FillFiles(this, pArgs.Node, diSourceDir.FullName);
           this.PrepareToInteractiveCheck(pArgs.Node);
 
           // Put back the state taken before the fill.
-          pArgs.Node.CheckState = eCheckState;
+          pArgs.Node.CheckState = savedCheckState;
 
           // Clear the flag only after a fill succeeds, so the folder's contents load once. Later
           // expansions return at the check above.

@@ -41,16 +41,15 @@ Moreover, now you can add fine image animation using couple lines of code!";
 
             for (int i = 0; i < 50; i++)
             {
-                NodeEx Node = new NodeEx("User #" + i);
+                NodeEx node = new NodeEx("User #" + i);
                 if (i % 4 == 0)
-                    Node.Image = Resources.user_card;
+                    node.Image = Resources.user_card;
                 else
-                    Node.Image = Resources.user_photo;
+                    node.Image = Resources.user_photo;
                 // Each row gets its own animation object, so enabling or replacing one row's
                 // animation leaves the others untouched.
-                SequenceImageAnimation A1 = new SequenceImageAnimation(Resources.users_group);
-                Node.UserIconAnim = A1;
-                Node.AttachTo(tvSampleContent);
+                node.UserIconAnim = new SequenceImageAnimation(Resources.users_group);
+                node.AttachTo(tvSampleContent);
             }
 
             tvSampleContent.Options.Node.AutoNodeHeight = true;
@@ -58,7 +57,7 @@ Moreover, now you can add fine image animation using couple lines of code!";
             // The checkbox is loaded from the node control before the handler runs, so the handler
             // writes back the same value and only syncs the radio buttons and Apply button.
             checkBox1.Checked = nodeImage1.SupportAnimation;
-            udAnimDelay.Value = (decimal)nodeImage1.AnimationDelay;
+            udAnimDelay.Value = nodeImage1.AnimationDelay;
             // Called directly because setting Checked to its current value raises no
             // CheckedChanged, which would leave the option controls enabled while animation is
             // off.
@@ -75,24 +74,23 @@ Moreover, now you can add fine image animation using couple lines of code!";
         {
             // The cast assumes every row in the tree is a NodeEx, which holds because
             // InitializeData attaches only NodeEx rows.
-            NodeEx Node = (NodeEx)tvSampleContent.SelectedNode;
-            if (Node == null)
+            NodeEx node = (NodeEx)tvSampleContent.SelectedNode;
+            if (node == null)
             {
                 MessageBox.Show("Select a node first");
                 return;
             }
             if (rbFadeOut.Checked)
             {
-                FadeOutImageAnimation A1 = new FadeOutImageAnimation(Resources.users_group);
-                A1.OpacityHighLevel = 255;
-                A1.OpacityLowLevel = 100;
-                A1.OpacityIncrement = 20;
-                Node.UserIconAnim = A1;
+                FadeOutImageAnimation animation = new FadeOutImageAnimation(Resources.users_group);
+                animation.OpacityHighLevel = 255;
+                animation.OpacityLowLevel = 100;
+                animation.OpacityIncrement = 20;
+                node.UserIconAnim = animation;
             }
             else if (rbSequence.Checked)
             {
-                SequenceImageAnimation A1 = new SequenceImageAnimation(new[] { Resources.users_group, Resources.users_relation, Resources.users_folder });
-                Node.UserIconAnim = A1;
+                node.UserIconAnim = new SequenceImageAnimation(new[] { Resources.users_group, Resources.users_relation, Resources.users_folder });
             }
             // Reruns the selection logic by hand so the node checkbox reflects the Enabled state
             // of the newly created animation object.
@@ -110,10 +108,10 @@ Moreover, now you can add fine image animation using couple lines of code!";
             if (tvSampleContent.SelectedNode != null)
             {
                 cbEnableNodeAnim.Enabled = true;
-                NodeEx Node = (NodeEx)tvSampleContent.SelectedNode;
+                NodeEx node = (NodeEx)tvSampleContent.SelectedNode;
                 // Every node gets an animation in InitializeData, so UserIconAnim is never null
                 // for rows this sample creates.
-                cbEnableNodeAnim.Checked = Node.UserIconAnim.Enabled;
+                cbEnableNodeAnim.Checked = node.UserIconAnim.Enabled;
             }
             else
             {
@@ -124,10 +122,10 @@ Moreover, now you can add fine image animation using couple lines of code!";
 
         private void cbEnableNodeAnim_CheckedChanged(object sender, EventArgs e)
         {
-            NodeEx Node = (NodeEx)tvSampleContent.SelectedNode;
-            if (Node != null)
+            NodeEx node = (NodeEx)tvSampleContent.SelectedNode;
+            if (node != null)
             {
-                Node.UserIconAnim.Enabled = cbEnableNodeAnim.Checked;
+                node.UserIconAnim.Enabled = cbEnableNodeAnim.Checked;
             }
         }
 

@@ -159,9 +159,9 @@ namespace QuataVik.FlexibleTreeView.Samples.Metadata
             // A second draw from the same range: above 400 (about a third of messages) gets the
             // animated warning icon. Otherwise an empty image keeps the priority column
             // consistent.
-            sizeKb = rnd.Next(0, 600);
+            int priorityRoll = rnd.Next(0, 600);
 
-            if (sizeKb > 400)
+            if (priorityRoll > 400)
                 lNode.PriorityIcon = new FadeOutImageAnimation(Properties.Resources.warning)
                 {
                     OpacityIncrement = 15

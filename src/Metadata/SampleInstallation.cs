@@ -37,14 +37,14 @@ namespace QuataVik.FlexibleTreeView.Samples.Metadata
             }
             m_SetupType.Nodes[0].CheckState = eCheckState.Checked;
 
-            Node components = AddComponent(tvSampleContent.Root, "Components", eCheckState.Indeterminate);
-            Node program = AddComponent(components, "Program files", eCheckState.Checked);
+            Node componentsNode = AddComponent(tvSampleContent.Root, "Components", eCheckState.Indeterminate);
+            Node program = AddComponent(componentsNode, "Program files", eCheckState.Checked);
             AddComponent(program, "Core", eCheckState.Checked);
             AddComponent(program, "Plug-ins", eCheckState.Checked);
-            Node help = AddComponent(components, "Documentation", eCheckState.Indeterminate);
+            Node help = AddComponent(componentsNode, "Documentation", eCheckState.Indeterminate);
             AddComponent(help, "User guide", eCheckState.Checked);
             AddComponent(help, "Reference", eCheckState.Unchecked);
-            AddComponent(components, "Samples", eCheckState.Unchecked);
+            AddComponent(componentsNode, "Samples", eCheckState.Unchecked);
             AddComponent(tvSampleContent.Root, "Desktop shortcut", eCheckState.Checked);
             tvSampleContent.ExpandAll();
             tvSampleContent.EndUpdate();

@@ -83,8 +83,8 @@ namespace QuataVik.FlexibleTreeView.Samples.Metadata
         {
             TreeComboBox comboBox = (TreeComboBox)pNode.Container.Control;
             FlexibleTreeView items = new FlexibleTreeView();
-            NodeTextBox text = new NodeTextBox();
-            text.AttachTo(items);
+            NodeTextBox textBox = new NodeTextBox();
+            textBox.AttachTo(items);
             items.Options.Appearance.ShowRootPlusMinus = false;
             items.Options.Selection.HighlightMode = eNodeHighlightMode.HighlightCellRow;
             for (int i = 1; i < pNode.Groups.Length; i++)

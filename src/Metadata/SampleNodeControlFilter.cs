@@ -30,23 +30,23 @@ namespace QuataVik.FlexibleTreeView.Samples.Metadata
         {
             for (int i = 0; i < 5; i++)
             {
-                NodeEx Node = new NodeEx();
-                Node.Text = "Parent node #" + i;
-                Node.Number = i;
-                Node.Image = Resources.locked;
-                Node.AttachTo(tvSampleContent);
+                NodeEx parent = new NodeEx();
+                parent.Text = "Parent node #" + i;
+                parent.Number = i;
+                parent.Image = Resources.locked;
+                parent.AttachTo(tvSampleContent);
                 // Static rules are stored per node and control and apply only in Static mode; in
                 // Dynamic mode the FilterNodeControl handler decides instead.
-                tvSampleContent.NodeControlFilter[Node, nodeImage1] = eNodeControlVisibility.HideIfEmpty;
-                tvSampleContent.NodeControlFilter[Node, nodeNumeric1] = eNodeControlVisibility.Hide;
+                tvSampleContent.NodeControlFilter[parent, nodeImage1] = eNodeControlVisibility.HideIfEmpty;
+                tvSampleContent.NodeControlFilter[parent, nodeNumeric1] = eNodeControlVisibility.Hide;
                 for (int j = 0; j < 3; j++)
                 {
-                    NodeEx Child = new NodeEx();
-                    Child.Text = "Child #" + j;
-                    Child.Number = j;
-                    Child.Image = Resources.unlocked;
-                    Child.AttachTo(Node);
-                    tvSampleContent.NodeControlFilter[Child, nodeImage1] = eNodeControlVisibility.Hide;
+                    NodeEx child = new NodeEx();
+                    child.Text = "Child #" + j;
+                    child.Number = j;
+                    child.Image = Resources.unlocked;
+                    child.AttachTo(parent);
+                    tvSampleContent.NodeControlFilter[child, nodeImage1] = eNodeControlVisibility.Hide;
 
                 }
             }
@@ -105,12 +105,12 @@ namespace QuataVik.FlexibleTreeView.Samples.Metadata
         {
             if (Busy)
                 return;
-            eNodeControlFilterMode M = eNodeControlFilterMode.Disabled;
+            eNodeControlFilterMode mode = eNodeControlFilterMode.Disabled;
             if (rbStatic.Checked)
-                M = eNodeControlFilterMode.Static;
+                mode = eNodeControlFilterMode.Static;
             else if (rbDynamic.Checked)
-                M = eNodeControlFilterMode.Dynamic;
-            tvSampleContent.Options.NodeControl.NodeControlFilterMode = M;
+                mode = eNodeControlFilterMode.Dynamic;
+            tvSampleContent.Options.NodeControl.NodeControlFilterMode = mode;
         }
     }
 }

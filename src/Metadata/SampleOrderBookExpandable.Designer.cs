@@ -87,7 +87,7 @@ namespace QuataVik.FlexibleTreeView.Samples.Metadata
 		}
 		#endregion
 
-		private void csmBookOptions_VisibilityChanged(ContainerVisibilitySelector obj)
+		private void csmOrderOptions_VisibilityChanged(ContainerVisibilitySelector obj)
 		{
 			BookOptionsVisManager.Visibility = csmOrderOptions.Visibility;
 			if (!cbOrderOptionsApplyToAll.Checked && tvSampleContent.SelectedNode != null)
@@ -276,7 +276,7 @@ namespace QuataVik.FlexibleTreeView.Samples.Metadata
 			this.csmOrderOptions.Name = "csmOrderOptions";
 			this.csmOrderOptions.Size = new System.Drawing.Size(120, 118);
 			this.csmOrderOptions.TabIndex = 0;
-			this.csmOrderOptions.VisibilityChanged += new System.Action<QuataVik.FlexibleTreeView.Samples.UseCases.ContainerVisibilitySelector>(this.csmBookOptions_VisibilityChanged);
+			this.csmOrderOptions.VisibilityChanged += new System.Action<QuataVik.FlexibleTreeView.Samples.UseCases.ContainerVisibilitySelector>(this.csmOrderOptions_VisibilityChanged);
 			// 
 			// csmBuy
 			// 

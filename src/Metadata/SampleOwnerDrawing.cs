@@ -73,22 +73,22 @@ namespace QuataVik.FlexibleTreeView.Samples.Metadata
         {
             //attach our control
 
-          MyNodeControl m = new MyNodeControl();
+          MyNodeControl colorControl = new MyNodeControl();
           // Attached once; it draws the Color field of every node added below.
-          m.AttachTo(tvSampleContent);
+          colorControl.AttachTo(tvSampleContent);
 
           tvSampleContent.Options.Node.AutoNodeHeight = true;
 
             for (int i = 0; i < 50; i++)
             {
                 //Create new node
-                Node node = new NodeWithColor();
+                NodeWithColor node = new NodeWithColor();
                 // Indices divisible by 3 are red: 0, 3, ..., 48 gives 17 red and 33 green out of
                 // 50.
                 if (i % 3 == 0)
-                    ((NodeWithColor)node).Color = Color.Red;
+                    node.Color = Color.Red;
                 else
-                    ((NodeWithColor)node).Color = Color.Green;
+                    node.Color = Color.Green;
 
                 //Add to treeview
                 node.AttachTo(tvSampleContent);

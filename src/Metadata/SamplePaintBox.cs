@@ -34,17 +34,17 @@ namespace QuataVik.FlexibleTreeView.Samples.Metadata
         {
             for (int i = 0; i < 50; i++)
             {
-                NodeWithImage image = new NodeWithImage("User #" + i);
+                NodeWithImage node = new NodeWithImage("User #" + i);
                 // Every fourth user, starting at 0, gets the card image so rows differ in size.
                 if ((i % 4) == 0)
                 {
-                    image.Image = Resources.user_card;
+                    node.Image = Resources.user_card;
                 }
                 else
                 {
-                    image.Image = Resources.user_photo;
+                    node.Image = Resources.user_photo;
                 }
-                image.AttachTo(this.tvSampleContent);
+                node.AttachTo(this.tvSampleContent);
             }
             // Set after the rows are attached, so row heights come from the measure handler
             // instead of a fixed height.
@@ -53,45 +53,45 @@ namespace QuataVik.FlexibleTreeView.Samples.Metadata
 
         private void InitializeComponent()
         {
-            QuataVik.FlexibleTreeView.Column.TreeColumn column = new QuataVik.FlexibleTreeView.Column.TreeColumn();
+            QuataVik.FlexibleTreeView.Column.TreeColumn column1 = new QuataVik.FlexibleTreeView.Column.TreeColumn();
             QuataVik.FlexibleTreeView.Column.TreeColumn column2 = new QuataVik.FlexibleTreeView.Column.TreeColumn();
             this.nodePaintBox1 = new QuataVik.FlexibleTreeView.NodeControls.NodePaintBox();
             this.nodeTextBox1 = new QuataVik.FlexibleTreeView.NodeControls.NodeTextBox();
             this.panel1.SuspendLayout();
-            base.SuspendLayout();
-            column.Id = 0;
-            column.Name = "column1";
-            column.Text = "User name";
-            column.Width = 150;
+            this.SuspendLayout();
+            column1.Id = 0;
+            column1.Name = "column1";
+            column1.Text = "User name";
+            column1.Width = 150;
             column2.Id = 1;
             column2.Name = "column2";
             column2.Text = "User photo";
             column2.Width = 150;
-            this.tvSampleContent.Columns.Add(column);
+            this.tvSampleContent.Columns.Add(column1);
             this.tvSampleContent.Columns.Add(column2);
             this.tvSampleContent.NodeControls.Add(this.nodeTextBox1);
             this.tvSampleContent.NodeControls.Add(this.nodePaintBox1);
             this.tvSampleContent.MeasureNodeControl += new TreeEventHandler<QuataVik.FlexibleTreeView.Events.MeasureObjectEventArgs>(this.tvSampleContent_MeasureNodeControl);
             this.tvSampleContent.PaintNodeControl += new TreeEventHandler<QuataVik.FlexibleTreeView.Events.NodeControls.NodeControlDrawEventArgs>(this.tvSampleContent_PaintNodeControl);
-            this.panOptions.CustomColors.BorderColor = Color.FromArgb(0x27, 0x41, 0x76);
+            this.panOptions.CustomColors.BorderColor = Color.FromArgb(39, 65, 118);
             this.panOptions.CustomColors.CaptionCloseIcon = SystemColors.ControlText;
             this.panOptions.CustomColors.CaptionExpandIcon = SystemColors.ControlText;
-            this.panOptions.CustomColors.CaptionGradientBegin = Color.FromArgb(0xe3, 0xef, 0xff);
-            this.panOptions.CustomColors.CaptionGradientEnd = Color.FromArgb(0x7b, 0xa4, 0xe0);
-            this.panOptions.CustomColors.CaptionGradientMiddle = Color.FromArgb(0xcb, 0xe1, 0xfc);
-            this.panOptions.CustomColors.CaptionSelectedGradientBegin = Color.FromArgb(0xff, 0xff, 0xde);
-            this.panOptions.CustomColors.CaptionSelectedGradientEnd = Color.FromArgb(0xff, 0xcb, 0x88);
+            this.panOptions.CustomColors.CaptionGradientBegin = Color.FromArgb(227, 239, 255);
+            this.panOptions.CustomColors.CaptionGradientEnd = Color.FromArgb(123, 164, 224);
+            this.panOptions.CustomColors.CaptionGradientMiddle = Color.FromArgb(203, 225, 252);
+            this.panOptions.CustomColors.CaptionSelectedGradientBegin = Color.FromArgb(255, 255, 222);
+            this.panOptions.CustomColors.CaptionSelectedGradientEnd = Color.FromArgb(255, 203, 136);
             this.panOptions.CustomColors.CaptionText = SystemColors.ControlText;
             this.panOptions.CustomColors.CollapsedCaptionText = SystemColors.ControlText;
-            this.panOptions.CustomColors.ContentGradientBegin = Color.FromArgb(0x9e, 190, 0xf5);
-            this.panOptions.CustomColors.ContentGradientEnd = Color.FromArgb(0xc4, 0xda, 250);
-            this.panOptions.CustomColors.InnerBorderColor = Color.FromArgb(0xff, 0xff, 0xff);
+            this.panOptions.CustomColors.ContentGradientBegin = Color.FromArgb(158, 190, 245);
+            this.panOptions.CustomColors.ContentGradientEnd = Color.FromArgb(196, 218, 250);
+            this.panOptions.CustomColors.InnerBorderColor = Color.FromArgb(255, 255, 255);
             this.nodePaintBox1.ColumnId = 1;
             this.nodeTextBox1.ColumnId = 0;
-            base.AutoScaleDimensions = new SizeF(6f, 13f);
+            this.AutoScaleDimensions = new SizeF(6f, 13f);
             this.Name = "SamplePaintBox";
             this.panel1.ResumeLayout(false);
-            base.ResumeLayout(false);
+            this.ResumeLayout(false);
         }
 
         public override string Description

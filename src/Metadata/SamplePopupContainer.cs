@@ -28,17 +28,17 @@ namespace QuataVik.FlexibleTreeView.Samples.Metadata
         {
             Panel pan = new Panel();
             pan.Size=new Size(170, 80);
-            Button button1 = new Button();
-            button1.Text = "Button in context popup";
-            button1.Width = 150;
-            button1.Parent = pan;
-            button1.Location=new Point(10,20);
+            Button popupButton = new Button();
+            popupButton.Text = "Button in context popup";
+            popupButton.Width = 150;
+            popupButton.Parent = pan;
+            popupButton.Location=new Point(10,20);
 
-            Label label1 = new Label();
-            label1.Text = "Label in context popup";
-            label1.Width = 150;
-            label1.Parent = pan;
-            label1.Location = new Point(10, 50);
+            Label popupLabel = new Label();
+            popupLabel.Text = "Label in context popup";
+            popupLabel.Width = 150;
+            popupLabel.Parent = pan;
+            popupLabel.Location = new Point(10, 50);
             // One panel is built here and shared by every right-click popup, so its controls keep
             // their state between popups.
             ContextPopup = new ControlContainer(pan);
