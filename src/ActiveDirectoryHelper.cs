@@ -40,7 +40,7 @@ namespace QuataVik.FlexibleTreeView.Samples
         /// </summary>
         System.DateTime DateGenerator = System.DateTime.Now;
         Random Rnd = new Random();
-        int LastUserName;
+        int NextUserIndex;
 
         public static Image UserPhoto = Properties.Resources.user_photo;
 
@@ -65,7 +65,7 @@ namespace QuataVik.FlexibleTreeView.Samples
         /// </summary>
         UserInfo GetNextUser()
         {
-            return Users[LastUserName++];
+            return Users[NextUserIndex++];
         }
 
         /// <summary>
@@ -75,7 +75,7 @@ namespace QuataVik.FlexibleTreeView.Samples
         public void FillTreeView(FlexibleTreeView pTree, OnNodeCreatedCallback pNodeCreatedCallback)
         {
             NodeCreatedCallback = pNodeCreatedCallback;
-            LastUserName = 0;
+            NextUserIndex = 0;
             UserNode ADNode = CreateNode("Active Directory", pTree.Root, Properties.Resources.users_relation, true);
             UserNode AdminParentNode = CreateNode("Administrators", ADNode, Properties.Resources.users_folder, true);
             UserNode localAdminNode = CreateNode("Local administrators", AdminParentNode, Properties.Resources.users_group, true);

@@ -73,12 +73,10 @@ namespace QuataVik.FlexibleTreeView.Samples
         /// </summary>
         private void tvSampleContent_TooltipPopup(FlexibleTreeView pTreeView, TooltipEventArgs pArgs)
         {
-            TooltipInfo Info;
             UserNode Node = pArgs.Node as UserNode;
             if (Node != null)
             {
-                Info = new TooltipInfo(Node.Text, Node.Position);
-                pArgs.Data = Info;
+                pArgs.Data = new TooltipInfo(Node.Text, Node.Position);
             }
         }
 

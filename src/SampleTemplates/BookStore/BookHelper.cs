@@ -14,8 +14,7 @@ namespace QuataVik.FlexibleTreeView.Samples.SampleTemplates.BookStore
             var lAuthor = Properties.Resources.ResourceManager.GetString(string.Format("Book{0}_Author", pBookId));
             lDescription = HtmlTextHelper.TextToHtml(string.Format("Author: <b>{0}</b><br/>{1}", lAuthor, lDescription));
             // Every book gets the same fixed price.
-            var lBookNode = new BookNode(lTitle, lImage, 19.99M, lDescription);
-            return lBookNode;
+            return new BookNode(lTitle, lImage, 19.99M, lDescription);
         }
     }
 }

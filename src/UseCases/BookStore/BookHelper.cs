@@ -22,8 +22,7 @@ namespace QuataVik.FlexibleTreeView.Samples.UseCases.BookStore
             // tags go through TextToHtml too.
             description = HtmlTextHelper.TextToHtml(string.Format("Author: <b>{0}</b><br/>{1}", author, description));
             // Every book gets the same price of 19.99 regardless of id.
-            BookNode bookNode = new BookNode(title, preview, 19.99M, description);
-            return bookNode;
+            return new BookNode(title, preview, 19.99M, description);
         }
     }
 }
